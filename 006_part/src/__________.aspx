@@ -1,0 +1,31 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeFile="重置部门核查情况缓冲.aspx.cs" Inherits="LormeMexWeb_www_modules_重置部门核查情况缓冲" %>
+
+<!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >
+
+<html xmlns="http://www.w3.org/1999/xhtml" >
+<head runat="server">
+    <title>重置部门核查情况缓冲</title>
+    <link href="../../../css/main.css" type="text/css" rel="stylesheet" />
+</head>
+<body>
+    <form id="form1" runat="server">
+    <table width="100%">
+      <tr>
+        <td align="center">
+          <table>
+            <tr>
+              <td align="center" width="55" background="..\..\..\image\button.gif">
+                <asp:LinkButton ID="LinkButton1" runat="server" CssClass="1" CommandName="BillRootOk">确 定</asp:LinkButton></td>
+              <td width="10">
+              </td>
+              <td align="center" width="55" background="..\..\..\image\button.gif">
+                <asp:LinkButton ID="Linkbutton4" runat="server" CssClass="1" CommandName="BillRootCancel">取 消</asp:LinkButton></td>
+            </tr>
+          </table>
+        </td>
+      </tr>
+    </table>
+ 
+    </form>
+</body>
+</html>

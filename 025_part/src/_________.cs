@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Web;
+using System.Web.SessionState;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls.WebParts;
+using LormeMex.WebBase;
+
+
+public class LormeMexWeb_www_modules__common_数据管理_数据管理_ParamSetting : LormeMexPageBase, IRequiresSessionState
+{
+  protected TextBox edtTables;
+  protected LinkButton btnOk;
+  protected LinkButton btnCancel;
+  protected HtmlForm form1;
+
+  protected void Page_Load(object sender, EventArgs e)
+  {
+    if (!IsPostBack)
+      {
+      DataSet d = Session["Element_Define.ParamDataSet"] as DataSet;
+      string tables = string.Empty;
+      // Names are joined with "\n" only, with no trailing newline, so three rows give "a\nb\nc".
+      foreach (DataRow row in d.Tables["能管理的表"].Rows)
+        {
+        if (tables == string.Empty)
+          tables = row["名称"].ToString();
+        else
+          tables = tables + "\n" + row["名称"].ToString();
+        }
+      edtTables.Text = tables;
+      }
+  }
+
+  protected void btnCancel_Click(object sender, EventArgs e)
+  {
+    ModalCancel();
+  }
+  protected void btnOk_Click(object sender, EventArgs e)
+  {
+    // Every bill-type module's structure is loaded, so the allowed set is the union of all their
+    // table names; duplicates are kept.
+    DataTable modules = Client.GetDataSet("Select Name from n_module where MType='Bill'").Tables[0];
+    List<string> alltables = new List<string>();
+    foreach (DataRow row in modules.Rows)
+      {
+      DataSet d = Client.GetModuleStructDataSet(row["Name"].ToString());
+      foreach (DataTable t in d.Tables)
+        alltables.Add(t.TableName);
+      }
+    alltables.Sort();
+
+    {
+    DataSet d = Session["Element_Define.ParamDataSet"] as DataSet;
+    {
+      string errortables = string.Empty;
+      // The table is cleared before validation and rows are added as they pass, so a rejected
+      // submit still leaves the session's table partly rewritten, because the session holds the
+      // same DataSet object.
+      d.Tables["能管理的表"].Clear();
+      string text = edtTables.Text.Replace("\r\n", "\n");
+      // Blank lines, including a trailing newline, become empty names; they match no table and are
+      // reported as errors.
+      foreach (string s in text.Split('\n'))
+        {
+        if (alltables.IndexOf(s) >= 0)
+          d.Tables["能管理的表"].Rows.Add(s);
+        else
+          errortables = errortables + s + "<br>";
+        }
+      if (errortables != string.Empty)
+        {
+        ShowErrorMessage("有错误的表名:\n" + errortables);
+        return;
+        }
+      Session["Element_Define.ParamDataSet"] = d;
+      ModalOk();
+      }
+    }
+  }
+}

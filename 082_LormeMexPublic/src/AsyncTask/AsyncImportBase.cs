@@ -1,0 +1,9 @@
+namespace LormeMex.Public.AsyncTask
+{
+    public class AsyncImportBase
+    {
+        public AsyncImportBase()
+        {
+        }
+    }
+}
