@@ -1,0 +1,7 @@
+#!/bin/bash
+# Installs what is missing, builds every assembly and runs the tests.
+set -e
+cd "$(dirname "$0")/.."
+bash scripts/install.sh
+dotnet build LormeMex.sln
+dotnet test tests/LormeMex.Tests --no-build
