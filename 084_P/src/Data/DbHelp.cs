@@ -376,7 +376,7 @@ namespace P.Data
               break;
           }
           if (I < AInfo.Terms.Length - 1)
-            ResultSQL = ResultSQL + CurrentTermSQL + ((CurrentTerm.Logic == TermDefine.LogicType.AND) ? " AND\r\n" : " OR\r\n");
+            ResultSQL = ResultSQL + CurrentTermSQL + ((CurrentTerm.Logic == TermDefine.LogicType.And) ? " AND\r\n" : " OR\r\n");
           else
             ResultSQL += CurrentTermSQL;
         }

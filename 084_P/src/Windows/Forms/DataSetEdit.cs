@@ -31,7 +31,7 @@ namespace P.Windows.Forms
         private DataTable dataTable1;
         private DataColumn dataColumn1;
         private DataColumn dataColumn2;
-        private TabControl tabControl1;
+        private System.Windows.Forms.TabControl tabControl1;
         private TabPage tabPage1;
         private TabPage tabPage2;
         private System.Data.DataSet FDataSet;
