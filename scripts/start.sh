@@ -4,3 +4,4 @@ set -e
 cd "$(dirname "$0")/.."
 bash scripts/install.sh
 dotnet build LormeMex.sln
+bash scripts/db.sh

@@ -4,4 +4,5 @@ set -e
 cd "$(dirname "$0")/.."
 bash scripts/install.sh
 dotnet build LormeMex.sln
+bash scripts/db.sh
 dotnet test tests/LormeMex.Tests --no-build
