@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.Collections;
 using System.IO;
-using P.Data.Attribute;
 using System.Reflection;
 using P;
 using P.Data;

@@ -71,5 +71,12 @@ namespace LormeMex.Public
         Edit,
         Delete,
         Browse,
+        // Other names the pages use for the same four modes: aliases, so a parsed mode compares equal
+        bNew = Add, Insert = Add, New = Add, NEW = Add, Append = Add, AddNew = Add, boInsert = Add, scNew = Add,
+        bEdit = Edit, Update = Edit, Modify = Edit, boEdit = Edit, scEdit = Edit,
+        bDel = Delete, DELETE = Delete,
+        bLock = Browse, View = Browse, boView = Browse,
+        // Modes with no counterpart among the four
+        Copy = Browse + 1, Cancel, scDetail, scReport, boQuery, 显示单据,
     };
 }
