@@ -1,9 +1,11 @@
 // SQL Server stand-in over PostgreSQL: the data adapter and the command builder. The builder
 // writes INSERT/UPDATE/DELETE with the quote characters the caller sets (DbHelp sets "[" and "]",
 // which the command's rewrite turns into PostgreSQL names). For a table made earlier in the same,
-// uncommitted transaction (ImportData's staging table) Npgsql's schema has no base table or column
-// names, so the builder takes them from its "select * from <table>" command.
+// uncommitted transaction (ImportData's staging table) Npgsql's schema has no base table, column or
+// key information, so the builder takes the table from its "select * from <table>" command and the
+// key from the catalog.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Text.RegularExpressions;
@@ -45,16 +47,27 @@ namespace SqlServerStandIn
     {
       DataTable Result = base.GetSchemaTable(ASourceCommand);
       Match TableName = Regex.Match(ASourceCommand.CommandText, @"^\s*select\s+\*\s+from\s+\[?([^\s\[\]]+)\]?\s*$", RegexOptions.IgnoreCase);
-      if (TableName.Success)
+      if (!TableName.Success || Result.Select("BaseTableName is null or BaseTableName = ''").Length == 0)
+        return Result;
+      // The table's primary key, read from the catalog in the command's own transaction.
+      List<string> Keys = new List<string>();
+      DbCommand KeyCommand = ASourceCommand.Connection.CreateCommand();
+      KeyCommand.Transaction = ASourceCommand.Transaction;
+      KeyCommand.CommandText = "select a.attname from pg_index i join pg_attribute a on a.attrelid = i.indrelid and a.attnum = any(i.indkey) " +
+        "where i.indisprimary and i.indrelid = to_regclass(@table)";
+      DbParameter Table = KeyCommand.CreateParameter();
+      Table.ParameterName = "@table";
+      Table.Value = TableName.Groups[1].Value;
+      KeyCommand.Parameters.Add(Table);
+      using (DbDataReader Reader = KeyCommand.ExecuteReader())
+        while (Reader.Read())
+          Keys.Add(Reader.GetString(0));
+      foreach (DataRow Row in Result.Rows)
       {
-        foreach (DataRow Row in Result.Rows)
-        {
-          if (Convert.ToString(Row["BaseTableName"]) == string.Empty)
-          {
-            Row["BaseTableName"] = TableName.Groups[1].Value;
-            Row["BaseColumnName"] = Row["ColumnName"];
-          }
-        }
+        Row["BaseTableName"] = TableName.Groups[1].Value;
+        Row["BaseColumnName"] = Row["ColumnName"];
+        Row["IsKey"] = Keys.Contains(Row["ColumnName"].ToString());
+        Row["IsReadOnly"] = false;
       }
       return Result;
     }
