@@ -28,6 +28,74 @@ namespace LormeMex.Tests.Database
             }
         }
 
+        // A record list's second page with a term: every provider but SqlClient and Oracle gets the
+        // TOP form (the first 2 pages' rows less the first page's keys); names sort in pinyin order.
+        [Fact]
+        public void GetPageDataReturnsTheSecondPageOfTheTermsRows()
+        {
+            DbHelp help = Db.Open("", "");
+            try
+            {
+                help.ExecuteSql(@"insert into 核查单位 (流水号, 行政区划代码, 单位名称) values
+                    ('TP-1', '999960001001', '甲厂'), ('TP-2', '999960001001', '乙厂'), ('TP-3', '999960001001', '丙厂'),
+                    ('TP-4', '999960001001', '丁厂'), ('TP-5', '999960001001', '戊店')");
+                PageDataInfo info = new PageDataInfo();
+                info.SQL = "select 流水号, 单位名称 from 核查单位 where 行政区划代码 like '999960%'";
+                info.KeyFields = new string[] { "流水号" };
+                info.SortFields = new PageDataInfo.SortFieldDef[] { new PageDataInfo.SortFieldDef { FieldName = "单位名称", SortType = PageDataInfo.SortType.ASC } };
+                info.AllowPage = true;
+                info.PageSize = 2;
+                info.PageNumber = 1;
+                TermDefine term = new TermDefine();
+                term.ColumnName = "单位名称";
+                term.Operator = TermDefine.OperatorType.Include;
+                term.Value = "厂";
+                info.Terms = new TermDefine[] { term };
+
+                DataTable page = help.GetPageData(info);
+
+                Assert.Equal(new object[] { "甲厂", "乙厂" }, new object[] { page.Rows[0]["单位名称"], page.Rows[1]["单位名称"] });
+                Assert.Equal(2, page.Rows.Count);
+                Assert.Equal(4, help.GetPageRecordCount(info));
+            }
+            finally
+            {
+                Db.Close(help);
+            }
+        }
+
+        // A bill saves its table through the command builder ([ ] quoted names, a WHERE over every
+        // column): one row changed, one deleted, one added.
+        [Fact]
+        public void UpdateTableInsertsChangesAndDeletesBillRows()
+        {
+            DbHelp help = Db.Open("", "");
+            try
+            {
+                help.ExecuteSql(@"insert into 部门单位表明细 (流水号, 主表流水号, 单位名称, 联系电话) values
+                    ('TU-1', 'TU', '甲厂', null), ('TU-2', 'TU', '乙厂', '123')");
+                DataTable detail = help.GetDataTable("select * from 部门单位表明细 where 主表流水号 = 'TU' order by 流水号");
+                detail.TableName = "部门单位表明细";
+                detail.PrimaryKey = new DataColumn[] { detail.Columns["流水号"] };
+                detail.Rows[0]["联系电话"] = "8888";
+                detail.Rows[1].Delete();
+                DataRow added = detail.NewRow();
+                added["流水号"] = "TU-3";
+                added["主表流水号"] = "TU";
+                added["单位名称"] = "丙厂";
+                detail.Rows.Add(added);
+
+                help.UpdateTable(detail);
+
+                DataTable saved = help.GetDataTable("select 流水号 + ':' + 单位名称 + ':' + isnull(联系电话, '-') from 部门单位表明细 where 主表流水号 = 'TU' order by 流水号");
+                Assert.Equal(new object[] { "TU-1:甲厂:8888", "TU-3:丙厂:-" }, System.Array.ConvertAll(saved.Select(), row => row[0]));
+            }
+            finally
+            {
+                Db.Close(help);
+            }
+        }
+
         // Import stages the rows in <Dest>_tmp, a table made in the same transaction, inserts them
         // through the command builder, then RefreshData replaces the destination's rows with the
         // same key and drops the staging table.
