@@ -6,12 +6,12 @@ using System.Web.UI.HtmlControls;
 
 using LormeMex.WebBase;
 
-using Header;
 
 namespace LormeMex.WebBase.WebControls
 {
 	/// <summary>
-	/// None is the default value of this enum, leaving input case unchanged.
+	/// None is the default value of this enum, leaving input case unchanged. const marks a
+	/// code kept as it is stored: shown without the control's Format and returned as typed.
 	/// </summary>
-	public enum TextFormat {None, UpperCase, LowerCase}
+	public enum TextFormat {None, UpperCase, LowerCase, @const}
 }
