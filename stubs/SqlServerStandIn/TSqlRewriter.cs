@@ -182,7 +182,7 @@ namespace SqlServerStandIn
           Aliases.Add(L[I].Text);
       for (int I = 0; I < L.Count; I++)
       {
-        if (L[I].Kind != Kind.Bracket)
+        if (L[I].Kind != Kind.Bracket || !L[I].Text.EndsWith("]") || L[I].Text.Length < 2)
           continue;
         string Name = L[I].Text.Substring(1, L[I].Text.Length - 2).Replace("]]", "]");
         bool Plain = Name.Length > 0 && (char.IsLetter(Name[0]) || Name[0] == '_') && Name.All(C => char.IsLetterOrDigit(C) || C == '_');
@@ -377,7 +377,7 @@ namespace SqlServerStandIn
       if (First == "delete" && Sg.Count > 1 && !Sg[1].Is("from"))
         L.Insert(L.IndexOf(Sg[0]) + 1, new Tok(Kind.Word, " from"));
 
-      if (First == "exec" || First == "execute")
+      if ((First == "exec" || First == "execute") && Sg.Count > 1)
       {
         // execute p a, b → select * from p(a, b)
         int NameEnd = 1;
@@ -486,7 +486,7 @@ namespace SqlServerStandIn
         {
           if (!L[I].Is("top")) continue;
           Tok P = Prev(L, I);
-          if (P != null && (P.Is("select") || P.Is("distinct") || P.Is("all")))
+          if (P != null && (P.Is("select") || P.Is("distinct") || P.Is("all")) && NextIndex(L, I) >= 0)
             At = I;
         }
         if (At < 0)
@@ -497,7 +497,7 @@ namespace SqlServerStandIn
         if (L[N].IsPunct("("))
         {
           int Close = N;
-          while (!L[Close].IsPunct(")")) Close++;
+          while (Close + 1 < L.Count && !L[Close].IsPunct(")")) Close++;
           Count = Text(L.Skip(N + 1).Take(Close - N - 1));
           Last = Close;
         }
