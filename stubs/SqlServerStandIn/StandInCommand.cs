@@ -110,7 +110,7 @@ namespace SqlServerStandIn
         Trans.Inner.Save(SavepointName);
       try
       {
-        return new StandInDataReader(Inner.ExecuteReader(ABehavior), Connection, Trans);
+        return new StandInDataReader(Inner.ExecuteReader(ABehavior), Connection, Trans, TSqlRewriter.NameCases(CommandText));
       }
       catch
       {
@@ -183,19 +183,37 @@ namespace SqlServerStandIn
   }
 
   // Hands on to Npgsql's reader; when it closes, the statement's savepoint is released, or rolled
-  // back when reading failed.
+  // back when reading failed. Column names take the case the command text writes them in.
   public sealed class StandInDataReader : DbDataReader
   {
     private readonly NpgsqlDataReader FInner;
     private readonly StandInConnection FConnection;
     private StandInTransaction FTransaction;
+    private readonly Dictionary<string, string> FNameCases;
     private bool FFailed;
 
-    internal StandInDataReader(NpgsqlDataReader AInner, StandInConnection AConnection, StandInTransaction ATransaction)
+    internal StandInDataReader(NpgsqlDataReader AInner, StandInConnection AConnection, StandInTransaction ATransaction, Dictionary<string, string> ANameCases)
     {
       FInner = AInner;
       FConnection = AConnection;
       FTransaction = ATransaction;
+      FNameCases = ANameCases;
+    }
+
+    public override string GetName(int AOrdinal)
+    {
+      string Result = FInner.GetName(AOrdinal);
+      string Written;
+      return FNameCases.TryGetValue(Result, out Written) ? Written : Result;
+    }
+
+    public override DataTable GetSchemaTable()
+    {
+      DataTable Result = FInner.GetSchemaTable();
+      if (Result != null)
+        foreach (DataRow Row in Result.Rows)
+          Row["ColumnName"] = GetName((int)Row["ColumnOrdinal"]);
+      return Result;
     }
 
     public override bool Read()
@@ -251,7 +269,6 @@ namespace SqlServerStandIn
     public override int RecordsAffected { get { return FInner.RecordsAffected; } }
     public override object this[int AOrdinal] { get { return FInner[AOrdinal]; } }
     public override object this[string AName] { get { return FInner[AName]; } }
-    public override DataTable GetSchemaTable() { return FInner.GetSchemaTable(); }
     public override bool GetBoolean(int AOrdinal) { return FInner.GetBoolean(AOrdinal); }
     public override byte GetByte(int AOrdinal) { return FInner.GetByte(AOrdinal); }
     public override long GetBytes(int AOrdinal, long AOffset, byte[] ABuffer, int ABufferOffset, int ALength) { return FInner.GetBytes(AOrdinal, AOffset, ABuffer, ABufferOffset, ALength); }
@@ -268,7 +285,6 @@ namespace SqlServerStandIn
     public override short GetInt16(int AOrdinal) { return FInner.GetInt16(AOrdinal); }
     public override int GetInt32(int AOrdinal) { return FInner.GetInt32(AOrdinal); }
     public override long GetInt64(int AOrdinal) { return FInner.GetInt64(AOrdinal); }
-    public override string GetName(int AOrdinal) { return FInner.GetName(AOrdinal); }
     public override int GetOrdinal(string AName) { return FInner.GetOrdinal(AName); }
     public override string GetString(int AOrdinal) { return FInner.GetString(AOrdinal); }
     public override object GetValue(int AOrdinal) { return FInner.GetValue(AOrdinal); }

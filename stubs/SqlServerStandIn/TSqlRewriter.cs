@@ -3,7 +3,8 @@
 // touched. Handles batches of statements not ended by ';', delete without from, [bracketed] names,
 // TOP n, LIKE '[..]' classes, IF NOT EXISTS(... sys.indexes ...) create index, execute proc args,
 // a qualified SET target in UPDATE ... FROM, bit in CREATE TABLE, table variables and the
-// declare @v / select @v = / set @v / if ... procedural batch (run as a DO block).
+// declare @v / select @v = / set @v / if ... procedural batch (run as a DO block). NameCases gives
+// result columns back the case the text writes them in.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -80,6 +81,20 @@ namespace SqlServerStandIn
         return Block.ToString();
       }
       return string.Join(";\n", Out);
+    }
+
+    // PostgreSQL folds unquoted names to lower case; SQL Server gives a result column the case it
+    // is written in. Maps each folded name of the text to its first spelling with capitals.
+    public static Dictionary<string, string> NameCases(string ASql)
+    {
+      Dictionary<string, string> Result = new Dictionary<string, string>();
+      foreach (Tok T in Tokenize(ASql ?? ""))
+      {
+        string Name = T.Kind == Kind.Word ? T.Text : T.Kind == Kind.Bracket && T.Text.EndsWith("]") && T.Text.Length > 2 ? T.Text.Substring(1, T.Text.Length - 2) : null;
+        if (Name != null && Name != Name.ToLowerInvariant() && !Result.ContainsKey(Name.ToLowerInvariant()))
+          Result.Add(Name.ToLowerInvariant(), Name);
+      }
+      return Result;
     }
 
     static string TableVarName(string AVar) { return "tv_" + AVar.TrimStart('@'); }
