@@ -2,6 +2,7 @@
 # Starts PostgreSQL 15 on 127.0.0.1 and creates the project's database when it is missing:
 # role lormemex, an ICU zh-CN database (pinyin order), then the SQL Server stand-in's own SQL,
 # web/App_Data/schema.sql and web/App_Data/seed.sql. Usage: scripts/db.sh [database-name]
+# Does nothing when the database exists and was made from the same SQL.
 set -e
 cd "$(dirname "$0")/.."
 DB="${1:-lormemex}"
@@ -25,8 +26,12 @@ for i in $(seq 1 30); do su_psql -c "select 1" >/dev/null 2>&1 && break; sleep 1
 if [ -z "$(su_psql -c "select 1 from pg_roles where rolname = '$ROLE'")" ]; then
   su_psql -c "create role $ROLE login password '$ROLE'"
 fi
+# The database records which SQL made it; made from other SQL (the schema or seed changed), it is made anew.
+MADE="lormemex $(cat stubs/SqlServerStandIn/standin.sql $(ls web/App_Data/schema.sql web/App_Data/seed.sql 2>/dev/null) | sha1sum | cut -c1-40)"
 if [ -n "$(su_psql -c "select 1 from pg_database where datname = '$DB'")" ]; then
-  exit 0
+  [ "$(su_psql -c "select shobj_description(oid, 'pg_database') from pg_database where datname = '$DB'")" = "$MADE" ] && exit 0
+  echo "db.sh: database $DB was made from other SQL; making it anew"
+  su_psql -c "drop database \"$DB\" with (force)"
 fi
 
 su_psql -c "create database \"$DB\" owner $ROLE locale_provider icu icu_locale 'zh-CN' locale 'C.UTF-8' encoding 'UTF8' template template0"
@@ -40,4 +45,5 @@ if ! { load stubs/SqlServerStandIn/standin.sql &&
   echo "db.sh: loading database $DB failed" >&2
   exit 1
 fi
+su_psql -c "comment on database \"$DB\" is '$MADE'"
 echo "db.sh: created database $DB on 127.0.0.1:$PORT"
