@@ -43,7 +43,6 @@ namespace SqlServerStandIn
       RewriteBrackets(Tokens);
       List<List<Tok>> Statements = Split(Tokens);
 
-      Dictionary<string, string> Scalars = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
       HashSet<string> TableVars = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
       bool Procedural = false;
       foreach (List<Tok> S in Statements)
@@ -305,9 +304,10 @@ namespace SqlServerStandIn
         List<Tok> Body = AStatements[I + 1];
         List<Tok> BodySig = Sig(Body);
         // IF NOT EXISTS(select * from sys.indexes where name = 'x') create index x ... → create index if not exists x ...
-        if (IsIndexCheck(Sg) && BodySig[0].Is("create"))
+        Tok Index = BodySig[0].Is("create") ? BodySig.FirstOrDefault(T => T.Is("index")) : null;
+        if (IsIndexCheck(Sg) && Index != null)
         {
-          int At = Body.IndexOf(BodySig.First(T => T.Is("index")));
+          int At = Body.IndexOf(Index);
           Body.Insert(At + 1, new Tok(Kind.Word, " if not exists"));
           AOut.Add(Statement(Body, AProcedural, ATableVars));
           return I + 2;
