@@ -25,11 +25,10 @@ namespace SqlServerStandIn
     public override bool DesignTimeVisible { get; set; }
     public override UpdateRowSource UpdatedRowSource { get; set; } = UpdateRowSource.Both;
 
-    // Connection and Transaction may be set in any order; with no connection set the command uses
-    // its transaction's.
+    // Connection and Transaction may be set in any order.
     protected override DbConnection DbConnection
     {
-      get { return FConnection ?? (FTransaction == null ? null : FTransaction.Connection); }
+      get { return FConnection; }
       set { FConnection = (StandInConnection)value; }
     }
     protected override DbTransaction DbTransaction { get { return FTransaction; } set { FTransaction = value; } }

@@ -587,6 +587,8 @@ namespace P.Data
         //Oracle无法识别[]引号
         DeleteCommand.CommandText = "delete from " + ATable.TableName + " where " + DeletePK;
         UpdateCommand.CommandText = "update " + ATable.TableName + " set " + UpdateValues + " where " + DeletePK;
+        DeleteCommand.Connection = FDbConnection;
+        UpdateCommand.Connection = FDbConnection;
         DeleteCommand.Transaction = FDbTransaction;
         UpdateCommand.Transaction = FDbTransaction;
         MyDbDataAdapter.DeleteCommand = DeleteCommand;
