@@ -8,7 +8,9 @@ namespace P.Data
     public enum SortType
     {
       ASC,
-      DESC
+      DESC,
+      // The names page 074 (记录列表) uses for the same two: aliases
+      Asc = ASC, Desc = DESC
     }
 
     public struct SortFieldDef
@@ -161,7 +163,11 @@ namespace P.Data
       In, //包含在几个值里面
       NotIn, //不包含在某几个值里面
       IsNull, //为空
-      IsNotNull //不为空
+      IsNotNull, //不为空
+      // The names page 074 (记录列表) uses for the same operators, matched by its labels: aliases
+      EQUAL = Equ, NOT_EQUAL = NotEqu, GREAT = Biggish, GREAT_EQUAL = BiggishEqu, LESS = Less, LESS_EQUAL = LessEqu,
+      PreFix = StartWith, NotPreFix = NotStartWith, PostFix = EndWith, NotPostFix = NotEndWith,
+      IncludeAll = AllInclude, NoInclude = NotInclude, InList = In, InMotList = NotIn
     }
 
     public enum LogicType
