@@ -8,7 +8,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.Profile;
 
 using LormeMex.WebBase;
-using LormeMex.Data;
 
 public class LormeMexWeb_www_modules_生成清查底册 : ModuleBase, System.Web.SessionState.IRequiresSessionState
 {

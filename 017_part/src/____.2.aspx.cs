@@ -1,13 +1,8 @@
-using LormeMex.Common;
 using System.Data.SqlClient;
 using System.Resources;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
-using LormeMex.BDO;
-using LormeMex.BDO.System;
-using LormeMex.BPO;
-using LormeMex.BPO.System;
 using LormeMex.WebBase;
 using LormeMex.WebBase.WebControls;
 

@@ -11,7 +11,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using LormeMex.Public;
 using LormeMex.WebBase;
-using LormeMex.WebBase.DB;
 using LormeMex.WebBase.WebControls;
 
 public class LormeMexWeb_www_modules_审核条件 : LormeMex.WebBase.BillBase, IRequiresSessionState

@@ -11,7 +11,6 @@ using System.Web.UI.HtmlControls;
 using P;
 using LormeMex.WebBase;
 using LormeMex.Public;
-using LormeMex.Controls;
 using System.IO;
 
 public partial class LormeMexWeb_www_modules_数据交换 : LormeMex.WebBase.ModuleBase

@@ -1,8 +1,5 @@
 using System;
-using LormeMex.Wsdl;
-using LormeMex.Utility;
 using LormeMex.WebBase;
-using LormeMex.Wsdl.Common;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using P;

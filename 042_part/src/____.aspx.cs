@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using LormeMex.Utils;
 using LormeMex.WebBase;
 
 public partial class LormeMexWeb_www_modules_清理规则 : BillBase

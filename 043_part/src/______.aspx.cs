@@ -1,13 +1,7 @@
 using System;
-using LormeMex.Data;
-using LormeMex.Wbt.Design;
-using LormeMex.Wbt.SWHelper;
-using LormeMex.Common;
-using LormeMex.Wbf;
 using LormeMex.WebBase;
 using System.Data.SqlClient;
 using System.Data.OracleClient;
-using LormeMex.DataObject;
 
 public partial class LormeMexWeb_www_modules_清空业务数据 : ModuleBase
 {

@@ -5,9 +5,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using LormeMex.BusInterface;
-using LormeMex.CtlBase;
-using LormeMex.Utils;
 using LormeMex.WebBase;
 using LormeMex.WebBase.WebControls;
 

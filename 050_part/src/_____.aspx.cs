@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using LormeMex.WebBase;
-using LormeMex.Utility;
 
 /// <summary>
 /// 表审核设置。

@@ -1,9 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using LormeMex.WebBase;
-using LormeMex.Security;
-using LormeMex.Data;
-using LormeMex.Common;
 
 
 public partial class LormeMexWeb_www_modules_门牌地址代码 : BillBase
