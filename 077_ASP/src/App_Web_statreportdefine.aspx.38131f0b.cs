@@ -1,4 +1,3 @@
-namespace ASP {
     using System;
     using System.Collections.Generic;
     using System.Resources;
@@ -12,13 +11,8 @@ namespace ASP {
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
     using System.Web.UI.HtmlControls;
-    using LormeMex.IOOperation;
-    using LormeMex.Protocol;
-    using P.GlobalData;
     using P.StatReport;
     using P.StatReport.Data;
-    using P.StatReport.SelfReport;
-    using P.StatReport.SelfReport.Forms;
     using P.StatReport.Web;
     using HorizontalAlign = P.StatReport.Data.HorizontalAlign;
         #line 15 "E:\AlletorTest\WebBase\www\Common\statreportdefine.aspx"
@@ -726,4 +720,3 @@ namespace ASP {
         #line default
         #line hidden
     }
-}

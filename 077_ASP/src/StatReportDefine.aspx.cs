@@ -9,6 +9,7 @@ using System.Web.SessionState;
 using System.Drawing;
 using P.StatReport.Data;
 using P.StatReport.Web;
+using Title = P.StatReport.Data.Title;
 
 namespace ASP
 {
