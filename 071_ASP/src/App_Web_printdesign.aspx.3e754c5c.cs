@@ -233,7 +233,7 @@ namespace ASP {
         private System.Web.UI.HtmlControls.HtmlTableCell __BuildControltdElementName() {
             System.Web.UI.HtmlControls.HtmlTableCell __ctrl1 = new System.Web.UI.HtmlControls.HtmlTableCell("td");
             this.tdElementName = __ctrl1;
-            __ctrl1.Attributes.SetAttribute("class", "myTitle");
+            ((System.Web.UI.IAttributeAccessor)(__ctrl1)).SetAttribute("class", "myTitle");
             __ctrl1.ID = "tdElementName";
             __ctrl1.VAlign = "middle";
             __ctrl1.BgColor = "whitesmoke";
@@ -280,11 +280,11 @@ namespace ASP {
         private System.Web.UI.HtmlControls.HtmlInputFile __BuildControlupFile() {
             System.Web.UI.HtmlControls.HtmlInputFile __ctrl1 = new System.Web.UI.HtmlControls.HtmlInputFile();
             this.upFile = __ctrl1;
-            __ctrl1.Attributes.SetAttribute("class", "a9");
+            ((System.Web.UI.IAttributeAccessor)(__ctrl1)).SetAttribute("class", "a9");
             __ctrl1.ID = "upFile";
-            __ctrl1.Attributes.SetAttribute("type", "file");
+            ((System.Web.UI.IAttributeAccessor)(__ctrl1)).SetAttribute("type", "file");
             __ctrl1.Name = "upFile";
-            __ctrl1.Attributes.SetAttribute("style", "width: 258px");
+            ((System.Web.UI.IAttributeAccessor)(__ctrl1)).SetAttribute("style", "width: 258px");
             return __ctrl1;
         }
         
