@@ -12,7 +12,7 @@ using System.Collections.Generic;
 using LormeMex.Public;
 using LormeMex.WebBase;
 using P;
-public class LormeMexWeb_www_modules_成批更新 : ModuleBase
+public partial class LormeMexWeb_www_modules_成批更新 : ModuleBase
 {
     protected HtmlTableCell tdElementName;
     protected GridView dbg更新指标;
