@@ -14,7 +14,6 @@ using LormeMex.Public;
 using LormeMex.WebBase;
 using P;
 using P.Data;
-using P.Net;
 using System.Net;
 using Nova服务;
 
@@ -468,7 +467,7 @@ public class LormeMexWeb_www_modules__common_记录列表_记录列表 : LormeMe
     {
       if (OftenFunction.SafeToString(Params.Tables["SelectParam"].Rows[0]["PreWebService"]) != string.Empty)
       {
-        测试的服务 servicePre = new 测试的服务();
+        Nova服务.测试的服务 servicePre = new Nova服务.测试的服务();
         servicePre.Url = string.Format(
           "{0}/modules/{1}/{2}/{2}.asmx", 
           Context.Request.Url.Scheme + "://" + Context.Request.Url.Host + ":" + Context.Request.Url.Port.ToString(), // PC 名

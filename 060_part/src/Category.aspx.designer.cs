@@ -1,0 +1,3 @@
+public partial class LormeMexWeb_www_Main_Category {
+    protected global::System.Web.UI.WebControls.DataList ddlMain;
+}
