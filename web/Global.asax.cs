@@ -6,5 +6,14 @@ namespace ASP
     /// </summary>
     public class global_asax : System.Web.HttpApplication
     {
+        /// <summary>
+        /// ClientBase.Current is the client of the session whose request runs, also for the pages
+        /// that read it without calling CreateClient themselves.
+        /// </summary>
+        protected void Application_PostAcquireRequestState(object sender, System.EventArgs e)
+        {
+            if (Context.Session != null)
+                LormeMex.WebBase.GlobalFunction.CreateClient();
+        }
     }
 }
