@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="BrowseData.aspx.cs" Inherits="LormeMexWeb_www_modules__common_查询分析器_Default" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="BrowseData.aspx.cs" Inherits="LormeMexWeb_www_modules__common_查询分析器_Default" %>
 
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >
 

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="外部链接_ParamSetting.aspx.cs" Inherits="LormeMexWeb_www_modules__common_外部链接_外部链接_ParamSetting" MaintainScrollPositionOnPostBack="true" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="外部链接_ParamSetting.aspx.cs" Inherits="LormeMexWeb_www_modules__common_外部链接_外部链接_ParamSetting" MaintainScrollPositionOnPostBack="true" %>
 
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >
 <html xmlns="http://www.w3.org/1999/xhtml">

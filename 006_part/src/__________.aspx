@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="重置部门核查情况缓冲.aspx.cs" Inherits="LormeMexWeb_www_modules_重置部门核查情况缓冲" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="重置部门核查情况缓冲.aspx.cs" Inherits="LormeMexWeb_www_modules_重置部门核查情况缓冲" %>
 
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >
 

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="主栏设置.aspx.cs" Inherits="LormeMexWeb_www_modules_teldarel_汇总表_主栏设置" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="主栏设置.aspx.cs" Inherits="ASP.LormeMexWeb_www_modules_teldarel_汇总表_主栏设置" %>
 
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >
 

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="产业附表.aspx.cs" Inherits="LormeMexWeb_www_modules_teldarel_单位清查表_产业附表" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="产业附表.aspx.cs" Inherits="LormeMexWeb_www_modules_teldarel_单位清查表_产业附表" %>
 
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >
 <html xmlns="http://www.w3.org/1999/xhtml">

@@ -1,4 +1,4 @@
-<%@ Page Language="c#" Inherits="LormeMexWeb_www_modules_产业附表录入" CodeFile="产业附表录入.aspx.cs" %> 
+<%@ Page Language="c#" Inherits="LormeMexWeb_www_modules_产业附表录入" CodeBehind="产业附表录入.aspx.cs" %> 
 
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" > 
 

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="地县附加字段设置.aspx.cs" Inherits="LormeMexWeb_www_modules_地县附加字段设置" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="地县附加字段设置.aspx.cs" Inherits="LormeMexWeb_www_modules_地县附加字段设置" %>
 
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >
 

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" CodeFile="审核任务.aspx.cs" Inherits="LormeMexWeb_www_modules_审核任务" %>
+<%@ Page Language="C#" CodeBehind="审核任务.aspx.cs" Inherits="LormeMexWeb_www_modules_审核任务" %>
 <%@ Register Assembly="LormeMex.WebBase" Namespace="LormeMex.WebBase.WebControls" TagPrefix="cc1" %>
 
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="成批更新.aspx.cs" Inherits="LormeMexWeb_www_modules_成批更新" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="成批更新.aspx.cs" Inherits="LormeMexWeb_www_modules_成批更新" %>
 
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >
 <html xmlns="http://www.w3.org/1999/xhtml">

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="数据成批审核.aspx.cs" Inherits="LormeMexWeb_www_modules_数据成批审核" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="数据成批审核.aspx.cs" Inherits="LormeMexWeb_www_modules_数据成批审核" %>
 
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >
 

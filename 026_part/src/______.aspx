@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="整理地址信息.aspx.cs" Inherits="LormeMexWeb_www_modules_整理地址信息" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="整理地址信息.aspx.cs" Inherits="LormeMexWeb_www_modules_整理地址信息" %>
 
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >
 

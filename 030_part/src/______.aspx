@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="日志同步服务.aspx.cs" Inherits="LormeMexWeb_www_modules_日志同步服务" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="日志同步服务.aspx.cs" Inherits="LormeMexWeb_www_modules_日志同步服务" %>
 
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >
 

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="更改密码.aspx.cs" Inherits="LormeMexWeb_www_modules_更改密码" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="更改密码.aspx.cs" Inherits="LormeMexWeb_www_modules_更改密码" %>
 
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >
 

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="核查数据整理.aspx.cs" Inherits="LormeMexWeb_www_modules_核查数据整理" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="核查数据整理.aspx.cs" Inherits="LormeMexWeb_www_modules_核查数据整理" %>
 
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >
 

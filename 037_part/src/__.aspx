@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="欢迎.aspx.cs" Inherits="LormeMexWeb_www_modules_欢迎" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="欢迎.aspx.cs" Inherits="LormeMexWeb_www_modules_欢迎" %>
 
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >
 

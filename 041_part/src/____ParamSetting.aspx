@@ -1,4 +1,4 @@
-<%@ Page Language="C#" CodeFile="汇总表_ParamSetting.aspx.cs" Inherits="LormeMexWeb_www_modules__common_汇总表_汇总表_ParamSetting" MaintainScrollPositionOnPostBack="true" %>
+<%@ Page Language="C#" CodeBehind="汇总表_ParamSetting.aspx.cs" Inherits="LormeMexWeb_www_modules__common_汇总表_汇总表_ParamSetting" MaintainScrollPositionOnPostBack="true" %>
 
 <%@ Register Assembly="P" Namespace="P.StatReport.Web" TagPrefix="cc1" %>
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >

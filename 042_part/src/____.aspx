@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="清理规则.aspx.cs" Inherits="LormeMexWeb_www_modules_清理规则"  %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="清理规则.aspx.cs" Inherits="LormeMexWeb_www_modules_清理规则"  %>
 <%@ Register Assembly="LormeMex.WebBase" Namespace="LormeMex.WebBase.WebControls" TagPrefix="BillHead" %>
 
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >

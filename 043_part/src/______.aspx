@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="清空业务数据.aspx.cs" Inherits="LormeMexWeb_www_modules_清空业务数据" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="清空业务数据.aspx.cs" Inherits="LormeMexWeb_www_modules_清空业务数据" %>
 
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >
 

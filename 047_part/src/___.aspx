@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="短消息.aspx.cs" Inherits="LormeMexWeb_www_modules_短消息" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="短消息.aspx.cs" Inherits="LormeMexWeb_www_modules_短消息" %>
 <%@ Register Assembly="LormeMex.WebBase" Namespace="LormeMex.WebBase.WebControls" TagPrefix="cc1" %>
 
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Debug="true" CodeFile="统计机构.aspx.cs" Inherits="LormeMexWeb_www_modules_统计机构" %>
+<%@ Page Language="C#" AutoEventWireup="true" Debug="true" CodeBehind="统计机构.aspx.cs" Inherits="LormeMexWeb_www_modules_统计机构" %>
 <%@ Register Assembly="LormeMex.WebBase" Namespace="LormeMex.WebBase.WebControls" TagPrefix="cc1" %>
 
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="设置数据处理地.aspx.cs" Inherits="LormeMexWeb_www_modules_设置数据处理地" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="设置数据处理地.aspx.cs" Inherits="LormeMexWeb_www_modules_设置数据处理地" %>
 
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >
 <html xmlns="http://www.w3.org/1999/xhtml">

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="门牌地址代码.aspx.cs" Inherits="LormeMexWeb_www_modules_门牌地址代码" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="门牌地址代码.aspx.cs" Inherits="LormeMexWeb_www_modules_门牌地址代码" %>
 <%@ Register Assembly="LormeMex.WebBase" Namespace="LormeMex.WebBase.WebControls" TagPrefix="cc1" %>
 
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="BatchCheckResultBrowse.aspx.cs" Inherits="LormeMexWeb_www_modules__common_任务_BatchCheckResultBrowse" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="BatchCheckResultBrowse.aspx.cs" Inherits="LormeMexWeb_www_modules__common_任务_BatchCheckResultBrowse" %>
 
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >
 <html xmlns="http://www.w3.org/1999/xhtml">

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="BrowseData.aspx.cs" Inherits="LormeMexWeb_www_Common_BrowseData" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="BrowseData.aspx.cs" Inherits="LormeMexWeb_www_Common_BrowseData" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 

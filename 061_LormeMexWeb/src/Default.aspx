@@ -1,4 +1,4 @@
-<%@ Page language="c#" CodeFile="Default.aspx.cs" AutoEventWireup="true" Inherits="LormeMex.Web.WebForm1" %>
+<%@ Page language="c#" CodeBehind="Default.aspx.cs" AutoEventWireup="true" Inherits="LormeMex.Web.WebForm1" %>
 <HTML>
   <HEAD>
   </HEAD>

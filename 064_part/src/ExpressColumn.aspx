@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="ExpressColumn.aspx.cs" Inherits="LormeMexWeb_www_modules__common_记录列表_ExpressColumn" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="ExpressColumn.aspx.cs" Inherits="LormeMexWeb_www_modules__common_记录列表_ExpressColumn" %>
 
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >
 <html xmlns="http://www.w3.org/1999/xhtml">

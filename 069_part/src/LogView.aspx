@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="LogView.aspx.cs" Inherits="LormeMexWeb_www_modules__common_任务_LogView" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="LogView.aspx.cs" Inherits="LormeMexWeb_www_modules__common_任务_LogView" %>
 
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >
 

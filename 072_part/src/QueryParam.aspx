@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="false" CompilerOptions="/d:_MyTrace"  src="QueryParam.aspx.cs" Inherits="记录列表.QueryParam"
+<%@ Page Language="C#" AutoEventWireup="false" CompilerOptions="/d:_MyTrace"  CodeBehind="QueryParam.aspx.cs" Inherits="记录列表.QueryParam"
   EnableEventValidation="false" %>
 
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" Debug="true" AutoEventWireup="true" CodeFile="RecordView.aspx.cs" Inherits="LormeMexWeb_www_modules__common_记录列表_记录列表" EnableEventValidation="false" %>
+<%@ Page Language="C#" Debug="true" AutoEventWireup="true" CodeBehind="RecordView.aspx.cs" Inherits="LormeMexWeb_www_modules__common_记录列表_记录列表" EnableEventValidation="false" %>
 
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >
 <html xmlns="http://www.w3.org/1999/xhtml">
@@ -109,7 +109,7 @@
               language="javascript" onresize="return tdCategory_onresize()">
               <div style="width: 100%; height: 100%; position: absolute; overflow:auto">
                 <asp:TreeView ID="trvCategory" runat="server" ShowLines="True" Target="content" Font-Names="宋体"
-                  Font-Size="9pt" CollapseImageToolTip="" ExpandDepth="1" ExpandImageToolTip="" PathSeparator="\"
+                  Font-Size="9pt" CollapseImageToolTip="" ExpandDepth="1" ExpandImageToolTip="" PathSeparator="&#92;"
                   OnSelectedNodeChanged="trvCategory_SelectedNodeChanged" OnTreeNodePopulate="trvCategory_TreeNodePopulate">
                   <LeafNodeStyle HorizontalPadding="6px" ImageUrl="~/Image/element.gif" />
                   <HoverNodeStyle CssClass="3" Font-Underline="True" />
