@@ -27,7 +27,9 @@ if [ -z "$(su_psql -c "select 1 from pg_roles where rolname = '$ROLE'")" ]; then
   su_psql -c "create role $ROLE login password '$ROLE'"
 fi
 # The database records which SQL made it; made from other SQL (the schema or seed changed), it is made anew.
-MADE="lormemex $(cat stubs/SqlServerStandIn/standin.sql $(ls web/App_Data/schema.sql web/App_Data/seed.sql 2>/dev/null) | sha1sum | cut -c1-40)"
+# The seed is seed.sql, then the jobs' seeds in web/App_Data/seed/ in name order.
+SQL="stubs/SqlServerStandIn/standin.sql $(ls web/App_Data/schema.sql web/App_Data/seed.sql web/App_Data/seed/*.sql 2>/dev/null)"
+MADE="lormemex $(cat $SQL | sha1sum | cut -c1-40)"
 if [ -n "$(su_psql -c "select 1 from pg_database where datname = '$DB'")" ]; then
   [ "$(su_psql -c "select shobj_description(oid, 'pg_database') from pg_database where datname = '$DB'")" = "$MADE" ] && exit 0
   echo "db.sh: database $DB was made from other SQL; making it anew"
@@ -38,11 +40,13 @@ su_psql -c "create database \"$DB\" owner $ROLE locale_provider icu icu_locale '
 load() {
   PGPASSWORD="$ROLE" psql -h 127.0.0.1 -p "$PORT" -U "$ROLE" -d "$DB" -X -q -v ON_ERROR_STOP=1 -1 -f "$1" >/dev/null
 }
-if ! { load stubs/SqlServerStandIn/standin.sql &&
-       { [ ! -f web/App_Data/schema.sql ] || load web/App_Data/schema.sql; } &&
-       { [ ! -f web/App_Data/seed.sql ] || load web/App_Data/seed.sql; }; }; then
+failed=""
+for f in $SQL; do
+  load "$f" || { failed=$f; break; }
+done
+if [ -n "$failed" ]; then
   su_psql -c "drop database \"$DB\""
-  echo "db.sh: loading database $DB failed" >&2
+  echo "db.sh: loading $failed into database $DB failed" >&2
   exit 1
 fi
 su_psql -c "comment on database \"$DB\" is '$MADE'"

@@ -1,6 +1,7 @@
 #!/bin/bash
 # Builds and starts the program: PostgreSQL, fastcgi-mono-server4 and nginx, all on 127.0.0.1,
-# then prints the URL. PORT (default 8080) and FCGI_PORT (default 9000) may be set.
+# then prints the URL. PORT (default 8080), FCGI_PORT (default 9000) and LORMEMEX_DB (the database,
+# default lormemex, which App_Data/Project.config names) may be set.
 set -e
 cd "$(dirname "$0")/.."
 ROOT=$(pwd)
@@ -9,7 +10,9 @@ FCGI_PORT=${FCGI_PORT:-9000}
 RUN=$ROOT/.run
 bash scripts/install.sh
 dotnet build LormeMex.sln
-bash scripts/db.sh
+DB=${LORMEMEX_DB:-lormemex}
+bash scripts/db.sh "$DB"
+sed -i "s/Database=[^;]*;/Database=$DB;/" web/App_Data/Project.config
 mkdir -p "$RUN/nginx-tmp"
 
 # Stop what an earlier start left running.

@@ -19,7 +19,7 @@ namespace LormeMex.Tests.Database
     // name, a connection, a transaction and the session's globals.
     internal static class Db
     {
-        public const string ConnectionString = "Host=127.0.0.1;Port=5432;Database=lormemex;Username=lormemex;Password=lormemex";
+        public static readonly string ConnectionString = "Host=127.0.0.1;Port=5432;Database=" + (Environment.GetEnvironmentVariable("LORMEMEX_DB") ?? "lormemex") + ";Username=lormemex;Password=lormemex";
 
         public static DbHelp Open(string A部门代码, string A部门类别)
         {
