@@ -28,7 +28,7 @@ if [ -z "$(su_psql -c "select 1 from pg_roles where rolname = '$ROLE'")" ]; then
 fi
 # The database records which SQL made it; made from other SQL (the schema or seed changed), it is made anew.
 # The seed is seed.sql, then the jobs' seeds in web/App_Data/seed/ in name order.
-SQL="stubs/SqlServerStandIn/standin.sql $(ls web/App_Data/schema.sql web/App_Data/seed.sql web/App_Data/seed/*.sql 2>/dev/null)"
+SQL="stubs/SqlServerStandIn/standin.sql web/App_Data/schema.sql web/App_Data/seed.sql $(ls web/App_Data/seed/*.sql 2>/dev/null || true)"
 MADE="lormemex $(cat $SQL | sha1sum | cut -c1-40)"
 if [ -n "$(su_psql -c "select 1 from pg_database where datname = '$DB'")" ]; then
   [ "$(su_psql -c "select shobj_description(oid, 'pg_database') from pg_database where datname = '$DB'")" = "$MADE" ] && exit 0
