@@ -57,7 +57,7 @@ namespace 登录
                           this.Response.Redirect(GlobalFunction.GetElementURL( ((object[])this.TagParam)[2].ToString() ) );
                       }
                       else
-                          {  this.Response.Redirect( "~/main/index.htm" ); }
+                          {  this.Response.Redirect( "~/Main/index.htm" ); }
                   }
                   catch (Exception)
                   {
@@ -71,7 +71,7 @@ namespace 登录
                         if (Request.Cookies["LormeMex." + Client.CurrentProjectName + ".AutoLogin"]["Password"] == StringFunction.BytesToHexString(SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes(password))))
                         {
                             Client.Login(Request.Cookies["LormeMex." + Client.CurrentProjectName + ".AutoLogin"]["UserName"]);
-                            this.Response.Redirect("~/main/index.htm");
+                            this.Response.Redirect("~/Main/index.htm");
                         }
                 }
           }
@@ -109,7 +109,7 @@ namespace 登录
                    this.Response.Cookies["LormeMex." + Client.CurrentProjectName + ".AutoLogin"].Values["Password"] = StringFunction.BytesToHexString(SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes(this.edtPassword.Text)));
                }
                Client.SetGlobalValue("登录用户名", this.edtUserName.Text);
-               this.Response.Redirect("~/main/index.htm");
+               this.Response.Redirect("~/Main/index.htm");
                }
                catch (Exception )
                {
