@@ -5,7 +5,7 @@ using System.Web.UI;
 
 namespace LormeMex.RunWeb.LormeMexWeb.www.Common
 {
-	public class MessageBox : System.Web.UI.Page
+	public class MessageBox : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
 	{
 		protected HtmlForm Form1;
 		protected HtmlTableCell TD1;
@@ -49,9 +49,25 @@ namespace LormeMex.RunWeb.LormeMexWeb.www.Common
 
 			Form1.Controls.Add(new LiteralControl("\r\n          </table>\r\n        </td>\r\n      </tr>\r\n    </table>\r\n  "));
 
+			Controls.Add(new LiteralControl("<html>\r\n<body>\r\n"));
 			// The closing body and html tags are added after the form, so they must stay last.
 			Controls.Add(Form1);
 			Controls.Add(new LiteralControl("\r\n</body>\r\n</html>\r\n"));
+		}
+
+		// The message its callers hand over in the session (BillBase, 更改密码, ModuleBase.GotoMessage)
+		// takes the title cell; with MessageBox.AutoClose the row below says so and the window closes.
+		protected override void OnLoad(System.EventArgs e)
+		{
+			base.OnLoad(e);
+			if (Session["MessageBox.Message"] != null)
+				TD1.InnerHtml = Session["MessageBox.Message"].ToString();
+			if (Session["MessageBox.AutoClose"] is bool && (bool)Session["MessageBox.AutoClose"])
+			{
+				trAutoClose.Visible = true;
+				TD2.InnerText = "本窗口将在3秒后自动关闭";
+				ClientScript.RegisterStartupScript(typeof(MessageBox), "AutoClose", "window.setTimeout('window.close()', 3000);", true);
+			}
 		}
 	}
 }
