@@ -109,9 +109,9 @@ public partial class LormeMexWeb_www_Main_Category : Page
         DataRow LRow = LTable.Select("Key=" + StringFunction.SignStr(e.CommandArgument.ToString()))[0];
         if (LRow["Type"].ToString() == "类别")
         {
-            // The category path is appended to the query string as it stands, without URL
-            // encoding.
-            Response.Redirect("Category.aspx?C=" + LRow["Value"].ToString());
+            // The category path is URL-encoded: Mono's Redirect would turn its backslashes into
+            // slashes.
+            Response.Redirect("Category.aspx?C=" + Server.UrlEncode(LRow["Value"].ToString()));
         }
         else
         {
