@@ -85,7 +85,7 @@ public partial class LormeMexWeb_www_modules_工作元素 : BillBase, System.Web
             this.Session["Element_Define.ParamDataSet"] = ds;
         }
 
-        string fileName = Server.UrlPathEncode(Client.GetWebModulePath(this.bdd模块.SelectedValue.ToString()) + "/" + this.bdd模块.SelectedValue.ToString() + "_ParamSetting.aspx");
+        string fileName = System.Web.HttpUtility.UrlPathEncode(Client.GetWebModulePath(this.bdd模块.SelectedValue.ToString()) + "/" + this.bdd模块.SelectedValue.ToString() + "_ParamSetting.aspx");
         // The random query value makes each opening a distinct URL so the dialog is not served
         // from cache.
         ClientScript.RegisterStartupScript(this.GetType(), "001", "window.showModalDialog('" + fileName + "?a=" + new Random().Next() + "','','resizable:yes;dialogHeight:600px;dialogWidth:800px;')", true);
