@@ -51,7 +51,7 @@ CONF
 nginx -c "$RUN/nginx.conf"
 
 for i in $(seq 1 60); do
-  curl -s -o /dev/null "http://127.0.0.1:$PORT/Main/index.htm" && break
+  curl -sf -o /dev/null "http://127.0.0.1:$PORT/Main/index.htm" && break
   sleep 1
 done
 echo "The program runs at http://127.0.0.1:$PORT/"
