@@ -4,12 +4,13 @@ using System.IO;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Web;
 
 namespace LormeMex.Tests.Site
 {
     // Drives the running site (scripts/start.sh) as a browser does: one session cookie, redirects
     // followed, and postbacks that send the form's fields back as the page rendered them.
+    // It encodes with System.Net's WebUtility: System.Web's HttpUtility switches the test process to
+    // web configuration, after which DbProviderFactories no longer sees App.config's stand-in.
     public class Browser
     {
         public static readonly string BaseUrl = Environment.GetEnvironmentVariable("LORMEMEX_URL") ?? "http://127.0.0.1:8080/";
@@ -49,7 +50,7 @@ namespace LormeMex.Tests.Site
         {
             var body = new StringBuilder();
             foreach (var f in form)
-                body.Append(body.Length == 0 ? "" : "&").Append(HttpUtility.UrlEncode(f.Key)).Append('=').Append(HttpUtility.UrlEncode(f.Value ?? ""));
+                body.Append(body.Length == 0 ? "" : "&").Append(WebUtility.UrlEncode(f.Key)).Append('=').Append(WebUtility.UrlEncode(f.Value ?? ""));
             return Send(url, "application/x-www-form-urlencoded", Encoding.UTF8.GetBytes(body.ToString()));
         }
 
@@ -76,7 +77,7 @@ namespace LormeMex.Tests.Site
         Uri FormAction()
         {
             var m = Regex.Match(Html, "<form[^>]*action=\"([^\"]*)\"", RegexOptions.IgnoreCase);
-            return new Uri(Url, m.Success ? HttpUtility.HtmlDecode(m.Groups[1].Value) : Url.ToString());
+            return new Uri(Url, m.Success ? WebUtility.HtmlDecode(m.Groups[1].Value) : Url.ToString());
         }
 
         string Send(Uri url, string contentType, byte[] body)
@@ -130,7 +131,7 @@ namespace LormeMex.Tests.Site
             foreach (Match m in Regex.Matches(html, "<textarea\\b([^>]*)>(.*?)</textarea>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
             {
                 string name = Attr(m.Groups[1].Value, "name");
-                if (name != null) form[name] = HttpUtility.HtmlDecode(m.Groups[2].Value.TrimStart('\r', '\n'));
+                if (name != null) form[name] = WebUtility.HtmlDecode(m.Groups[2].Value.TrimStart('\r', '\n'));
             }
             return form;
         }
@@ -138,13 +139,13 @@ namespace LormeMex.Tests.Site
         public static string Attr(string tag, string name)
         {
             var m = Regex.Match(tag, "\\b" + name + "\\s*=\\s*(\"([^\"]*)\"|'([^']*)')", RegexOptions.IgnoreCase);
-            return m.Success ? HttpUtility.HtmlDecode(m.Groups[2].Success ? m.Groups[2].Value : m.Groups[3].Value) : null;
+            return m.Success ? WebUtility.HtmlDecode(m.Groups[2].Success ? m.Groups[2].Value : m.Groups[3].Value) : null;
         }
 
         // The page's text without markup, for assertions on what a user reads.
         public string Text
         {
-            get { return HttpUtility.HtmlDecode(Regex.Replace(Regex.Replace(Html, "<(script|style)\\b.*?</\\1>", "", RegexOptions.Singleline | RegexOptions.IgnoreCase), "<[^>]+>", " ")); }
+            get { return WebUtility.HtmlDecode(Regex.Replace(Regex.Replace(Html, "<(script|style)\\b.*?</\\1>", "", RegexOptions.Singleline | RegexOptions.IgnoreCase), "<[^>]+>", " ")); }
         }
     }
 }

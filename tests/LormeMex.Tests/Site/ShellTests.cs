@@ -1,0 +1,259 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text.RegularExpressions;
+using System.Net;
+using LormeMex.Tests.Database;
+using P.Data;
+using Xunit;
+
+namespace LormeMex.Tests.Site
+{
+    // The program's start as a user runs it (issue 6): the login, the frameset with its menu,
+    // category view and footer, the welcome page and the account pages.
+    public class ShellTests
+    {
+        // The left menu's text links (a tree node renders an image link and a text link), by text.
+        static Dictionary<string, string> MenuLinks(Browser b)
+        {
+            b.Get("/Main/left.aspx");
+            var links = new Dictionary<string, string>();
+            foreach (Match m in Regex.Matches(b.Html, "<a\\b[^>]*href=\"([^\"]*)\"[^>]*>([^<]+)</a>"))
+                links[WebUtility.HtmlDecode(m.Groups[2].Value)] = WebUtility.HtmlDecode(m.Groups[1].Value);
+            return links;
+        }
+
+        // The postback target of the link button showing the given text.
+        static string LinkButton(Browser b, string AText)
+        {
+            return Regex.Match(b.Html, "__doPostBack\\(&#39;([^&]*)&#39;,&#39;&#39;\\)\"[^>]*>" + AText + "</a>").Groups[1].Value;
+        }
+
+        // A user of the county office with role 公共, made for one test and dropped after it.
+        static string NewUser(string APassword)
+        {
+            string name = "shell" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Db.Commit("insert into n_user (Name, Password, DeptCode, Category, Enable) values ('" + name + "', '" + APassword + "', '320102000000', 'T', '1')\n" +
+                      "insert into n_userrole (UserName, RoleName) values ('" + name + "', '公共')");
+            return name;
+        }
+
+        static void DropUser(string AName)
+        {
+            Db.Commit("delete from n_userconfig where UserName = '" + AName + "'\n" +
+                      "delete from n_userrole where UserName = '" + AName + "'\n" +
+                      "delete from n_user where Name = '" + AName + "'");
+        }
+
+        [Fact]
+        public void TheRootGoesStraightToTheLoginOfTheOnlyWebProject()
+        {
+            var b = new Browser();
+            b.Get(Browser.BaseUrl);
+            Assert.EndsWith("/登录/登录.aspx", WebUtility.UrlDecode(b.Url.AbsolutePath));
+            Assert.Contains("基本单位清查", b.Text);
+            Assert.Contains("name=\"edtUserName\"", b.Html);
+        }
+
+        [Fact]
+        public void AWrongPasswordShowsAnErrorAndStaysOnTheLoginPage()
+        {
+            var b = new Browser();
+            b.Login("admin", "not-the-password");
+            Assert.Contains("您输入的用户名或密码有误", b.Text);
+            Assert.EndsWith("/登录/登录.aspx", WebUtility.UrlDecode(b.Url.AbsolutePath));
+        }
+
+        [Fact]
+        public void TheAdministratorLogsInToTheFrameset()
+        {
+            var b = new Browser();
+            b.Login("admin", "admin");
+            Assert.Equal("/Main/index.htm", b.Url.AbsolutePath);
+            Assert.Contains("src=\"left.aspx\"", b.Html);
+            Assert.Contains("name=\"content\"", b.Html);
+            Assert.Contains("src=\"tag.aspx\"", b.Html);
+        }
+
+        // Categories become nodes (their "NN." prefix dropped) linking to Category.aspx; elements
+        // link to their module pages, and the first root node opens in the content frame.
+        [Fact]
+        public void TheMenuListsTheElementsByCategoryWithLinksThatOpenThem()
+        {
+            var b = new Browser();
+            b.Login("admin", "admin");
+            var links = MenuLinks(b);
+            Assert.Equal("Category.aspx?C=01.个人设置", links["个人设置"]);
+            Assert.Equal("Category.aspx?C=02.基础数据\\01.代码表", links["代码表"]);
+            Assert.Contains("window.parent.content.location='" + links["欢迎"] + "'", b.Html);
+
+            b.Get(links["更改密码"]);
+            Assert.Contains("用户名:admin", b.Text);
+            b.Get(links["设置数据处理地"]);
+            Assert.Equal("000000000000", Browser.Fields(b.Html)["edt处理地"]);
+        }
+
+        [Fact]
+        public void CategoryShowsACategorysElementsAndSubcategories()
+        {
+            var b = new Browser();
+            b.Login("admin", "admin");
+            var links = MenuLinks(b);
+
+            b.Get("/Main/Category.aspx?C=01.个人设置");
+            Assert.Contains("设置数据处理地", b.Text);
+            b.PostBack(LinkButton(b, "更改密码"));
+            Assert.Contains("window.parent.content.src='" + links["更改密码"] + "'", b.Html);
+
+            b.Get("/Main/Category.aspx?C=02.基础数据");
+            Assert.DoesNotContain("行政区划代码", b.Text);
+            b.PostBack(LinkButton(b, "代码表"));
+            Assert.Contains("行政区划代码", b.Text);
+        }
+
+        [Fact]
+        public void WelcomeShowsTheRecordCountOfEachListedElement()
+        {
+            int count;
+            DbHelp help = Db.Open("", "");
+            try
+            {
+                count = (int)help.GetSqlFun("select count(*) from 行政区划代码表");
+            }
+            finally
+            {
+                Db.Close(help);
+            }
+
+            var b = new Browser();
+            b.Login("admin", "admin");
+            b.Get(MenuLinks(b)["欢迎"]);
+            Assert.Contains("欢迎使用基本单位清查", b.Text);
+            Assert.Matches("基础数据->代码表\\s+行政区划代码\\s+" + count + "\\s+打开", b.Text);
+        }
+
+        [Fact]
+        public void ChangingThePasswordChecksTheOldOneAndTheConfirmation()
+        {
+            string user = NewUser("old");
+            try
+            {
+                var b = new Browser();
+                b.Login(user, "old");
+                b.Get(MenuLinks(b)["更改密码"]);
+                b.PostBack("LinkButton1", new Dictionary<string, string> { { "edtOldPassword", "wrong" }, { "edtNewPassword", "new" }, { "edtRePassword", "new" } });
+                Assert.Contains("旧密码不正确", b.Text);
+                b.PostBack("LinkButton1", new Dictionary<string, string> { { "edtOldPassword", "old" }, { "edtNewPassword", "new" }, { "edtRePassword", "other" } });
+                Assert.Contains("新密码与确认密码必须一致", b.Text);
+                b.PostBack("LinkButton1", new Dictionary<string, string> { { "edtOldPassword", "old" }, { "edtNewPassword", "new" }, { "edtRePassword", "new" } });
+                Assert.Equal("/Common/messagebox.aspx", b.Url.AbsolutePath);
+                Assert.Contains("成功更改了密码", b.Text);
+
+                var again = new Browser();
+                again.Login(user, "old");
+                Assert.Contains("您输入的用户名或密码有误", again.Text);
+                again.Login(user, "new");
+                Assert.Equal("/Main/index.htm", again.Url.AbsolutePath);
+            }
+            finally
+            {
+                DropUser(user);
+            }
+        }
+
+        // The county office may switch to a town below it, not to the city above it.
+        [Fact]
+        public void TheDataProcessingPlaceMustBeTheUsersOwnLevelOrBelow()
+        {
+            var b = new Browser();
+            b.Login("county", "county");
+            string page = MenuLinks(b)["设置数据处理地"];
+            b.Get(page);
+            Assert.Equal("320102000000", Browser.Fields(b.Html)["edt处理地"]);
+
+            b.PostBack("btnOk", new Dictionary<string, string> { { "edt处理地", "3201" } });
+            Assert.Contains("处理地代码必须是本级或者下级", b.Text);
+
+            b.PostBack("btnOk", new Dictionary<string, string> { { "edt处理地", "320102001" } });
+            Assert.Contains("成功设置", b.Text);
+            b.Get(page);
+            Assert.Equal("320102001000", Browser.Fields(b.Html)["edt处理地"]);
+        }
+
+        [Fact]
+        public void TheThemeMenuSavesTheUsersTheme()
+        {
+            string user = NewUser("pw");
+            try
+            {
+                var b = new Browser();
+                b.Login(user, "pw");
+                b.Get("/Main/left.aspx");
+                Assert.Contains("bgColor='#EEF3FA'", b.Html);
+                // The second item under the root: 银灰, the seed's second theme.
+                b.PostBack("men界面风格", eventArgument: "0_1");
+                Assert.Contains("window.parent.location=window.parent.location;", b.Html);
+
+                var again = new Browser();
+                again.Login(user, "pw");
+                again.Get("/Main/left.aspx");
+                Assert.Contains("bgColor='#F0F0F0'", again.Html);
+                again.Get("/Main/tag.aspx");
+                Assert.Contains("bgcolor=\"#C0C0C0\"", again.Html);
+            }
+            finally
+            {
+                DropUser(user);
+            }
+        }
+
+        // 关于 writes the seeded site file (n_sysfile, Web='1') over a copy older than its row.
+        [Fact]
+        public void AboutWritesTheNewerSiteFilesIntoTheSite()
+        {
+            string web = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(web, "web", "web.config")))
+                web = Path.GetDirectoryName(web.TrimEnd('/'));
+            string file = Path.Combine(web, "web", "Doc", "版本说明.txt");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, "旧的");
+            File.SetLastWriteTime(file, new DateTime(2020, 1, 1));
+            try
+            {
+                var b = new Browser();
+                b.Login("admin", "admin");
+                b.Get("/Main/tag.aspx");
+                b.PostBack("hl关于");
+                b.Get("/Doc/" + Uri.EscapeDataString("版本说明.txt"));
+                Assert.Equal("基本单位清查 版本说明\n", b.Html);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        // 新建工作元素 opens 欢迎's parameter editor for module 欢迎: unknown names are refused,
+        // known ones replace the list the editor hands back.
+        [Fact]
+        public void TheWelcomeParameterEditorEditsTheListOfElements()
+        {
+            var b = new Browser();
+            b.Login("admin", "admin");
+            b.Get(MenuLinks(b)["新建工作元素"]);
+            b.PostBack("bdd模块", new Dictionary<string, string> { { "bdd模块", "欢迎" } });
+            b.PostBack("btnEditAddition");
+            string editor = Regex.Match(b.Html, "showModalDialog\\('([^']*)'").Groups[1].Value;
+
+            b.Get(editor);
+            Assert.Equal("", Browser.Fields(b.Html)["edt工作元素"]);
+            b.PostBack("btnOk", new Dictionary<string, string> { { "edt工作元素", "行政区划代码\r\n无此元素" } });
+            Assert.Matches("有错误的工作元素:\\s*无此元素", b.Text);
+            b.PostBack("btnOk", new Dictionary<string, string> { { "edt工作元素", "行政区划代码\r\n更改密码" } });
+            Assert.Contains("window.returnValue=true;window.close();", b.Html);
+
+            b.Get(editor);
+            Assert.Equal("行政区划代码\n更改密码", Browser.Fields(b.Html)["edt工作元素"]);
+        }
+    }
+}
