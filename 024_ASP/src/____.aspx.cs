@@ -93,6 +93,7 @@ namespace ASP
             TextWriter textWrite = new StreamWriter(Server.MapPath(strFilePath), false, System.Text.Encoding.Default);
             CSVFunction.Table2CSV(dRead, textWrite);
             textWrite.Close();
+            dbHelp.DbConnection.Close();
             System.IO.MemoryStream ms = new System.IO.MemoryStream();
             StreamWriter sw = new StreamWriter(ms);
             sw.Write(strFilePath);
