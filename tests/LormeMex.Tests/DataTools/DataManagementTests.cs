@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using LormeMex.Tests.Site;
+using Xunit;
+
+namespace LormeMex.Tests.DataTools
+{
+    // 数据管理 (024) and its parameter editor (025): a table's counts, its export as a task file
+    // (/DataFile/<guid>.csv), an import that replaces its rows, clearing it.
+    [Collection("Site")]
+    public class DataManagementTests
+    {
+        const string County = "f041行政区划代码 like '329901%'";
+
+        [Fact]
+        public void DataManagementExportsATableAsATaskFileAndAnImportReplacesItsRows()
+        {
+            DataTable county = Tools.Query("select * from 法人单位表 where " + County);
+            try
+            {
+                var b = Tools.Open("数据管理");
+                Uri page = b.Url;
+                b.PostBack("lstTables", new Dictionary<string, string> { { "lstTables", "法人单位表" } });
+                int count = Tools.Count("法人单位表", null);
+                Assert.Matches("记录数:\\s*" + count + "\\s+字段数:\\s*22\\s", b.Text);
+
+                string task = "导出[法人单位表]的数据";
+                var before = Tools.Tasks(task);
+                b.PostBack("btnExport");
+                Assert.Contains("将在后台运行导出功能", b.Text);
+                string file = Encoding.UTF8.GetString(Tools.TaskResult(task, before));
+                Assert.Matches("^/DataFile/[0-9a-f-]{36}\\.csv$", file);
+                b.Get(file);
+                List<string> lines = Encoding.Default.GetString(b.Body).TrimStart('\uFEFF').Split('\n').Select(l => l.TrimEnd('\r')).Where(l => l != "").ToList();
+                Assert.Equal(count + 1, lines.Count);
+                Assert.Contains(lines, l => l.StartsWith("\"329901003\",\"样例宾馆\",\"王芳\",\"329901002001\""));
+
+                // The file comes back with one unit renamed, one left out and a new one.
+                List<string> header = lines[0].Split(',').Select(h => h.Trim('"')).ToList();
+                string[] added = header.Select(h => "\"\"").ToArray();
+                added[header.IndexOf("f01法人单位代码")] = "\"329901009\"";
+                added[header.IndexOf("f02法人单位名称")] = "\"样例新建有限公司\"";
+                added[header.IndexOf("f041行政区划代码")] = "\"329901001001\"";
+                lines = lines.Where(l => !l.StartsWith("\"329901002\"")).Select(l => l.Replace("\"样例宾馆\"", "\"样例大酒店\"")).ToList();
+                lines.Add(string.Join(",", added));
+                b.Get(page.ToString());
+                b.PostBack("lstTables", new Dictionary<string, string> { { "lstTables", "法人单位表" } });
+                b.Upload("upFile", "法人单位表.csv", Encoding.Default.GetBytes(string.Join("\r\n", lines) + "\r\n"), "btnImport");
+                Assert.Contains("成功完成导入操作,导入了" + (lines.Count - 1) + "条记录", b.Text);
+                Assert.Equal(count, Tools.Count("法人单位表", null));
+                Assert.Equal(0, Tools.Count("法人单位表", "f01法人单位代码 = '329901002'"));
+                Assert.Equal("样例大酒店", Tools.Query("select f02法人单位名称 from 法人单位表 where f01法人单位代码 = '329901003'").Rows[0][0]);
+                Assert.Equal("样例新建有限公司", Tools.Query("select f02法人单位名称 from 法人单位表 where f01法人单位代码 = '329901009'").Rows[0][0]);
+            }
+            finally
+            {
+                Tools.Restore(county, "法人单位表", County);
+            }
+        }
+
+        [Fact]
+        public void DataManagementClearsTheChosenTable()
+        {
+            DataTable all = Tools.Query("select * from 管理部门单位");
+            try
+            {
+                Assert.True(all.Rows.Count >= 2);
+                var b = Tools.Open("数据管理");
+                b.PostBack("lstTables", new Dictionary<string, string> { { "lstTables", "管理部门单位" } });
+                Assert.Matches("记录数:\\s*" + all.Rows.Count + "\\s", b.Text);
+                b.PostBack("btnDeleteAll");
+                Assert.Contains("成功删除记录", b.Text);
+                Assert.Matches("记录数:\\s*0\\s", b.Text);
+                Assert.Equal(0, Tools.Count("管理部门单位", null));
+            }
+            finally
+            {
+                Tools.Restore(all, "管理部门单位", null);
+            }
+        }
+
+        // 新建工作元素 opens the editor for module 数据管理: names that are no table of a Bill module
+        // are refused, the others replace the list the editor hands back.
+        [Fact]
+        public void TheDataManagementEditorTakesOnlyTablesOfBillModules()
+        {
+            var b = Tools.Open("新建工作元素");
+            b.PostBack("bdd模块", new Dictionary<string, string> { { "bdd模块", "数据管理" } });
+            b.PostBack("btnEditAddition");
+            string editor = Regex.Match(b.Html, "showModalDialog\\('([^']*)'").Groups[1].Value;
+
+            b.Get(editor);
+            Assert.Equal("", Browser.Fields(b.Html)["edtTables"]);
+            b.PostBack("btnOk", new Dictionary<string, string> { { "edtTables", "n_element\r\n法人单位表" } });
+            Assert.Matches("有错误的表名:\\s*法人单位表", b.Text);
+            b.PostBack("btnOk", new Dictionary<string, string> { { "edtTables", "n_element" } });
+            Assert.Contains("window.returnValue=true;window.close();", b.Html);
+
+            b.Get(editor);
+            Assert.Equal("n_element", Browser.Fields(b.Html)["edtTables"]);
+        }
+    }
+}
