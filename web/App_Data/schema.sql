@@ -98,7 +98,7 @@ create table n_message (
   主题 varchar(255),
   接收人 varchar(4000),
   状态 varchar(255),
-  内容 varchar(8000)
+  内容 image
 );
 
 -- Actions offered with a message; 参数 is a BinaryFormatter object[].

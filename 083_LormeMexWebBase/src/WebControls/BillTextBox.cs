@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Data;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -57,7 +58,17 @@ namespace LormeMex.WebBase.WebControls
     /// </summary>
     public object FieldValue
     {
-      get { return TextToValue(Text, TextFormat); }
+      get
+      {
+        // A bill keeps long texts (a message's 内容, a rule's Term) in binary columns: there the
+        // text goes back as its bytes.
+        object value = TextToValue(Text, TextFormat);
+        BillBase bill = Page as BillBase;
+        DataColumn column = bill == null || bill.Data == null ? null : bill.MainTable.Columns[FieldName];
+        if (value is string && column != null && column.DataType == typeof(byte[]))
+          return P.OftenFunction.StringToByteArray((string)value);
+        return value;
+      }
       set { Text = ValueToText(value, Format, TextFormat); }
     }
 
@@ -83,6 +94,8 @@ namespace LormeMex.WebBase.WebControls
     {
       if (AValue == null || AValue == DBNull.Value)
         return String.Empty;
+      if (AValue is byte[])
+        return P.OftenFunction.ByteArrayToString((byte[])AValue);
       // A const text is shown as it is stored; otherwise a format, where given, is applied to
       // values that take one (numbers, dates): 12.0 with "0" shows "12".
       if (ATextFormat != TextFormat.@const && AFormat != null && AFormat != String.Empty && AValue is IFormattable)
