@@ -279,20 +279,24 @@ insert into n_element (Name, ModuleName, Category, DisplayLabel, Params) values
 insert into n_element (Name, ModuleName, Category, DisplayLabel, Params) values
   ('行业代码列表', 'RecordView', '02.基础数据\01.代码表', '行业代码', convert_to(
 '<NewDataSet><SelectParam><SQL>select 代码, 名称 from 行业代码表</SQL><KeyFields>代码</KeyFields><AllowPage>true</AllowPage><UpdateTableName>行业代码表</UpdateTableName></SelectParam>'
+|| '<取数指标><名称>代码</名称><显示>true</显示><排序方式>升序</排序方式></取数指标><取数指标><名称>名称</名称><显示>true</显示><排序方式>没有</排序方式></取数指标>'
 || '<Process><OrderNo>1</OrderNo><ElementName>修改行业代码</ElementName><DisplayLabel>修改</DisplayLabel><NeedKeyValue>true</NeedKeyValue></Process>'
 || '<Process><OrderNo>2</OrderNo><ElementName>新增行业代码</ElementName><DisplayLabel>新增</DisplayLabel><NeedKeyValue>false</NeedKeyValue></Process>'
 || '<参数 /></NewDataSet>', 'UTF8')),
   ('日志查看', 'RecordView', null, '日志查看', convert_to(
 '<NewDataSet><SelectParam><SQL>select 流水号, 时间, 用户名称, 部门名称, 工作元素, 单据, 主键值, 备注 from n_log</SQL><KeyFields>流水号</KeyFields><AllowPage>true</AllowPage></SelectParam>'
+|| '<取数指标><名称>时间</名称><显示>true</显示><排序方式>降序</排序方式></取数指标><取数指标><名称>用户名称</名称><显示>true</显示><排序方式>没有</排序方式></取数指标><取数指标><名称>部门名称</名称><显示>true</显示><排序方式>没有</排序方式></取数指标><取数指标><名称>工作元素</名称><显示>true</显示><排序方式>没有</排序方式></取数指标><取数指标><名称>单据</名称><显示>true</显示><排序方式>没有</排序方式></取数指标><取数指标><名称>主键值</名称><显示>true</显示><排序方式>没有</排序方式></取数指标><取数指标><名称>备注</名称><显示>true</显示><排序方式>没有</排序方式></取数指标><取数指标><名称>流水号</名称><显示>false</显示><排序方式>没有</排序方式></取数指标>'
 || '<Process><OrderNo>1</OrderNo><ElementName>日志明细</ElementName><DisplayLabel>明细</DisplayLabel><NeedKeyValue>true</NeedKeyValue></Process>'
 || '<参数 /></NewDataSet>', 'UTF8')),
   ('我的短消息', 'RecordView', '04.消息与任务', '短消息', convert_to(
 '<NewDataSet><SelectParam><SQL>select 流水号, 主题, 发送人, 发送时间, 状态 from n_message where '','' + 接收人 + '','' like ''%,'' + {$$UserName} + '',%''</SQL><KeyFields>流水号</KeyFields><AllowPage>true</AllowPage></SelectParam>'
+|| '<取数指标><名称>主题</名称><显示>true</显示><排序方式>没有</排序方式></取数指标><取数指标><名称>发送人</名称><显示>true</显示><排序方式>没有</排序方式></取数指标><取数指标><名称>发送时间</名称><显示>true</显示><排序方式>降序</排序方式></取数指标><取数指标><名称>状态</名称><显示>true</显示><排序方式>没有</排序方式></取数指标><取数指标><名称>流水号</名称><显示>false</显示><排序方式>没有</排序方式></取数指标>'
 || '<Process><OrderNo>1</OrderNo><ElementName>阅读短消息</ElementName><DisplayLabel>阅读</DisplayLabel><NeedKeyValue>true</NeedKeyValue></Process>'
 || '<Process><OrderNo>2</OrderNo><ElementName>发送短消息</ElementName><DisplayLabel>发送短消息</DisplayLabel><NeedKeyValue>false</NeedKeyValue></Process>'
 || '<参数 /></NewDataSet>', 'UTF8')),
   ('我的任务', 'RecordView', '04.消息与任务', '后台任务', convert_to(
 '<NewDataSet><SelectParam><SQL>select 流水号, 任务名称, 类型, 状态, 开始时间, 结束时间 from n_task where 发起人 = {$$UserName}</SQL><KeyFields>流水号</KeyFields><AllowPage>true</AllowPage></SelectParam>'
+|| '<取数指标><名称>任务名称</名称><显示>true</显示><排序方式>没有</排序方式></取数指标><取数指标><名称>类型</名称><显示>true</显示><排序方式>没有</排序方式></取数指标><取数指标><名称>状态</名称><显示>true</显示><排序方式>没有</排序方式></取数指标><取数指标><名称>开始时间</名称><显示>true</显示><排序方式>降序</排序方式></取数指标><取数指标><名称>结束时间</名称><显示>true</显示><排序方式>没有</排序方式></取数指标><取数指标><名称>流水号</名称><显示>false</显示><排序方式>没有</排序方式></取数指标>'
 || '<Process><OrderNo>1</OrderNo><ElementName>查看任务</ElementName><DisplayLabel>查看</DisplayLabel><NeedKeyValue>true</NeedKeyValue></Process>'
 || '<参数 /></NewDataSet>', 'UTF8'));
 

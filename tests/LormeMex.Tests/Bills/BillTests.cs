@@ -1,0 +1,87 @@
+using System.Collections.Generic;
+using System.Net;
+using System.Text.RegularExpressions;
+using LormeMex.Tests.Database;
+using LormeMex.Tests.Site;
+using Xunit;
+
+namespace LormeMex.Tests.Bills
+{
+    // 行业代码表 is a Bill module without a page of its own: its elements open in
+    // Common/frmCommonBill.aspx, which saves through ClientBase.SaveData (AfterChangeSQL, n_log)
+    // after BillBase has checked the 必改 rules of n_check.
+    public class BillTests
+    {
+        const string Code = "9808";
+
+        // The name of the text box frmCommonBill made for a master field.
+        static string Box(Browser b, string AField)
+        {
+            return Regex.Match(b.Html, ">" + AField + "：</td><td><input[^>]*name=\"([^\"]*)\"").Groups[1].Value;
+        }
+
+        static void Clean()
+        {
+            Db.Commit("delete from 行业代码表 where 代码 in ('" + Code + "', '123')\n" +
+                      "delete from n_log where 单据 = '行业代码表' and 主键值 in ('" + Code + "', '123')");
+        }
+
+        [Fact]
+        public void ABillWithoutAPageSavesANewAndAChangedRecordAndItsLogShowsTheChange()
+        {
+            Clean();
+            try
+            {
+                var b = new Browser();
+                b.Login("admin", "admin");
+                var links = BillSite.MenuLinks(b);
+                b.Get(links["新增行业代码"]);
+                Assert.Equal("/Common/frmCommonBill.aspx", b.Url.AbsolutePath);
+                b.PostBack("LinkButton1", new Dictionary<string, string> { { Box(b, "代码"), Code }, { Box(b, "名称"), " 测试行业 " } });
+                // The module's AfterChangeSQL trims the saved name.
+                Assert.Equal("测试行业", BillSite.Scalar("select 名称 from 行业代码表 where 代码 = '" + Code + "'"));
+
+                b.Get(links["行业代码"]);
+                b.Get(BillSite.RowLink(b, Code, "修改"));
+                Assert.Equal("测试行业", Browser.Fields(b.Html)[Box(b, "名称")]);
+                b.PostBack("LinkButton1", new Dictionary<string, string> { { Box(b, "名称"), "测试行业改" } });
+                Assert.Equal("测试行业改", BillSite.Scalar("select 名称 from 行业代码表 where 代码 = '" + Code + "'"));
+                Assert.Equal(2, BillSite.Scalar("select count(*) from n_log where 单据 = '行业代码表' and 主键值 = '" + Code + "'"));
+
+                // 日志 opens 日志查看 with this record's log; its change shows old and new, in red.
+                b.Get(Browser.Attr(Regex.Match(b.Html, "<a id=\"Linkbutton2\"[^>]*>").Value, "href"));
+                b.Get(BillSite.RowLink(b, "修改行业代码", "明细"));
+                Assert.Matches("<tr style=\"[^\"]*color:Red;\">\\s*<td>名称</td><td>测试行业</td><td>测试行业改</td>", b.Html);
+                Assert.Matches("<tr style=\"[^\"]*\">\\s*<td>代码</td><td>" + Code + "</td>", b.Html);
+                Assert.DoesNotMatch("color:Red;\">\\s*<td>代码</td>", b.Html);
+            }
+            finally
+            {
+                Clean();
+            }
+        }
+
+        [Fact]
+        public void ARecordBreakingASaveCheckRuleIsRefusedWithTheRulesMessage()
+        {
+            Clean();
+            try
+            {
+                var b = new Browser();
+                b.Login("admin", "admin");
+                b.Get(BillSite.MenuLinks(b)["新增行业代码"]);
+                string code = Box(b, "代码");
+                b.PostBack("LinkButton1", new Dictionary<string, string> { { code, "123" }, { Box(b, "名称"), "三位代码" } });
+                Assert.Contains("共有1条错误", b.Text);
+                Assert.Contains("<li>行业代码应为2位或4位</li>", b.Html);
+                // The rule's column is marked.
+                Assert.Matches("name=\"" + code + "\"[^>]*background-color:#FFC0C0", b.Html);
+                Assert.Equal(0, BillSite.Scalar("select count(*) from 行业代码表 where 代码 = '123'"));
+            }
+            finally
+            {
+                Clean();
+            }
+        }
+    }
+}
