@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Text.RegularExpressions;
+using System.Threading;
 using LormeMex.Tests.Database;
 using LormeMex.Tests.Site;
 using P.Data;
@@ -39,6 +40,18 @@ namespace LormeMex.Tests.Bills
             {
                 Db.Close(help);
             }
+        }
+
+        // The status of the task AWhere picks, once it is AStatus or after 30 s.
+        public static object WaitForStatus(string AWhere, string AStatus)
+        {
+            object status = null;
+            for (int i = 0; i < 300 && !AStatus.Equals(status); i++)
+            {
+                Thread.Sleep(100);
+                status = Scalar("select 状态 from n_task where " + AWhere);
+            }
+            return status;
         }
 
         // The left menu's text links by text.

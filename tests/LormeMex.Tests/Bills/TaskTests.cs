@@ -16,17 +16,6 @@ namespace LormeMex.Tests.Bills
     // message whose process opens 任务, which hands over the result as a file.
     public class TaskTests
     {
-        static object WaitForStatus(string AName, string AStatus)
-        {
-            object status = null;
-            for (int i = 0; i < 300 && !AStatus.Equals(status); i++)
-            {
-                Thread.Sleep(100);
-                status = BillSite.Scalar("select 状态 from n_task where 任务名称 = '" + AName + "'");
-            }
-            return status;
-        }
-
         [Fact]
         public void AnAsyncTaskEndsWithAMessageThatOpensTheTaskWhichHandsOverTheFile()
         {
@@ -56,7 +45,7 @@ namespace LormeMex.Tests.Bills
                 }, true);
                 Assert.Equal("运行中", BillSite.Scalar("select 状态 from n_task where 任务名称 = '" + name + "'"));
                 release.Set();
-                Assert.Equal("完成", WaitForStatus(name, "完成"));
+                Assert.Equal("完成", BillSite.WaitForStatus("任务名称 = '" + name + "'", "完成"));
                 Assert.Equal("任务 \"" + name + "\" 已经完成", BillSite.Scalar("select 主题 from n_message where 接收人 = '" + user + "'"));
 
                 var b = new Browser();
