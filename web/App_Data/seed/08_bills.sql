@@ -275,7 +275,8 @@ insert into n_element (Name, ModuleName, Category, DisplayLabel, Params) values
 
 -- Lists (记录列表, module RecordView): SelectParam's SQL with its key fields, Process the elements
 -- a row (NeedKeyValue) or the menu opens. 日志查看 is what a bill's 日志 button opens, with the
--- bill and key as its RecordBrowserParam's 条件; each log row opens 日志明细.
+-- bill and key as its RecordBrowserParam's 条件; each log row opens 日志明细. The module RecordView
+-- and the XSD of its Params (SelectParam, 取数指标, Process, 参数 ...) are 06_start's and 07_recordview's.
 insert into n_element (Name, ModuleName, Category, DisplayLabel, Params) values
   ('行业代码列表', 'RecordView', '02.基础数据\01.代码表', '行业代码', convert_to(
 '<NewDataSet><SelectParam><SQL>select 代码, 名称 from 行业代码表</SQL><KeyFields>代码</KeyFields><AllowPage>true</AllowPage><UpdateTableName>行业代码表</UpdateTableName></SelectParam>'
