@@ -708,6 +708,13 @@ public class LormeMexWeb_www_modules__common_记录列表_记录列表 : LormeMe
       if (menMain.FindItem("导出数据") != null)
         menMain.Items.Remove(menMain.FindItem("导出数据"));
 
+    // Mono's menu keeps the position an item was added at and posts it back: after the removals,
+    // the items are added again so those positions name the items shown.
+    MenuItem[] lMainItems = new MenuItem[menMain.Items.Count];
+    menMain.Items.CopyTo(lMainItems, 0);
+    menMain.Items.Clear();
+    foreach (MenuItem lItem in lMainItems)
+      menMain.Items.Add(lItem);
 
     // 初始化 KeyFields ，但是不能用系统关键字做变量名称
     if (Params.Tables["SelectParam"].Rows[0]["KeyFields"].ToString() == string.Empty)
