@@ -125,7 +125,8 @@ namespace LormeMex.Tests.Site
             {
                 string name = Attr(m.Groups[1].Value, "name");
                 var option = Regex.Match(m.Groups[2].Value, "<option\\b[^>]*selected[^>]*>", RegexOptions.IgnoreCase);
-                if (!option.Success) option = Regex.Match(m.Groups[2].Value, "<option\\b[^>]*>", RegexOptions.IgnoreCase);
+                // A list box (multiple) sends nothing when none is selected; a drop-down its first option.
+                if (!option.Success && !Regex.IsMatch(m.Groups[1].Value, "\\bmultiple\\b", RegexOptions.IgnoreCase)) option = Regex.Match(m.Groups[2].Value, "<option\\b[^>]*>", RegexOptions.IgnoreCase);
                 if (name != null && option.Success) form[name] = Attr(option.Value, "value");
             }
             foreach (Match m in Regex.Matches(html, "<textarea\\b([^>]*)>(.*?)</textarea>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
