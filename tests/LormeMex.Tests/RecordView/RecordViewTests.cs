@@ -131,17 +131,19 @@ namespace LormeMex.Tests.RecordView
                 b.PostBack("btnOk");
                 Assert.Contains("window.returnValue=true", b.Html);
 
+                // The dialog returns true: the list posts 设置 back and takes the condition chosen there.
+                var hotels = Query("select 单位名称, 期末从业人员数 from 单位清查表 where 单位名称 like '%酒店%' and 期末从业人员数 > 20 order by 期末从业人员数 desc");
+                u.Open(单位);
+                b.PostBack("btnQueryParam");
+                Assert.Equal("酒店", Browser.Fields(b.Html)["ddlTermList"]);
+                Assert.Contains("<option value=\"酒店副本\">", b.Html);
+                Assert.Equal(hotels.Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]), u.Rows().Select(r => string.Join("|", r.Skip(1))));
+
                 u.Dialog("QueryParam.aspx", 单位);
                 b.PostBack("ddlTermList", new Dictionary<string, string> { { "ddlTermList", "酒店" } });
                 var fields = Browser.Fields(b.Html);
                 Assert.Equal("期末从业人员数", fields["dtlTerm$ctl01$cmbColumnName"]);
                 Assert.False(fields.ContainsKey("dtlTerm$ctl02$cmbColumnName"));
-
-                var hotels = Query("select 单位名称, 期末从业人员数 from 单位清查表 where 单位名称 like '%酒店%' and 期末从业人员数 > 20 order by 期末从业人员数 desc");
-                u.Open(单位);
-                Assert.Contains("<option value=\"酒店副本\">", b.Html);
-                b.PostBack("ddlTermList", new Dictionary<string, string> { { "ddlTermList", "酒店" } });
-                Assert.Equal(hotels.Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]), u.Rows().Select(r => string.Join("|", r.Skip(1))));
             }
         }
 
