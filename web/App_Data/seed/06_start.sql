@@ -70,8 +70,10 @@ insert into n_element (Name, ModuleName, Category, DisplayLabel, Params) values
   <SelectParam>
     <SQL>select 代码, 名称 from 行政区划代码表</SQL>
     <KeyFields>代码</KeyFields>
+    <AllowPage>true</AllowPage>
     <DatabaseName></DatabaseName>
   </SelectParam>
+  <参数 />
 </RecordView>', 'UTF8'));
 
 insert into n_roleelement (RoleName, ElementName) values
