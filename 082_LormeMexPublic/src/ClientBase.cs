@@ -1370,6 +1370,7 @@ namespace LormeMex.Public
     State.SetGlobalValue("部门名称",dt.Rows [0]["DeptName"]);
     State.SetGlobalValue("部门类别",dt.Rows [0]["DeptCategory"]);
     dbHelp.DbTransaction.Commit();
+    dbHelp.DbConnection.Close();
    }
    catch(Exception)
    {
