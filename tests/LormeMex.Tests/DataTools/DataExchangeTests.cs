@@ -55,6 +55,7 @@ namespace LormeMex.Tests.DataTools
             finally
             {
                 Tools.Restore(county, "法人单位表", County);
+                Tools.DropTasks("导出法人单位数据");
             }
         }
     }

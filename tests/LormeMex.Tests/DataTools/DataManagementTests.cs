@@ -20,6 +20,7 @@ namespace LormeMex.Tests.DataTools
         public void DataManagementExportsATableAsATaskFileAndAnImportReplacesItsRows()
         {
             DataTable county = Tools.Query("select * from 法人单位表 where " + County);
+            string task = "导出[法人单位表]的数据";
             try
             {
                 var b = Tools.Open("数据管理");
@@ -28,7 +29,6 @@ namespace LormeMex.Tests.DataTools
                 int count = Tools.Count("法人单位表", null);
                 Assert.Matches("记录数:\\s*" + count + "\\s+字段数:\\s*22\\s", b.Text);
 
-                string task = "导出[法人单位表]的数据";
                 var before = Tools.Tasks(task);
                 b.PostBack("btnExport");
                 Assert.Contains("将在后台运行导出功能", b.Text);
@@ -59,6 +59,7 @@ namespace LormeMex.Tests.DataTools
             finally
             {
                 Tools.Restore(county, "法人单位表", County);
+                Tools.DropTasks(task);
             }
         }
 

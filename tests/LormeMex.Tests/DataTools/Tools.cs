@@ -88,6 +88,15 @@ namespace LormeMex.Tests.DataTools
             return new HashSet<string>(Query("select 流水号 from n_task where 任务名称 = '" + AName + "'").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
+        // Drops the tasks of that name with the messages that told of them.
+        public static void DropTasks(string AName)
+        {
+            string subject = "主题 = '任务 \"" + AName + "\" 已经完成'";
+            Db.Commit("delete from n_MessageProcess where 消息流水号 in (select 流水号 from n_message where " + subject + ")\n" +
+                      "delete from n_message where " + subject + "\n" +
+                      "delete from n_task where 任务名称 = '" + AName + "'");
+        }
+
         // Waits for the task of that name that is not among ABefore to finish; its result, decompressed.
         public static byte[] TaskResult(string AName, HashSet<string> ABefore)
         {
