@@ -200,6 +200,7 @@ namespace ASP
                     ShowErrorMessage(er.Message);
                     dbHelp.DbTransaction.Rollback();
                 }
+                dbHelp.DbConnection.Close();
                 OnTablesSelectedIndexChanged(this, new EventArgs());
             }
 		}

@@ -351,6 +351,7 @@ public partial class LormeMexWeb_www_modules_文本数据导入 : ModuleBase
 					                   {
 					                   	Client.UpdateDataTable(dtTemp);
 					                   }
+                help.DbConnection.Close();
                 string s局部 = string.Empty;
                 foreach (string s in PrimaryKeys)
                 {

@@ -1681,6 +1681,7 @@ namespace LormeMex.Public
    增加任务(taskID,ATaskName,"数据交换导出");
 
    DbHelp dbHelp=ReadyDbHelp(false);
+   dbHelp.DbConnection.Close();
    
 
    LormeMex.Public.AsyncTask.AsyncExchangeExport task=new LormeMex.Public.AsyncTask.AsyncExchangeExport();
@@ -1724,6 +1725,7 @@ namespace LormeMex.Public
    {
     rtn=dbHelp.GetExportOptionStruct();
     dbHelp.DbTransaction.Commit();
+    dbHelp.DbConnection.Close();
    }
    catch(Exception)
    {
@@ -1771,6 +1773,7 @@ namespace LormeMex.Public
    {
     rtn=dbHelp.GetImportOptionStruct();
     dbHelp.DbTransaction.Commit();
+    dbHelp.DbConnection.Close();
    }
    catch(Exception)
    {
@@ -1794,6 +1797,7 @@ namespace LormeMex.Public
    {
     dbHelp.ImportData(AImportData,AImportOption,ref AConflictResult);
     dbHelp.DbTransaction.Commit();
+    dbHelp.DbConnection.Close();
    }
    catch(Exception)
    {
