@@ -37,6 +37,9 @@ public class LormeMexWeb_www_modules_teldarel_单位清查表_产业附表 : Lor
             // added.
             table.PrimaryKey = null;
             table.Columns.Remove(table.Columns["主表流水号"]);
+            // The stored table keeps 序号 as part of its key (产业附表录入 writes it), so it is only
+            // added when missing; either way it is renumbered below.
+            if (!table.Columns.Contains("序号"))
             table.Columns.Add("序号", typeof(Int32));
             table.Columns["单位代码"].AllowDBNull = true;
             DataView dataview = new DataView(table, "", "单位名称", DataViewRowState.CurrentRows);
@@ -83,6 +86,7 @@ public class LormeMexWeb_www_modules_teldarel_单位清查表_产业附表 : Lor
                     DataRow subRow = dsUnitInfo.Tables["单位清查表产业附表"].NewRow();
 
                     subRow["主表流水号"] = dsUnitInfo.Tables["单位清查表"].Rows[0]["流水号"];
+                    subRow["序号"] = row.Cells[0].Text;
                     subRow["单位代码"] = (row.Cells[1].Controls[1] as TextBox).Text;
                     subRow["单位名称"] = (row.Cells[2].Controls[1] as TextBox).Text;
                     subRow["行政区划代码"] = (row.Cells[3].Controls[1] as TextBox).Text;

@@ -548,10 +548,12 @@ create table 单位清查表 (
   核查顺序码 int
 );
 
--- Establishments under a legal unit, as 产业附表录入 reads and writes them (sizes from its grid).
+-- Establishments under a legal unit, as 产业附表录入 reads and writes them (sizes from its grid);
+-- 产业附表 (009) also keeps each one's 单位代码.
 create table 单位清查表产业附表 (
   主表流水号 varchar(36) not null,
   序号 int not null,
+  单位代码 varchar(9),
   单位名称 varchar(100),
   联系电话 varchar(20),
   详细地址 varchar(80),
@@ -565,6 +567,9 @@ create table 个体户清查表 (
   流水号 varchar(36) not null primary key,
   行政区划代码 varchar(12),
   清查顺序号 varchar(255),
+  个体户名称 varchar(255),
+  行业大类 varchar(2),
+  从业人员 int,
   市场名称 varchar(255),
   市场内经营 varchar(255),
   工商执照 varchar(255),

@@ -1781,6 +1781,13 @@ namespace ASP {
             System.Web.UI.WebControls.HyperLink @__ctrl6;
             @__ctrl6 = this.@__BuildControlbtn产业列表();
             @__parser.AddParsedSubObject(@__ctrl6);
+            // The 产业附表 button, whose Click the page's btn产业附表_Click handles (it opens the dialog over
+            // the bill's establishment rows), stands beside the 产业单位列表 link.
+            System.Web.UI.WebControls.LinkButton @__ctrl6a = new System.Web.UI.WebControls.LinkButton();
+            @__ctrl6a.ID = "btn产业附表";
+            @__ctrl6a.Text = "产业附表";
+            @__ctrl6a.Click += new System.EventHandler(this.btn产业附表_Click);
+            @__parser.AddParsedSubObject(@__ctrl6a);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("</td>\r\n                              <td width=100%></td>\r\n                              <td nowrap>专业标识:</td>\r\n                              <td>"));
             global::LormeMex.WebBase.WebControls.BillDropDownList @__ctrl7;
             @__ctrl7 = this.@__BuildControlddl专业标识();
