@@ -67,6 +67,10 @@ namespace LormeMex.WebBase.WebControls
         DataColumn column = bill == null || bill.Data == null ? null : bill.MainTable.Columns[FieldName];
         if (value is string && column != null && column.DataType == typeof(byte[]))
           return P.OftenFunction.StringToByteArray((string)value);
+        // A key text column holds no null: left empty (a new record's key not yet typed), it is
+        // the empty text.
+        if (value == DBNull.Value && column != null && !column.AllowDBNull && column.DataType == typeof(string))
+          return String.Empty;
         return value;
       }
       set { Text = ValueToText(value, Format, TextFormat); }

@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using LormeMex.Tests.Bills;
+using LormeMex.Tests.Database;
+using LormeMex.Tests.RecordView;
+using LormeMex.Tests.Site;
+using Xunit;
+
+namespace LormeMex.Tests.Admin
+{
+    // 工作元素 (020): an element saved with a role and its module's parameters edited in the module's
+    // editor (外部链接_ParamSetting, 004) reaches the menu of a user of that role; a rename takes the
+    // role link along.
+    public class ElementTests
+    {
+        static string Params(string AElement)
+        {
+            return P.OftenFunction.ByteArrayToString((byte[])BillSite.Scalar("select Params from n_element where Name = '" + AElement + "'"));
+        }
+
+        [Fact]
+        public void ANewElementWithItsParametersReachesTheMenuOfItsRoleAndARenameFollows()
+        {
+            string name = "元素" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            try
+            {
+                var b = new Browser();
+                b.Login("admin", "admin");
+                b.Get(BillSite.MenuLinks(b)["新建工作元素"]);
+                b.PostBack("bdd模块", new Dictionary<string, string> { { "bdd模块", "外部链接" } });
+                Assert.Contains("编辑[外部链接]的附加属性", b.Text);
+                b.PostBack("btnEditAddition");
+                // The bill page stays open under the dialog: its form is posted again after it.
+                Uri bill = b.Url;
+                var form = Browser.Fields(b.Html);
+
+                b.Get(Regex.Match(b.Html, "showModalDialog\\('([^']*)'").Groups[1].Value);
+                b.PostBack("btnOk", new Dictionary<string, string> { { "URL", "http://example.org/" + name } });
+                Assert.Contains("window.returnValue=true;window.close();", b.Html);
+
+                form["__EVENTTARGET"] = "LinkButton1";
+                form["__EVENTARGUMENT"] = "";
+                form["BillTextBox1"] = name;
+                form["BillTextBox2"] = name + "标签";
+                form["BillTextBox3"] = "09.测试";
+                form["ddl角色"] = "统计";
+                b.Post(bill, form);
+                Assert.Contains("history.back()", b.Html);
+                Assert.Contains("<URL>http://example.org/" + name + "</URL>", Params(name));
+
+                using (var u = new RecordViewUser())
+                    Assert.Contains(name + "标签", BillSite.MenuLinks(u.Browser).Keys);
+
+                // 工作元素维护 lists the element; its row opens 修改工作元素 for the rename.
+                b.Get(BillSite.MenuLinks(b)["工作元素"]);
+                b.PostBack("btnSearch", new Dictionary<string, string> { { "ddlColumnName", "Name" }, { "cmbOperator", "等于" }, { "edtFilter", name } });
+                b.Get(BillSite.RowLink(b, name, "修改"));
+                Assert.Equal(name, Browser.Fields(b.Html)["BillTextBox1"]);
+                b.PostBack("btnCopy");
+                b.PostBack("LinkButton1", new Dictionary<string, string> { { "BillTextBox1", name + "改" } });
+                Assert.Equal("统计", BillSite.Scalar("select RoleName from n_roleelement where ElementName = '" + name + "改'"));
+                Assert.Null(BillSite.Scalar("select RoleName from n_roleelement where ElementName = '" + name + "'"));
+
+                // The copied parameters are pasted into another new element.
+                b.Get(BillSite.MenuLinks(b)["新建工作元素"]);
+                b.PostBack("btnPaster");
+                b.PostBack("LinkButton1", new Dictionary<string, string> { { "BillTextBox1", name + "贴" }, { "bdd模块", "外部链接" } });
+                Assert.Equal(Params(name + "改"), Params(name + "贴"));
+            }
+            finally
+            {
+                Db.Commit("delete from n_roleelement where ElementName like '" + name + "%'\n" +
+                          "delete from n_element where Name like '" + name + "%'");
+            }
+        }
+    }
+}
