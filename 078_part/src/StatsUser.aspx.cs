@@ -86,8 +86,9 @@ public partial class LormeMexWeb_www_modules_统计人员 : BillBase
     if (BillOperateType == BillOperateType.Insert || BillOperateType == BillOperateType.Update )
     {
       // Existing role rows are marked deleted and then rebuilt from the current category and
-      // office code, so a changed category or office does not keep its old roles.
-      foreach (DataRow dr in Data.Tables["n_userrole"].Rows)
+      // office code, so a changed category or office does not keep its old roles. The rows are
+      // walked as a list: deleting a row added by an earlier, refused save removes it.
+      foreach (DataRow dr in Data.Tables["n_userrole"].Select())
       {
         dr.Delete();
       }

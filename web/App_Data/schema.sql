@@ -225,6 +225,13 @@ create table 信息发布 (
   发布内容 image
 );
 
+-- Bill 版本历史: a version with its date and notes (the page's two text boxes and memo box).
+create table 版本历史 (
+  版本号 varchar(255) not null primary key,
+  发布日期 datetime,
+  说明 varchar(8000)
+);
+
 ------------------------------------------------------------------------------------------------
 -- Audits: table settings, conditions, tasks and their results
 ------------------------------------------------------------------------------------------------
