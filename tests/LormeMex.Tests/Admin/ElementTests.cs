@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using LormeMex.Tests.Bills;
 using LormeMex.Tests.Database;
-using LormeMex.Tests.RecordView;
 using LormeMex.Tests.Site;
 using Xunit;
 
@@ -11,7 +10,8 @@ namespace LormeMex.Tests.Admin
 {
     // 工作元素 (020): an element saved with a role and its module's parameters edited in the module's
     // editor (外部链接_ParamSetting, 004) reaches the menu of a user of that role; a rename takes the
-    // role link along.
+    // role link along. The role is the test's own, so the menus of other tests' users never list
+    // the element while it is renamed or dropped.
     public class ElementTests
     {
         static string Params(string AElement)
@@ -22,9 +22,11 @@ namespace LormeMex.Tests.Admin
         [Fact]
         public void ANewElementWithItsParametersReachesTheMenuOfItsRoleAndARenameFollows()
         {
-            string name = "元素" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string name = "元素" + Guid.NewGuid().ToString("N").Substring(0, 8), user = BillSite.NewUser();
             try
             {
+                Db.Commit("insert into n_role (Name) values ('" + name + "角色')\n" +
+                          "insert into n_userrole (UserName, RoleName) values ('" + user + "', '" + name + "角色')");
                 var b = new Browser();
                 b.Login("admin", "admin");
                 b.Get(BillSite.MenuLinks(b)["新建工作元素"]);
@@ -44,13 +46,14 @@ namespace LormeMex.Tests.Admin
                 form["BillTextBox1"] = name;
                 form["BillTextBox2"] = name + "标签";
                 form["BillTextBox3"] = "09.测试";
-                form["ddl角色"] = "统计";
+                form["ddl角色"] = name + "角色";
                 b.Post(bill, form);
                 Assert.Contains("history.back()", b.Html);
                 Assert.Contains("<URL>http://example.org/" + name + "</URL>", Params(name));
 
-                using (var u = new RecordViewUser())
-                    Assert.Contains(name + "标签", BillSite.MenuLinks(u.Browser).Keys);
+                var u = new Browser();
+                u.Login(user, "pw");
+                Assert.Contains(name + "标签", BillSite.MenuLinks(u).Keys);
 
                 // 工作元素维护 lists the element; its row opens 修改工作元素 for the rename.
                 b.Get(BillSite.MenuLinks(b)["工作元素"]);
@@ -59,19 +62,21 @@ namespace LormeMex.Tests.Admin
                 Assert.Equal(name, Browser.Fields(b.Html)["BillTextBox1"]);
                 b.PostBack("btnCopy");
                 b.PostBack("LinkButton1", new Dictionary<string, string> { { "BillTextBox1", name + "改" } });
-                Assert.Equal("统计", BillSite.Scalar("select RoleName from n_roleelement where ElementName = '" + name + "改'"));
+                Assert.Equal(name + "角色", BillSite.Scalar("select RoleName from n_roleelement where ElementName = '" + name + "改'"));
                 Assert.Null(BillSite.Scalar("select RoleName from n_roleelement where ElementName = '" + name + "'"));
 
                 // The copied parameters are pasted into another new element.
                 b.Get(BillSite.MenuLinks(b)["新建工作元素"]);
                 b.PostBack("btnPaster");
-                b.PostBack("LinkButton1", new Dictionary<string, string> { { "BillTextBox1", name + "贴" }, { "bdd模块", "外部链接" } });
+                b.PostBack("LinkButton1", new Dictionary<string, string> { { "BillTextBox1", name + "贴" }, { "bdd模块", "外部链接" }, { "ddl角色", name + "角色" } });
                 Assert.Equal(Params(name + "改"), Params(name + "贴"));
             }
             finally
             {
+                BillSite.DropUser(user);
                 Db.Commit("delete from n_roleelement where ElementName like '" + name + "%'\n" +
-                          "delete from n_element where Name like '" + name + "%'");
+                          "delete from n_element where Name like '" + name + "%'\n" +
+                          "delete from n_role where Name = '" + name + "角色'");
             }
         }
     }
