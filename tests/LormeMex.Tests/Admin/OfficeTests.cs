@@ -23,16 +23,16 @@ namespace LormeMex.Tests.Admin
                 var b = new Browser();
                 b.Login("admin", "admin");
                 b.Get(BillSite.MenuLinks(b)["新增统计机构"]);
-                b.PostBack("LinkButton1", Office("329901000000"));
+                b.PostBack("LinkButton1", Office("329802000000"));
                 Assert.Contains("history.back()", b.Html);
-                Assert.Equal("县", BillSite.Scalar("select Category from n_dept where Code = '329901000000'"));
+                Assert.Equal("县", BillSite.Scalar("select Category from n_dept where Code = '329802000000'"));
 
                 b.Get(BillSite.MenuLinks(b)["统计机构"]);
-                Assert.Contains("329901000000", b.Text);
+                Assert.Contains("329802000000", b.Text);
             }
             finally
             {
-                Db.Commit("delete from n_dept where Code = '329901000000'");
+                Db.Commit("delete from n_dept where Code = '329802000000'");
             }
         }
 

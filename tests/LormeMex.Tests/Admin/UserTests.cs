@@ -21,6 +21,12 @@ namespace LormeMex.Tests.Admin
             return admin;
         }
 
+        static string Roles(string AUser)
+        {
+            return string.Join(",", Db.Client("", "").GetDataTable("select RoleName from n_userrole where UserName = '" + AUser + "'")
+                                      .Rows.Cast<System.Data.DataRow>().Select(r => (string)r[0]).OrderBy(r => r, StringComparer.Ordinal));
+        }
+
         [Fact]
         public void ANewUserGetsTheRolesOfItsCategoryAndLevelAndLogsIn()
         {
@@ -53,14 +59,20 @@ namespace LormeMex.Tests.Admin
                 b.PostBack("LinkButton1", user);
                 Assert.Contains("history.back()", b.Html);
 
-                Assert.Equal(new[] { "专业公共", "公共", "统计", "统计-县级" },
-                             Db.Client("", "").GetDataTable("select RoleName from n_userrole where UserName = '" + name + "' order by RoleName")
-                               .Rows.Cast<System.Data.DataRow>().Select(r => (string)r[0]).OrderBy(r => r, StringComparer.Ordinal));
+                Assert.Equal("专业公共,公共,统计,统计-县级", Roles(name));
 
                 var again = new Browser();
                 again.Login(name, "pw");
                 Assert.Equal("/Main/index.htm", again.Url.AbsolutePath);
                 Assert.Contains("行政区划代码维护", BillSite.MenuLinks(again).Keys);
+
+                // Moved to a town's office through the list, the user gets the town level instead.
+                b.Get(BillSite.MenuLinks(b)["统计人员"]);
+                b.PostBack("btnSearch", new Dictionary<string, string> { { "ddlColumnName", "Name" }, { "cmbOperator", "等于" }, { "edtFilter", name } });
+                b.Get(BillSite.RowLink(b, name, "修改"));
+                Assert.Equal("320102000000", Browser.Fields(b.Html)["edt统计机构代码"]);
+                b.PostBack("LinkButton1", new Dictionary<string, string> { { "edt统计机构代码", "320102001000" } });
+                Assert.Equal("专业公共,公共,统计,统计-镇级", Roles(name));
             }
             finally
             {
