@@ -1,4 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Reflection;
 using LormeMex.Tests.Bills;
 using LormeMex.Tests.Database;
 using LormeMex.Tests.Site;
@@ -8,13 +12,29 @@ namespace LormeMex.Tests.Admin
 {
     // 附加字段设置 (056) and 地县附加字段设置 (016): the labels of the census forms' extra fields,
     // kept in 系统选项; a blank label (or the field's own name) goes back to the default. The census
-    // form reads them, so these tests run in the site's collection.
+    // form reads them, so these tests run in the site's collection. (单位清查表's page has no element
+    // yet: the label is read through the form's own code.)
     [Collection("Site")]
     public class FieldLabelTests
     {
         static object Label(string AName)
         {
             return BillSite.Scalar("select 值 from 系统选项 where 名称 = '" + AName + "'");
+        }
+
+        // The label 单位清查表 (063, page dwqcb) gives an extra field: its Get附加_字段 over the
+        // 系统选项 rows its Page_Load loads.
+        static string CensusFormLabel(string AField)
+        {
+            string web = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(web, "web", "web.config")))
+                web = Path.GetDirectoryName(web.TrimEnd('/'));
+            Type form = Assembly.LoadFrom(Path.Combine(web, "web", "bin", "LormeMexWeb.dll")).GetType("单位清查表", true);
+            object page = Activator.CreateInstance(form);
+            DataTable labels = Db.Client("", "").GetDataTable("select 名称,值 from 系统选项 where 名称 like '附加字段设置.单位清查表.%'");
+            labels.PrimaryKey = new DataColumn[] { labels.Columns["名称"] };
+            form.GetField("附加字段设置", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(page, labels);
+            return (string)form.GetMethod("Get附加_字段", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { AField });
         }
 
         [Fact]
@@ -35,6 +55,7 @@ namespace LormeMex.Tests.Admin
 
                 b.Get(page);
                 Assert.Equal("营业执照", Browser.Fields(b.Html)["edt_x1"]);
+                Assert.Equal("营业执照", CensusFormLabel("附加选项1"));
                 b.PostBack("btnOk", new Dictionary<string, string> { { "edt_x1", "" } });
                 Assert.Null(Label(option));
             }
