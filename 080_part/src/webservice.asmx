@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="webservice.asmx.cs" Class="WebService" %>
