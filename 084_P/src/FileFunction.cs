@@ -17,8 +17,8 @@ namespace P
 		public static string GetRelativePath(string ABasePath, string ASourcePath)
 		{
 			string s1 = ASourcePath.Substring(ABasePath.Length);
-			if (s1.Length > 0 && s1[0] == '\\') s1 = s1.Substring(1);
-			if (s1.Length > 0 && s1[s1.Length - 1] == '\\') s1 = s1.Substring(0, s1.Length - 1);
+			if (s1.Length > 0 && (s1[0] == '\\' || s1[0] == Path.DirectorySeparatorChar)) s1 = s1.Substring(1);
+			if (s1.Length > 0 && (s1[s1.Length - 1] == '\\' || s1[s1.Length - 1] == Path.DirectorySeparatorChar)) s1 = s1.Substring(0, s1.Length - 1);
 			
 			return s1;
 		}
