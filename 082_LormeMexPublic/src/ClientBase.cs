@@ -1651,6 +1651,8 @@ namespace LormeMex.Public
 
    task.OnCompleted+=delegate(object sender,System.EventArgs e)
     {
+     task.DbHelp.DbConnection.Close();
+     task.LogHelp.DbConnection.Close();
      Hashtable callParam=((AsyncTaskBase)sender).CallParam;
      string currentTaskID=callParam["流水号"].ToString();
      string currentStatus;
