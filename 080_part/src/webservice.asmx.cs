@@ -9,11 +9,11 @@ public class WebService : System.Web.Services.WebService
     public System.Data.DataSet ExchangeLog(string AProjectName, string AUserName, string APassword, System.Data.DataSet ALogData, string AReturnLogSQL)
     {
         LormeMex.WebBase.GlobalFunction.CreateClient();
-        LormeMex.Public.ClientBase.Current.CurrentProjectName = AProjectName;
-        LormeMex.Public.ClientBase.Current.Login(AUserName, APassword);
-        LormeMex.Public.ClientBase.Current.SetGlobalValue("登录用户名", AUserName);
+        LormeMex.WebBase.LormeMexPageBase.Client.CurrentProjectName = AProjectName;
+        LormeMex.WebBase.LormeMexPageBase.Client.Login(AUserName, APassword);
+        LormeMex.WebBase.LormeMexPageBase.Client.SetGlobalValue("登录用户名", AUserName);
 
-        string TempDBName = P.OftenFunction.SafeToString(LormeMex.Public.ClientBase.Current.GetSqlFun(
+        string TempDBName = P.OftenFunction.SafeToString(LormeMex.WebBase.LormeMexPageBase.Client.GetSqlFun(
                                                             @"select 
                                                             n_module.DatabaseName
                                                             from n_module left join n_ModuleBill ON n_module.Name = n_ModuleBill.Name where n_module.Name = '日志'"));
@@ -21,7 +21,7 @@ public class WebService : System.Web.Services.WebService
 
         if (P.OftenFunction.SafeToString(AReturnLogSQL) != string.Empty)
         {
-            TempReturnLogDataSet = LormeMex.Public.ClientBase.Current.GetDataSet(TempDBName, AReturnLogSQL);
+            TempReturnLogDataSet = LormeMex.WebBase.LormeMexPageBase.Client.GetDataSet(TempDBName, AReturnLogSQL);
             TempReturnLogDataSet.Tables[0].TableName = "n_log";
             TempReturnLogDataSet.Tables[0].PrimaryKey = new System.Data.DataColumn[] { TempReturnLogDataSet.Tables[0].Columns["流水号"] };
             foreach (System.Data.DataRow tempDataRow in TempReturnLogDataSet.Tables[0].Rows)
@@ -29,10 +29,10 @@ public class WebService : System.Web.Services.WebService
                 tempDataRow["导出标记"] = "1";
             }
 
-            LormeMex.Public.ClientBase.Current.UpdateDataSet(TempDBName, TempReturnLogDataSet);
+            LormeMex.WebBase.LormeMexPageBase.Client.UpdateDataSet(TempDBName, TempReturnLogDataSet);
         }
 
-        LormeMex.Public.ClientBase.Current.ImportLog(ALogData);
+        LormeMex.WebBase.LormeMexPageBase.Client.ImportLog(ALogData);
         return TempReturnLogDataSet;
     }
 }
