@@ -1,7 +1,7 @@
 #!/bin/bash
 # Builds and starts the program: PostgreSQL, fastcgi-mono-server4 and nginx, all on 127.0.0.1,
 # then prints the URL. PORT (default 8080), FCGI_PORT (default 9000) and LORMEMEX_DB (the database,
-# default lormemex, which App_Data/Project.config names) may be set.
+# default lormemex, which App_Data/Project.config names; the second project's is LORMEMEX_DB + "b") may be set.
 set -e
 cd "$(dirname "$0")/.."
 ROOT=$(pwd)
@@ -12,7 +12,10 @@ bash scripts/install.sh
 dotnet build LormeMex.sln
 DB=${LORMEMEX_DB:-lormemex}
 bash scripts/db.sh "$DB"
-sed -i "s/Database=[^;]*;/Database=$DB;/" web/App_Data/Project.config
+# Project.config's first database (the default project's) is $DB; the next one (project teldarel2's,
+# the second site of the log exchange) is $DB + "b".
+bash scripts/db.sh "${DB}b"
+sed -i "s/Database=[^;]*;/Database=${DB}b;/; 0,/Database=[^;]*;/s//Database=$DB;/" web/App_Data/Project.config
 mkdir -p "$RUN/nginx-tmp"
 
 # Stop what an earlier start left running.
