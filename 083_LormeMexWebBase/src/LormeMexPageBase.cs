@@ -149,6 +149,19 @@ namespace LormeMex.WebBase
     }
 
     /// <summary>
+    /// CreateHtmlTextWriter
+    /// </summary>
+    /// <param name="tw">TextWriter</param>
+    /// <returns>HtmlTextWriter</returns>
+    protected override HtmlTextWriter CreateHtmlTextWriter(System.IO.TextWriter tw)
+    {
+      // Mono's writer puts its indentation inside a multi-line text box that stands in a table
+      // (a grid or form view row), and the browser posts those tabs back as the box's text. With
+      // an empty tab string nothing is indented.
+      return new HtmlTextWriter(tw, String.Empty);
+    }
+
+    /// <summary>
     /// 显示错误信息
     /// </summary>
     /// <param name="AMessage">信息</param>
