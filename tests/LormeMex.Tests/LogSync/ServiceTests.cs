@@ -30,17 +30,19 @@ namespace LormeMex.Tests.LogSync
             {
                 LogSyncSite.Commit(false, "update 代理服务 set 最后运行时间 = null where 流水号 = '测试的服务'");
                 Assert.Contains("<DoResponse", LogSyncSite.Do(new CookieContainer(), "/modules/_common/代理服务/代理服务.asmx"));
-                object status = null;
-                for (int i = 0; i < 150 && status == null; i++)
+                // The log row is written first, 最后运行时间 after it.
+                object status = null, lastRun = null;
+                for (int i = 0; i < 150 && (status == null || !(lastRun is DateTime)); i++)
                 {
                     Thread.Sleep(100);
                     status = LogSyncSite.Scalar(false, "select 状态 from 代理服务_日志 where 服务流水号 = '测试的服务'");
+                    lastRun = LogSyncSite.Scalar(false, "select 最后运行时间 from 代理服务 where 流水号 = '测试的服务'");
                 }
                 Assert.Equal("完成", status);
                 // 测试的服务 takes three seconds.
                 Assert.True((DateTime)LogSyncSite.Scalar(false, "select 结束时间 from 代理服务_日志 where 服务流水号 = '测试的服务'")
                             >= ((DateTime)LogSyncSite.Scalar(false, "select 开始时间 from 代理服务_日志 where 服务流水号 = '测试的服务'")).AddSeconds(3));
-                Assert.IsType<DateTime>(LogSyncSite.Scalar(false, "select 最后运行时间 from 代理服务 where 流水号 = '测试的服务'"));
+                Assert.IsType<DateTime>(lastRun);
             }
             finally
             {
