@@ -29,6 +29,10 @@ create function left(numeric, integer) returns text
 create function right(numeric, integer) returns text
   language sql immutable as 'select pg_catalog.right($1::text, $2)';
 
+-- len(s): the length without trailing blanks, as SQL Server counts it (audit conditions use it).
+create function len(text) returns integer
+  language sql immutable as 'select length(rtrim($1))';
+
 -- count(*) returns int, as in SQL Server (the code unboxes it with (int)).
 create aggregate count(*) (sfunc = int4inc, stype = integer, initcond = '0',
   combinefunc = int4pl, parallel = safe);
