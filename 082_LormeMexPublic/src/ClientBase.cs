@@ -1651,6 +1651,8 @@ namespace LormeMex.Public
 
    task.OnCompleted+=delegate(object sender,System.EventArgs e)
     {
+     task.DbHelp.DbConnection.Close();
+     task.LogHelp.DbConnection.Close();
      Hashtable callParam=((AsyncTaskBase)sender).CallParam;
      string currentTaskID=callParam["流水号"].ToString();
      string currentStatus;
@@ -1681,6 +1683,7 @@ namespace LormeMex.Public
    增加任务(taskID,ATaskName,"数据交换导出");
 
    DbHelp dbHelp=ReadyDbHelp(false);
+   dbHelp.DbConnection.Close();
    
 
    LormeMex.Public.AsyncTask.AsyncExchangeExport task=new LormeMex.Public.AsyncTask.AsyncExchangeExport();
@@ -1724,6 +1727,7 @@ namespace LormeMex.Public
    {
     rtn=dbHelp.GetExportOptionStruct();
     dbHelp.DbTransaction.Commit();
+    dbHelp.DbConnection.Close();
    }
    catch(Exception)
    {
@@ -1771,6 +1775,7 @@ namespace LormeMex.Public
    {
     rtn=dbHelp.GetImportOptionStruct();
     dbHelp.DbTransaction.Commit();
+    dbHelp.DbConnection.Close();
    }
    catch(Exception)
    {
@@ -1794,6 +1799,7 @@ namespace LormeMex.Public
    {
     dbHelp.ImportData(AImportData,AImportOption,ref AConflictResult);
     dbHelp.DbTransaction.Commit();
+    dbHelp.DbConnection.Close();
    }
    catch(Exception)
    {
