@@ -226,6 +226,7 @@ namespace LormeMex.Tests.Audit
 
                     // The list shows the counts found; 明细 opens the failing units.
                     AuditSite.Menu(b, "审核结果");
+                    Assert.Equal(failing.Length.ToString(), u.Rows().Single(r => r[1] == "单位清查核实" && r[4] == "单位清查人数过少")[7]);
                     b.Get(AuditSite.Link(b, "明细", ">单位清查核实<", ">单位清查人数过少<"));
                     Assert.Equal(AuditSite.Units(过少), AuditSite.ListedUnits(u));
                 }
