@@ -10,7 +10,7 @@
 --                 KeyFields, Caption, Term ({$column} is the row's value), VisibleCondition
 --   CategoryTree  Allow, SQL (value path, label path; levels split by \), FilterField
 --   参数          允许替换, 允许全部删除, 允许打印预览, 允许打印设计, 允许数据导出, 悬停提示指标, 悬停提示内容
---   打印格式      内容 (the stored print format)
+--   打印格式      内容 (the stored print format), 最后修改时间 (printdesign shows and sets it)
 --   允许替换指标  名称: the columns 成批替换 may change
 -- 06_start.sql seeds the module with SelectParam alone; here it gets all the tables the page reads.
 ------------------------------------------------------------------------------------------------
@@ -82,6 +82,7 @@ update n_module set StructDataSet = convert_to($xsd$<?xml version="1.0" encoding
           <xs:complexType>
             <xs:sequence>
               <xs:element name="内容" type="xs:base64Binary" minOccurs="0" />
+              <xs:element name="最后修改时间" type="xs:dateTime" minOccurs="0" />
             </xs:sequence>
           </xs:complexType>
         </xs:element>
