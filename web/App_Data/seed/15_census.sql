@@ -1,7 +1,8 @@
 -- Issue 15: census entry. 单位清查表 (063's page dwqcb) with its 产业附表 dialog (009), 产业附表录入
 -- (010), 个体户清查表 (066), 装订封面 (081, page zdfm) and the department registers 部门单位表 (054) and
 -- 部门个体户 (053). 设置年报标志 (051) and its process elements, the region list 行政区划代码维护 and the
--- unit list 单位清查数据查询 are 07_recordview's. Each Bill module's StructDataSet is the XSD of its
+-- unit list 单位清查数据查询 are 07_recordview's; the module 部门单位表 and its new-record element
+-- 部门单位表录入 are 09_jet's. Each Bill module's StructDataSet is the XSD of its
 -- bill DataSet: the master table first, then the detail table keyed as the pages find its rows,
 -- with the relation that FillDataSetByID follows. A new record's 流水号 is filled with {$$GUID};
 -- the forms' 统计局代码 and the registers' 登记机关行政区划代码 with the user's 部门代码.
@@ -227,61 +228,6 @@ $xsd$, 'UTF8')),
   </xs:element>
 </xs:schema>
 $xsd$, 'UTF8')),
-  ('部门单位表', 'Bill', convert_to($xsd$
-<xs:schema id="部门单位表" xmlns="" xmlns:xs="http://www.w3.org/2001/XMLSchema" xmlns:msdata="urn:schemas-microsoft-com:xml-msdata">
-  <xs:element name="部门单位表" msdata:IsDataSet="true" msdata:UseCurrentLocale="true">
-    <xs:complexType>
-      <xs:choice minOccurs="0" maxOccurs="unbounded">
-        <xs:element name="部门单位表">
-          <xs:complexType>
-            <xs:sequence>
-              <xs:element name="流水号" default=""><xs:simpleType><xs:restriction base="xs:string"><xs:maxLength value="36" /></xs:restriction></xs:simpleType></xs:element>
-              <xs:element name="登记机关代码" minOccurs="0"><xs:simpleType><xs:restriction base="xs:string"><xs:maxLength value="2" /></xs:restriction></xs:simpleType></xs:element>
-              <xs:element name="登记机关级别代码" minOccurs="0"><xs:simpleType><xs:restriction base="xs:string"><xs:maxLength value="1" /></xs:restriction></xs:simpleType></xs:element>
-              <xs:element name="登记机关行政区划代码" minOccurs="0"><xs:simpleType><xs:restriction base="xs:string"><xs:maxLength value="12" /></xs:restriction></xs:simpleType></xs:element>
-              <xs:element name="统计时间" type="xs:dateTime" minOccurs="0" />
-              <xs:element name="单位负责人" minOccurs="0"><xs:simpleType><xs:restriction base="xs:string"><xs:maxLength value="255" /></xs:restriction></xs:simpleType></xs:element>
-              <xs:element name="填表人" minOccurs="0"><xs:simpleType><xs:restriction base="xs:string"><xs:maxLength value="255" /></xs:restriction></xs:simpleType></xs:element>
-              <xs:element name="报出日期" type="xs:dateTime" minOccurs="0" />
-            </xs:sequence>
-          </xs:complexType>
-        </xs:element>
-        <xs:element name="部门单位表明细">
-          <xs:complexType>
-            <xs:sequence>
-              <xs:element name="流水号" default=""><xs:simpleType><xs:restriction base="xs:string"><xs:maxLength value="36" /></xs:restriction></xs:simpleType></xs:element>
-              <xs:element name="主表流水号" minOccurs="0"><xs:simpleType><xs:restriction base="xs:string"><xs:maxLength value="36" /></xs:restriction></xs:simpleType></xs:element>
-              <xs:element name="部门登记证号" minOccurs="0"><xs:simpleType><xs:restriction base="xs:string"><xs:maxLength value="40" /></xs:restriction></xs:simpleType></xs:element>
-              <xs:element name="组织机构代码" minOccurs="0"><xs:simpleType><xs:restriction base="xs:string"><xs:maxLength value="255" /></xs:restriction></xs:simpleType></xs:element>
-              <xs:element name="单位名称" minOccurs="0"><xs:simpleType><xs:restriction base="xs:string"><xs:maxLength value="255" /></xs:restriction></xs:simpleType></xs:element>
-              <xs:element name="法定代表人" minOccurs="0"><xs:simpleType><xs:restriction base="xs:string"><xs:maxLength value="50" /></xs:restriction></xs:simpleType></xs:element>
-              <xs:element name="详细地址" minOccurs="0"><xs:simpleType><xs:restriction base="xs:string"><xs:maxLength value="255" /></xs:restriction></xs:simpleType></xs:element>
-              <xs:element name="行政区划代码" minOccurs="0"><xs:simpleType><xs:restriction base="xs:string"><xs:maxLength value="12" /></xs:restriction></xs:simpleType></xs:element>
-              <xs:element name="邮政编码" minOccurs="0"><xs:simpleType><xs:restriction base="xs:string"><xs:maxLength value="6" /></xs:restriction></xs:simpleType></xs:element>
-              <xs:element name="联系电话" minOccurs="0"><xs:simpleType><xs:restriction base="xs:string"><xs:maxLength value="50" /></xs:restriction></xs:simpleType></xs:element>
-              <xs:element name="行业代码" minOccurs="0"><xs:simpleType><xs:restriction base="xs:string"><xs:maxLength value="4" /></xs:restriction></xs:simpleType></xs:element>
-              <xs:element name="单位类别代码" minOccurs="0"><xs:simpleType><xs:restriction base="xs:string"><xs:maxLength value="2" /></xs:restriction></xs:simpleType></xs:element>
-              <xs:element name="备注" minOccurs="0"><xs:simpleType><xs:restriction base="xs:string"><xs:maxLength value="255" /></xs:restriction></xs:simpleType></xs:element>
-            </xs:sequence>
-          </xs:complexType>
-        </xs:element>
-      </xs:choice>
-    </xs:complexType>
-    <xs:unique name="Constraint1" msdata:PrimaryKey="true">
-      <xs:selector xpath=".//部门单位表" />
-      <xs:field xpath="流水号" />
-    </xs:unique>
-    <xs:unique name="部门单位表明细_Constraint1" msdata:ConstraintName="Constraint1" msdata:PrimaryKey="true">
-      <xs:selector xpath=".//部门单位表明细" />
-      <xs:field xpath="流水号" />
-    </xs:unique>
-    <xs:keyref name="部门单位表_部门单位表明细" refer="Constraint1">
-      <xs:selector xpath=".//部门单位表明细" />
-      <xs:field xpath="主表流水号" />
-    </xs:keyref>
-  </xs:element>
-</xs:schema>
-$xsd$, 'UTF8')),
   ('部门个体户', 'Bill', convert_to($xsd$
 <xs:schema id="部门个体户" xmlns="" xmlns:xs="http://www.w3.org/2001/XMLSchema" xmlns:msdata="urn:schemas-microsoft-com:xml-msdata">
   <xs:element name="部门个体户" msdata:IsDataSet="true" msdata:UseCurrentLocale="true">
@@ -356,14 +302,9 @@ insert into n_element (Name, ModuleName, Category, DisplayLabel, Params) values
 '<NewDataSet><Param><Name>BillOperateStyle</Name><Value>bNew</Value></Param></NewDataSet>', 'UTF8')),
   ('修改装订封面', 'zdfm', null, '修改装订封面', convert_to(
 '<NewDataSet><Param><Name>BillOperateStyle</Name><Value>bEdit</Value></Param></NewDataSet>', 'UTF8')),
-  ('新增部门单位表', '部门单位表', '03.清查数据\部门登记', '部门单位表录入', convert_to(
-'<NewDataSet><Param><Name>BillOperateStyle</Name><Value>scNew</Value></Param><Param><Name>FillData</Name><Value>&lt;FillParam xmlns="http://tempuri.org/FillParam.xsd"&gt;'
-|| '&lt;ParamFill&gt;&lt;ColumnName&gt;流水号&lt;/ColumnName&gt;&lt;Value&gt;{$$GUID}&lt;/Value&gt;&lt;/ParamFill&gt;'
-|| '&lt;ParamFill&gt;&lt;ColumnName&gt;登记机关行政区划代码&lt;/ColumnName&gt;&lt;Value&gt;{$$部门代码}&lt;/Value&gt;&lt;/ParamFill&gt;'
-|| '&lt;/FillParam&gt;</Value></Param></NewDataSet>', 'UTF8')),
   ('修改部门单位表', '部门单位表', null, '修改部门单位表', convert_to(
 '<NewDataSet><Param><Name>BillOperateStyle</Name><Value>scEdit</Value></Param></NewDataSet>', 'UTF8')),
-  ('新增部门个体户', '部门个体户', '03.清查数据\部门登记', '部门个体户录入', convert_to(
+  ('新增部门个体户', '部门个体户', '03.清查数据', '部门个体户录入', convert_to(
 '<NewDataSet><Param><Name>BillOperateStyle</Name><Value>Add</Value></Param><Param><Name>FillData</Name><Value>&lt;FillParam xmlns="http://tempuri.org/FillParam.xsd"&gt;'
 || '&lt;ParamFill&gt;&lt;ColumnName&gt;流水号&lt;/ColumnName&gt;&lt;Value&gt;{$$GUID}&lt;/Value&gt;&lt;/ParamFill&gt;'
 || '&lt;ParamFill&gt;&lt;ColumnName&gt;登记机关行政区划代码&lt;/ColumnName&gt;&lt;Value&gt;{$$部门代码}&lt;/Value&gt;&lt;/ParamFill&gt;'
@@ -392,13 +333,13 @@ insert into n_element (Name, ModuleName, Category, DisplayLabel, Params) values
 || '<Process><OrderNo>1</OrderNo><ElementName>修改装订封面</ElementName><DisplayLabel>修改</DisplayLabel><NeedKeyValue>true</NeedKeyValue></Process>'
 || '<Process><OrderNo>2</OrderNo><ElementName>新增装订封面</ElementName><DisplayLabel>新增</DisplayLabel><NeedKeyValue>false</NeedKeyValue></Process>'
 || '<参数 /></NewDataSet>', 'UTF8')),
-  ('部门单位数据维护', 'RecordView', '03.清查数据\部门登记', '部门单位表', convert_to(
+  ('部门单位数据维护', 'RecordView', '03.清查数据', '部门单位表', convert_to(
 '<NewDataSet><SelectParam><SQL>select 流水号, 登记机关代码, 登记机关级别代码, 登记机关行政区划代码, 统计时间, 填表人 from 部门单位表</SQL><KeyFields>流水号</KeyFields><AllowPage>true</AllowPage></SelectParam>'
 || '<取数指标><名称>登记机关代码</名称><显示>true</显示><排序方式>升序</排序方式></取数指标><取数指标><名称>登记机关级别代码</名称><显示>true</显示><排序方式>没有</排序方式></取数指标><取数指标><名称>登记机关行政区划代码</名称><显示>true</显示><排序方式>没有</排序方式></取数指标><取数指标><名称>统计时间</名称><显示>true</显示><排序方式>没有</排序方式></取数指标><取数指标><名称>填表人</名称><显示>true</显示><排序方式>没有</排序方式></取数指标><取数指标><名称>流水号</名称><显示>false</显示><排序方式>没有</排序方式></取数指标>'
 || '<Process><OrderNo>1</OrderNo><ElementName>修改部门单位表</ElementName><DisplayLabel>修改</DisplayLabel><NeedKeyValue>true</NeedKeyValue></Process>'
-|| '<Process><OrderNo>2</OrderNo><ElementName>新增部门单位表</ElementName><DisplayLabel>新增</DisplayLabel><NeedKeyValue>false</NeedKeyValue></Process>'
+|| '<Process><OrderNo>2</OrderNo><ElementName>部门单位表录入</ElementName><DisplayLabel>新增</DisplayLabel><NeedKeyValue>false</NeedKeyValue></Process>'
 || '<参数 /></NewDataSet>', 'UTF8')),
-  ('部门个体户数据维护', 'RecordView', '03.清查数据\部门登记', '部门个体户', convert_to(
+  ('部门个体户数据维护', 'RecordView', '03.清查数据', '部门个体户', convert_to(
 '<NewDataSet><SelectParam><SQL>select 流水号, 登记机关代码, 登记机关行政区划代码 from 部门个体户</SQL><KeyFields>流水号</KeyFields><AllowPage>true</AllowPage></SelectParam>'
 || '<取数指标><名称>登记机关代码</名称><显示>true</显示><排序方式>升序</排序方式></取数指标><取数指标><名称>登记机关行政区划代码</名称><显示>true</显示><排序方式>没有</排序方式></取数指标><取数指标><名称>流水号</名称><显示>false</显示><排序方式>没有</排序方式></取数指标>'
 || '<Process><OrderNo>1</OrderNo><ElementName>修改部门个体户</ElementName><DisplayLabel>修改</DisplayLabel><NeedKeyValue>true</NeedKeyValue></Process>'
@@ -410,7 +351,6 @@ insert into n_roleelement (RoleName, ElementName) values
   ('统计', '产业附表录入'),
   ('统计', '新增个体户清查表'),
   ('统计', '新增装订封面'),
-  ('统计', '新增部门单位表'),
   ('统计', '新增部门个体户'),
   ('统计', '行业代码查询'),
   ('统计', '单位清查数据维护'),
