@@ -8,7 +8,10 @@
 -- the forms' 统计局代码 and the registers' 登记机关行政区划代码 with the user's 部门代码.
 
 ------------------------------------------------------------------------------------------------
--- Modules. 产业附表录入 is a page of its own (ModuleBase) without parameters.
+-- Modules. 产业附表录入 is a page of its own (ModuleBase) without parameters. zdfm's DataSet does not
+-- enforce its constraints: when an area code is entered, the page first takes the rows of the grid
+-- it showed before (for the empty code every region, whose last three digits repeat) into
+-- 装订封面明细 and then shows the area's own sub-areas, whose rows the save writes in their place.
 ------------------------------------------------------------------------------------------------
 insert into n_module (Name, MType, StructDataSet) values
   ('dwqcb', 'Bill', convert_to($xsd$
