@@ -1,4 +1,4 @@
-<%@Page Language="C#" AutoEventWireup="true" Inherits="LormeMexWeb_www_modules_单位核查信息补登" CodeFile="单位核查信息补登.aspx.cs" %>  
+<%@Page Language="C#" AutoEventWireup="true" Inherits="LormeMexWeb_www_modules_单位核查信息补登" CodeBehind="单位核查信息补登.aspx.cs" %>  
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN">
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
