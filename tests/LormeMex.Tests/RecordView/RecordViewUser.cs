@@ -7,17 +7,18 @@ using LormeMex.Tests.Site;
 
 namespace LormeMex.Tests.RecordView
 {
-    // A new user of the county office with role 统计, logged in for one test; it is dropped with its
-    // settings (page size, conditions, computed columns), tasks and messages when disposed.
+    // A new user of the county office with role 统计 (or of the office and role given), logged in for
+    // one test; it is dropped with its settings (page size, conditions, computed columns), tasks and
+    // messages when disposed.
     internal sealed class RecordViewUser : IDisposable
     {
         public readonly string Name = "rv" + Guid.NewGuid().ToString("N").Substring(0, 8);
         public readonly Browser Browser = new Browser();
 
-        public RecordViewUser()
+        public RecordViewUser(string ADeptCode = "320102000000", string ARole = "统计")
         {
-            Db.Commit("insert into n_user (Name, Password, DeptCode, Category, Enable) values ('" + Name + "', 'pw', '320102000000', 'T', '1')\n" +
-                      "insert into n_userrole (UserName, RoleName) values ('" + Name + "', '统计')");
+            Db.Commit("insert into n_user (Name, Password, DeptCode, Category, Enable) values ('" + Name + "', 'pw', '" + ADeptCode + "', 'T', '1')\n" +
+                      "insert into n_userrole (UserName, RoleName) values ('" + Name + "', '" + ARole + "')");
             Browser.Login(Name, "pw");
         }
 
