@@ -227,6 +227,21 @@ namespace LormeMex.Tests.Census
                 }
         }
 
+        // 明细 hands the register's detail rows to Detail.aspx beside the page through the session.
+        [Fact]
+        public void 明细ShowsTheUploadedDetailRows()
+        {
+            using (var u = new RecordViewUser())
+            {
+                var b = u.Browser;
+                b.Get(BillSite.MenuLinks(b)["部门个体户录入"]);
+                b.Upload("upFile", "register.txt", Encoding.GetEncoding("gb2312").GetBytes("G1," + u.Name + "甲,中山路20号,320102001001,王一,025-1,\r\n"), "btnUpFile", F("登记机关代码", "g"));
+                b.PostBack("btnDetail");
+                b.Get("Detail.aspx");
+                Assert.Contains(u.Name + "甲", b.Text);
+            }
+        }
+
         [Fact]
         public void AnIndividualBusinessRegisterUploadsFromText()
         {
