@@ -65,14 +65,8 @@ namespace LormeMex.WebBase.WebControls
     /// </summary>
     public bool ErrorUI
     {
-      get { return Style[HtmlTextWriterStyle.BackgroundColor] == BillTextBox.ErrorUIColor; }
-      set
-      {
-        if (value)
-          Style[HtmlTextWriterStyle.BackgroundColor] = BillTextBox.ErrorUIColor;
-        else
-          Style.Remove(HtmlTextWriterStyle.BackgroundColor);
-      }
+      get { return BillTextBox.GetErrorUI(this); }
+      set { BillTextBox.SetErrorUI(this, value); }
     }
   }
 }

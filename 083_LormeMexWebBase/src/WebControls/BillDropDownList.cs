@@ -33,21 +33,31 @@ namespace LormeMex.WebBase.WebControls
     /// </summary>
     public object FieldValue
     {
-      get
-      {
-        if (SelectedValue == String.Empty)
-          return DBNull.Value;
-        return SelectedValue;
-      }
-      set
-      {
-        // The items are bound before the value (BillBase binds the page first); a value that
-        // is not among them selects nothing.
-        ClearSelection();
-        ListItem item = Items.FindByValue(OftenFunction.SafeToString(value));
-        if (item != null)
-          item.Selected = true;
-      }
+      get { return GetFieldValue(this); }
+      set { SetFieldValue(this, value); }
+    }
+
+    /// <summary>
+    /// 列表控件的字段值（下拉列表与单选列表共用）
+    /// </summary>
+    internal static object GetFieldValue(ListControl AList)
+    {
+      if (AList.SelectedValue == String.Empty)
+        return DBNull.Value;
+      return AList.SelectedValue;
+    }
+
+    /// <summary>
+    /// 设置列表控件的字段值（下拉列表与单选列表共用）
+    /// </summary>
+    internal static void SetFieldValue(ListControl AList, object AValue)
+    {
+      // The items are bound before the value (BillBase binds the page first); a value that
+      // is not among them selects nothing.
+      AList.ClearSelection();
+      ListItem item = AList.Items.FindByValue(OftenFunction.SafeToString(AValue));
+      if (item != null)
+        item.Selected = true;
     }
 
     /// <summary>
@@ -64,14 +74,8 @@ namespace LormeMex.WebBase.WebControls
     /// </summary>
     public bool ErrorUI
     {
-      get { return Style[HtmlTextWriterStyle.BackgroundColor] == BillTextBox.ErrorUIColor; }
-      set
-      {
-        if (value)
-          Style[HtmlTextWriterStyle.BackgroundColor] = BillTextBox.ErrorUIColor;
-        else
-          Style.Remove(HtmlTextWriterStyle.BackgroundColor);
-      }
+      get { return BillTextBox.GetErrorUI(this); }
+      set { BillTextBox.SetErrorUI(this, value); }
     }
   }
 }

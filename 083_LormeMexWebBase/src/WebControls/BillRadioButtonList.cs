@@ -33,21 +33,8 @@ namespace LormeMex.WebBase.WebControls
     /// </summary>
     public object FieldValue
     {
-      get
-      {
-        if (SelectedValue == String.Empty)
-          return DBNull.Value;
-        return SelectedValue;
-      }
-      set
-      {
-        // The items are bound before the value (BillBase binds the page first); a value that
-        // is not among them selects nothing.
-        ClearSelection();
-        ListItem item = Items.FindByValue(OftenFunction.SafeToString(value));
-        if (item != null)
-          item.Selected = true;
-      }
+      get { return BillDropDownList.GetFieldValue(this); }
+      set { BillDropDownList.SetFieldValue(this, value); }
     }
 
     /// <summary>
@@ -64,14 +51,8 @@ namespace LormeMex.WebBase.WebControls
     /// </summary>
     public bool ErrorUI
     {
-      get { return Style[HtmlTextWriterStyle.BackgroundColor] == BillTextBox.ErrorUIColor; }
-      set
-      {
-        if (value)
-          Style[HtmlTextWriterStyle.BackgroundColor] = BillTextBox.ErrorUIColor;
-        else
-          Style.Remove(HtmlTextWriterStyle.BackgroundColor);
-      }
+      get { return BillTextBox.GetErrorUI(this); }
+      set { BillTextBox.SetErrorUI(this, value); }
     }
   }
 }

@@ -81,14 +81,27 @@ namespace LormeMex.WebBase.WebControls
     /// </summary>
     public bool ErrorUI
     {
-      get { return Style[HtmlTextWriterStyle.BackgroundColor] == ErrorUIColor; }
-      set
-      {
-        if (value)
-          Style[HtmlTextWriterStyle.BackgroundColor] = ErrorUIColor;
-        else
-          Style.Remove(HtmlTextWriterStyle.BackgroundColor);
-      }
+      get { return GetErrorUI(this); }
+      set { SetErrorUI(this, value); }
+    }
+
+    /// <summary>
+    /// 控件是否显示为错误（各单据控件共用）
+    /// </summary>
+    internal static bool GetErrorUI(WebControl AControl)
+    {
+      return AControl.Style[HtmlTextWriterStyle.BackgroundColor] == ErrorUIColor;
+    }
+
+    /// <summary>
+    /// 设置控件的错误显示（各单据控件共用）
+    /// </summary>
+    internal static void SetErrorUI(WebControl AControl, bool AValue)
+    {
+      if (AValue)
+        AControl.Style[HtmlTextWriterStyle.BackgroundColor] = ErrorUIColor;
+      else
+        AControl.Style.Remove(HtmlTextWriterStyle.BackgroundColor);
     }
 
     /// <summary>
