@@ -137,18 +137,6 @@ namespace LormeMex.WebBase
     }
 
     /// <summary>
-    /// OnPreInit
-    /// </summary>
-    /// <param name="e">EventArgs</param>
-    protected override void OnPreInit(EventArgs e)
-    {
-      // Every module page works with its session's client, also when nothing before it in
-      // this session made one.
-      GlobalFunction.CreateClient();
-      base.OnPreInit(e);
-    }
-
-    /// <summary>
     /// CreateHtmlTextWriter
     /// </summary>
     /// <param name="tw">TextWriter</param>
