@@ -36,15 +36,6 @@ namespace LormeMex.Public
             }
         }
 
-        /// <summary>空字符串字段读作 string.Empty
-        /// </summary>
-        private static string GetString(DataRow ARow, string AColumnName)
-        {
-            if (ARow.IsNull(AColumnName))
-                return string.Empty;
-            return (string)ARow[AColumnName];
-        }
-
         /// <summary>工程表
         /// </summary>
         public class ProjectDataTable : DataTable
@@ -89,7 +80,7 @@ namespace LormeMex.Public
             {
                 get
                 {
-                    return GetString(this, "DisplayLabel");
+                    return P.OftenFunction.SafeToString(this["DisplayLabel"]);
                 }
             }
 
@@ -97,7 +88,7 @@ namespace LormeMex.Public
             {
                 get
                 {
-                    return GetString(this, "FolderName");
+                    return P.OftenFunction.SafeToString(this["FolderName"]);
                 }
             }
 
@@ -105,7 +96,7 @@ namespace LormeMex.Public
             {
                 get
                 {
-                    return GetString(this, "DefaultDatabase");
+                    return P.OftenFunction.SafeToString(this["DefaultDatabase"]);
                 }
             }
 
@@ -166,12 +157,12 @@ namespace LormeMex.Public
 
             public string DbProvider
             {
-                get { return GetString(this, "DbProvider"); }
+                get { return P.OftenFunction.SafeToString(this["DbProvider"]); }
             }
 
             public string ConnectionString
             {
-                get { return GetString(this, "ConnectionString"); }
+                get { return P.OftenFunction.SafeToString(this["ConnectionString"]); }
             }
 
             public byte[] EncryptConnectionString
@@ -181,12 +172,12 @@ namespace LormeMex.Public
 
             public string BeforeConnectionString
             {
-                get { return GetString(this, "BeforeConnectionString"); }
+                get { return P.OftenFunction.SafeToString(this["BeforeConnectionString"]); }
             }
 
             public string BeforeConnectionSql
             {
-                get { return GetString(this, "BeforeConnectionSql"); }
+                get { return P.OftenFunction.SafeToString(this["BeforeConnectionSql"]); }
             }
         }
     }

@@ -40,15 +40,6 @@ namespace LormeMex.Public
             get { return (计算列DataTable)this.Tables["计算列"]; }
         }
 
-        /// <summary>空字符串字段读作 string.Empty
-        /// </summary>
-        private static string GetString(DataRow ARow, string AColumnName)
-        {
-            if (ARow.IsNull(AColumnName))
-                return string.Empty;
-            return (string)ARow[AColumnName];
-        }
-
         public class 条件DataTable : DataTable, IEnumerable
         {
             public 条件DataTable()
@@ -106,7 +97,7 @@ namespace LormeMex.Public
 
             public string 名称
             {
-                get { return GetString(this, "名称"); }
+                get { return P.OftenFunction.SafeToString(this["名称"]); }
                 set { this["名称"] = value; }
             }
 
@@ -173,43 +164,43 @@ namespace LormeMex.Public
 
             public string 条件名称
             {
-                get { return GetString(this, "条件名称"); }
+                get { return P.OftenFunction.SafeToString(this["条件名称"]); }
                 set { this["条件名称"] = value; }
             }
 
             public string 左括号
             {
-                get { return GetString(this, "左括号"); }
+                get { return P.OftenFunction.SafeToString(this["左括号"]); }
                 set { this["左括号"] = value; }
             }
 
             public string 指标
             {
-                get { return GetString(this, "指标"); }
+                get { return P.OftenFunction.SafeToString(this["指标"]); }
                 set { this["指标"] = value; }
             }
 
             public string 运算符
             {
-                get { return GetString(this, "运算符"); }
+                get { return P.OftenFunction.SafeToString(this["运算符"]); }
                 set { this["运算符"] = value; }
             }
 
             public string 值
             {
-                get { return GetString(this, "值"); }
+                get { return P.OftenFunction.SafeToString(this["值"]); }
                 set { this["值"] = value; }
             }
 
             public string 右括号
             {
-                get { return GetString(this, "右括号"); }
+                get { return P.OftenFunction.SafeToString(this["右括号"]); }
                 set { this["右括号"] = value; }
             }
 
             public string 逻辑
             {
-                get { return GetString(this, "逻辑"); }
+                get { return P.OftenFunction.SafeToString(this["逻辑"]); }
                 set { this["逻辑"] = value; }
             }
         }
@@ -263,25 +254,25 @@ namespace LormeMex.Public
 
             public string 条件名称
             {
-                get { return GetString(this, "条件名称"); }
+                get { return P.OftenFunction.SafeToString(this["条件名称"]); }
                 set { this["条件名称"] = value; }
             }
 
             public string 名称
             {
-                get { return GetString(this, "名称"); }
+                get { return P.OftenFunction.SafeToString(this["名称"]); }
                 set { this["名称"] = value; }
             }
 
             public bool 显示
             {
-                get { return !this.IsNull("显示") && (bool)this["显示"]; }
+                get { return P.OftenFunction.SafeToBool(this["显示"]); }
                 set { this["显示"] = value; }
             }
 
             public string 排序方式
             {
-                get { return GetString(this, "排序方式"); }
+                get { return P.OftenFunction.SafeToString(this["排序方式"]); }
                 set { this["排序方式"] = value; }
             }
         }
@@ -344,13 +335,13 @@ namespace LormeMex.Public
 
             public string 名称
             {
-                get { return GetString(this, "名称"); }
+                get { return P.OftenFunction.SafeToString(this["名称"]); }
                 set { this["名称"] = value; }
             }
 
             public string 表达式
             {
-                get { return GetString(this, "表达式"); }
+                get { return P.OftenFunction.SafeToString(this["表达式"]); }
                 set { this["表达式"] = value; }
             }
         }

@@ -60,17 +60,17 @@ namespace LormeMex.Public
 
             public string 标题
             {
-                get { return this.IsNull("标题") ? string.Empty : (string)this["标题"]; }
+                get { return P.OftenFunction.SafeToString(this["标题"]); }
             }
 
             public string 无排序数据SQL
             {
-                get { return this.IsNull("无排序数据SQL") ? string.Empty : (string)this["无排序数据SQL"]; }
+                get { return P.OftenFunction.SafeToString(this["无排序数据SQL"]); }
             }
 
             public string 选中主键值
             {
-                get { return this.IsNull("选中主键值") ? string.Empty : (string)this["选中主键值"]; }
+                get { return P.OftenFunction.SafeToString(this["选中主键值"]); }
             }
         }
     }
