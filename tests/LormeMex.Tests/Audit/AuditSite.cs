@@ -8,7 +8,6 @@ using LormeMex.Tests.Bills;
 using LormeMex.Tests.Database;
 using LormeMex.Tests.RecordView;
 using LormeMex.Tests.Site;
-using P.Data;
 using Xunit;
 
 namespace LormeMex.Tests.Audit
@@ -71,16 +70,8 @@ namespace LormeMex.Tests.Audit
         // 单位名称 of the units that break ATerm, by name.
         public static string[] Units(string ATerm)
         {
-            DbHelp help = Db.Open("", "");
-            try
-            {
-                return help.GetDataTable("select 单位名称 from 单位清查表 where " + ATerm).Rows.Cast<DataRow>()
-                    .Select(r => r[0].ToString()).OrderBy(s => s, StringComparer.Ordinal).ToArray();
-            }
-            finally
-            {
-                Db.Close(help);
-            }
+            return Db.Query("select 单位名称 from 单位清查表 where " + ATerm).Rows.Cast<DataRow>()
+                .Select(r => r[0].ToString()).OrderBy(s => s, StringComparer.Ordinal).ToArray();
         }
 
         // 单位名称 of the rows the record list 单位清查数据查询 shows, by name.

@@ -307,15 +307,7 @@ namespace LormeMex.Tests.Audit
 
         static string[] Query(string ASQL)
         {
-            var help = Db.Open("", "");
-            try
-            {
-                return help.GetDataTable(ASQL).Rows.Cast<DataRow>().Select(r => r[0].ToString()).OrderBy(s => s, StringComparer.Ordinal).ToArray();
-            }
-            finally
-            {
-                Db.Close(help);
-            }
+            return Db.Query(ASQL).Rows.Cast<DataRow>().Select(r => r[0].ToString()).OrderBy(s => s, StringComparer.Ordinal).ToArray();
         }
     }
 }

@@ -1,6 +1,7 @@
 using System.Data;
 using System.Linq;
 using System.Text.RegularExpressions;
+using LormeMex.Tests.Database;
 using Xunit;
 
 namespace LormeMex.Tests.DataTools
@@ -14,13 +15,13 @@ namespace LormeMex.Tests.DataTools
 
         static object[] Unit(string ACode)
         {
-            return Tools.Query("select f02法人单位名称, f052电话号码 from 法人单位表 where f01法人单位代码 = '" + ACode + "'").Rows[0].ItemArray;
+            return Db.Query("select f02法人单位名称, f052电话号码 from 法人单位表 where f01法人单位代码 = '" + ACode + "'").Rows[0].ItemArray;
         }
 
         [Fact]
         public void TheBatchUpdateUpdatesTheMatchedRowsAtOnce()
         {
-            DataTable county = Tools.Query("select * from 法人单位表 where " + County);
+            DataTable county = Db.Query("select * from 法人单位表 where " + County);
             try
             {
                 object[] third = Unit("329901003");
@@ -43,7 +44,7 @@ namespace LormeMex.Tests.DataTools
         [Fact]
         public void TheBatchUpdateListsARowThatMatchesNothingAndUpdatesTheOthersOnlyWhenConfirmed()
         {
-            DataTable county = Tools.Query("select * from 法人单位表 where " + County);
+            DataTable county = Db.Query("select * from 法人单位表 where " + County);
             try
             {
                 object[] first = Unit("329901001");

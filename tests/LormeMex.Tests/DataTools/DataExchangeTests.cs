@@ -18,7 +18,7 @@ namespace LormeMex.Tests.DataTools
         [Fact]
         public void DataExchangeExportsTheChosenTablesAsAPackageThatTheImportShowsAndLoads()
         {
-            DataTable county = Tools.Query("select * from 法人单位表 where " + County);
+            DataTable county = Db.Query("select * from 法人单位表 where " + County);
             try
             {
                 var b = Tools.Open("导出法人单位数据");
@@ -49,8 +49,8 @@ namespace LormeMex.Tests.DataTools
                 b.Upload("upFile", "", new byte[0], "btnOk");
                 Assert.Contains("成功完成导入操作", b.Text);
                 Assert.Equal(county.Rows.Count, Tools.Count("法人单位表", County));
-                Assert.Equal("样例宾馆", Tools.Query("select f02法人单位名称 from 法人单位表 where f01法人单位代码 = '329901003'").Rows[0][0]);
-                Assert.Equal("样例百货有限公司", Tools.Query("select f02法人单位名称 from 法人单位表 where f01法人单位代码 = '329901002'").Rows[0][0]);
+                Assert.Equal("样例宾馆", Db.Query("select f02法人单位名称 from 法人单位表 where f01法人单位代码 = '329901003'").Rows[0][0]);
+                Assert.Equal("样例百货有限公司", Db.Query("select f02法人单位名称 from 法人单位表 where f01法人单位代码 = '329901002'").Rows[0][0]);
             }
             finally
             {

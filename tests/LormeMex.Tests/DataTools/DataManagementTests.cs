@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
+using LormeMex.Tests.Database;
 using LormeMex.Tests.Site;
 using Xunit;
 
@@ -19,7 +20,7 @@ namespace LormeMex.Tests.DataTools
         [Fact]
         public void DataManagementExportsATableAsATaskFileAndAnImportReplacesItsRows()
         {
-            DataTable county = Tools.Query("select * from 法人单位表 where " + County);
+            DataTable county = Db.Query("select * from 法人单位表 where " + County);
             string task = "导出[法人单位表]的数据";
             try
             {
@@ -53,8 +54,8 @@ namespace LormeMex.Tests.DataTools
                 Assert.Contains("成功完成导入操作,导入了" + (lines.Count - 1) + "条记录", b.Text);
                 Assert.Equal(count, Tools.Count("法人单位表", null));
                 Assert.Equal(0, Tools.Count("法人单位表", "f01法人单位代码 = '329901002'"));
-                Assert.Equal("样例大酒店", Tools.Query("select f02法人单位名称 from 法人单位表 where f01法人单位代码 = '329901003'").Rows[0][0]);
-                Assert.Equal("样例新建有限公司", Tools.Query("select f02法人单位名称 from 法人单位表 where f01法人单位代码 = '329901009'").Rows[0][0]);
+                Assert.Equal("样例大酒店", Db.Query("select f02法人单位名称 from 法人单位表 where f01法人单位代码 = '329901003'").Rows[0][0]);
+                Assert.Equal("样例新建有限公司", Db.Query("select f02法人单位名称 from 法人单位表 where f01法人单位代码 = '329901009'").Rows[0][0]);
             }
             finally
             {
@@ -66,7 +67,7 @@ namespace LormeMex.Tests.DataTools
         [Fact]
         public void DataManagementClearsTheChosenTable()
         {
-            DataTable all = Tools.Query("select * from 管理部门单位");
+            DataTable all = Db.Query("select * from 管理部门单位");
             try
             {
                 Assert.True(all.Rows.Count >= 2);

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using LormeMex.Tests.Database;
 using Xunit;
 
 namespace LormeMex.Tests.DataTools
@@ -23,7 +24,7 @@ namespace LormeMex.Tests.DataTools
         [Fact]
         public void PurgingClearsTheBusinessDataOfTheUsersAreaOnly()
         {
-            var rows = County.Select(t => Tools.Query("select * from " + t[0] + " where " + t[1])).ToList();
+            var rows = County.Select(t => Db.Query("select * from " + t[0] + " where " + t[1])).ToList();
             var others = County.Select(t => Tools.Count(t[0], "not (" + t[1] + ")")).ToList();
             try
             {

@@ -16,7 +16,7 @@ namespace LormeMex.Tests.DataTools
         [Fact]
         public void TheQueryAnalyserShowsAResultRunsAStatementAndOpensAResultInANewWindow()
         {
-            DataTable units = Tools.Query(Sql);
+            DataTable units = Db.Query(Sql);
             Assert.True(units.Rows.Count >= 2);
             var b = Tools.Open("查询分析器");
 

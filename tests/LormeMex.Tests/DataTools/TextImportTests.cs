@@ -38,7 +38,7 @@ namespace LormeMex.Tests.DataTools
                 string file = "329901101,样例软件有限公司研发中心,样例县城关镇工业路1号\r\n329901102,样例百货有限公司东门店,样例县城关镇东门街2号\r\n";
                 b.Upload("up文件", "产业活动单位.csv", Tools.Gb2312.GetBytes(file), "btnImport", fields);
                 Assert.Contains("成功完成导入操作,共有2条记录被导入", b.Text);
-                DataTable rows = Tools.Query("select c01产业活动单位代码, c02产业活动单位名称, c041行政区划代码, c042详细地址, c14机构类型 from 产业活动单位表 where " + County + " order by c01产业活动单位代码");
+                DataTable rows = Db.Query("select c01产业活动单位代码, c02产业活动单位名称, c041行政区划代码, c042详细地址, c14机构类型 from 产业活动单位表 where " + County + " order by c01产业活动单位代码");
                 Assert.Equal(2, rows.Rows.Count);
                 Assert.Equal(new object[] { "329901101", "样例软件有限公司研发中心", "329901001001", "样例县城关镇工业路1号", "1" }, rows.Rows[0].ItemArray);
                 Assert.Equal(new object[] { "329901102", "样例百货有限公司东门店", "329901001001", "样例县城关镇东门街2号", "1" }, rows.Rows[1].ItemArray);

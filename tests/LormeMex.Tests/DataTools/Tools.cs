@@ -9,7 +9,6 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using LormeMex.Tests.Database;
 using LormeMex.Tests.Site;
-using P.Data;
 using Xunit;
 
 namespace LormeMex.Tests.DataTools
@@ -52,16 +51,9 @@ namespace LormeMex.Tests.DataTools
             throw new InvalidOperationException("no row of " + AGrid + " shows " + AText);
         }
 
-        public static DataTable Query(string ASQL)
-        {
-            DbHelp help = Db.Open("", "");
-            try { return help.GetDataTable(ASQL); }
-            finally { Db.Close(help); }
-        }
-
         public static int Count(string ATable, string ATerm)
         {
-            return Convert.ToInt32(Query("select count(*) from " + ATable + (ATerm == null ? "" : " where " + ATerm)).Rows[0][0]);
+            return Convert.ToInt32(Db.Query("select count(*) from " + ATable + (ATerm == null ? "" : " where " + ATerm)).Rows[0][0]);
         }
 
         // Puts back the rows a test read before (Query) in place of the rows ATerm selects now.
@@ -85,7 +77,7 @@ namespace LormeMex.Tests.DataTools
         // The tasks of that name so far, to tell a test's own task from them.
         public static HashSet<string> Tasks(string AName)
         {
-            return new HashSet<string>(Query("select 流水号 from n_task where 任务名称 = '" + AName + "'").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            return new HashSet<string>(Db.Query("select 流水号 from n_task where 任务名称 = '" + AName + "'").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
         // Drops the tasks of that name with the messages that told of them.
@@ -102,7 +94,7 @@ namespace LormeMex.Tests.DataTools
         {
             for (int i = 0; i < 120; i++)
             {
-                foreach (DataRow row in Query("select 流水号, 状态, 结果 from n_task where 任务名称 = '" + AName + "'").Rows)
+                foreach (DataRow row in Db.Query("select 流水号, 状态, 结果 from n_task where 任务名称 = '" + AName + "'").Rows)
                     if (!ABefore.Contains(row["流水号"].ToString()) && row["状态"].ToString() != "运行中")
                     {
                         byte[] result = P.OftenFunction.DeCompressBytes(row["结果"] as byte[]);

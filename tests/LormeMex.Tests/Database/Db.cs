@@ -59,6 +59,14 @@ namespace LormeMex.Tests.Database
             return client;
         }
 
+        // Reads rows in a transaction of its own, rolled back afterwards.
+        public static DataTable Query(string ASQL)
+        {
+            DbHelp help = Open("", "");
+            try { return help.GetDataTable(ASQL); }
+            finally { Close(help); }
+        }
+
         // Runs SQL in a transaction of its own and commits it (rows a page reads on its own connection).
         public static void Commit(string ASQL)
         {

@@ -8,7 +8,6 @@ using System.Threading;
 using LormeMex.Tests.Database;
 using LormeMex.Tests.Site;
 using P;
-using P.Data;
 using Xunit;
 
 namespace LormeMex.Tests.RecordView
@@ -20,19 +19,6 @@ namespace LormeMex.Tests.RecordView
     {
         const string 单位 = "单位清查数据查询";
         const string 区划 = "行政区划代码维护";
-
-        static DataTable Query(string ASQL)
-        {
-            DbHelp help = Db.Open("", "");
-            try
-            {
-                return help.GetDataTable(ASQL);
-            }
-            finally
-            {
-                Db.Close(help);
-            }
-        }
 
         // Three units of the test's own, named after its user; their keys are <user>-1 … -3.
         static void AddUnits(RecordViewUser AUser)
@@ -59,7 +45,7 @@ namespace LormeMex.Tests.RecordView
         {
             using (var u = new RecordViewUser())
             {
-                int count = Query("select 单位代码 from 单位清查表").Rows.Count;
+                int count = Db.Query("select 单位代码 from 单位清查表").Rows.Count;
                 u.Open(单位);
                 Assert.Matches("记录总数:" + count + "\\s+共" + (count + 19) / 20 + "页", u.Browser.Text);
                 Assert.Equal(Enumerable.Range(1, 20).Select(i => i.ToString()), u.Rows().Select(r => r[0]));
@@ -97,7 +83,7 @@ namespace LormeMex.Tests.RecordView
         {
             using (var u = new RecordViewUser())
             {
-                int count = Query("select 单位代码 from 单位清查表 where 单位名称 like '%小学%'").Rows.Count;
+                int count = Db.Query("select 单位代码 from 单位清查表 where 单位名称 like '%小学%'").Rows.Count;
                 u.Open(单位);
                 u.Browser.PostBack("btnSearch", new Dictionary<string, string> { { "ddlColumnName", "单位名称" }, { "cmbOperator", "包含" }, { "edtFilter", "小学" } });
                 Assert.Matches("记录总数:" + count + "\\s", u.Browser.Text);
@@ -133,7 +119,7 @@ namespace LormeMex.Tests.RecordView
                 Assert.Contains("window.returnValue=true", b.Html);
 
                 // The dialog returns true: the list posts 设置 back and takes the condition chosen there.
-                var hotels = Query("select 单位名称, 期末从业人员数 from 单位清查表 where 单位名称 like '%酒店%' and 期末从业人员数 > 20 order by 期末从业人员数 desc");
+                var hotels = Db.Query("select 单位名称, 期末从业人员数 from 单位清查表 where 单位名称 like '%酒店%' and 期末从业人员数 > 20 order by 期末从业人员数 desc");
                 u.Open(单位);
                 b.PostBack("btnQueryParam");
                 Assert.Equal("酒店", Browser.Fields(b.Html)["ddlTermList"]);
@@ -189,7 +175,7 @@ namespace LormeMex.Tests.RecordView
         {
             using (var u = new RecordViewUser())
             {
-                int count = Query("select 单位代码 from 单位清查表 where 行政区划代码 like '320102100%'").Rows.Count;
+                int count = Db.Query("select 单位代码 from 单位清查表 where 行政区划代码 like '320102100%'").Rows.Count;
                 u.Open(单位);
                 u.Click("trvCategory", "孝陵卫镇");
                 Assert.Equal(count, u.Rows().Count);
@@ -214,7 +200,7 @@ namespace LormeMex.Tests.RecordView
                     Assert.Contains("行业代码：", b.Text);
                     b.PostBack("btnOk", new Dictionary<string, string> { { "repList$ctl00$edtValue", "6510" } });
 
-                    var rows = Query("select 流水号, 行业代码 from 单位清查表 where 流水号 like '" + u.Name + "-%' order by 流水号");
+                    var rows = Db.Query("select 流水号, 行业代码 from 单位清查表 where 流水号 like '" + u.Name + "-%' order by 流水号");
                     Assert.Equal(new[] { "6510", "5211", "6510" }, rows.Rows.Cast<DataRow>().Select(r => r[1].ToString()));
                 }
                 finally
@@ -232,7 +218,7 @@ namespace LormeMex.Tests.RecordView
                 AddUnits(u);
                 try
                 {
-                    int others = Query("select 流水号 from 单位清查表").Rows.Count - 3;
+                    int others = Db.Query("select 流水号 from 单位清查表").Rows.Count - 3;
                     u.Open(单位);
                     u.Browser.PostBack("btnSearch", new Dictionary<string, string> { { "ddlColumnName", "单位名称" }, { "cmbOperator", "在列表" }, { "edtFilter", u.Name + "甲," + u.Name + "丙" } });
                     Assert.Equal(2, u.Rows().Count);
@@ -240,8 +226,8 @@ namespace LormeMex.Tests.RecordView
                     Assert.Contains("成功删除记录", u.Browser.Text);
                     Assert.Empty(u.Rows());
 
-                    Assert.Equal(new[] { u.Name + "-2" }, Query("select 流水号 from 单位清查表 where 流水号 like '" + u.Name + "-%'").Rows.Cast<DataRow>().Select(r => r[0]));
-                    Assert.Equal(others, Query("select 流水号 from 单位清查表 where 流水号 not like '" + u.Name + "-%'").Rows.Count);
+                    Assert.Equal(new[] { u.Name + "-2" }, Db.Query("select 流水号 from 单位清查表 where 流水号 like '" + u.Name + "-%'").Rows.Cast<DataRow>().Select(r => r[0]));
+                    Assert.Equal(others, Db.Query("select 流水号 from 单位清查表 where 流水号 not like '" + u.Name + "-%'").Rows.Count);
                 }
                 finally
                 {
@@ -268,7 +254,7 @@ namespace LormeMex.Tests.RecordView
                     Assert.Contains("/设置年报标志/", Uri.UnescapeDataString(process));
                     string list = b.Url.ToString();
                     b.Get(process);
-                    Assert.Equal(new[] { "1", "1", "" }, Query("select 年报单位 from 单位清查表 where 流水号 like '" + u.Name + "-%' order by 流水号").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                    Assert.Equal(new[] { "1", "1", "" }, Db.Query("select 年报单位 from 单位清查表 where 流水号 like '" + u.Name + "-%' order by 流水号").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
 
                     b.Get(list);
                     b.PostBack("btnSearch", OwnUnits(u));
@@ -299,7 +285,7 @@ namespace LormeMex.Tests.RecordView
                 DataTable tasks = null;
                 for (int i = 0; i < 60; i++)
                 {
-                    tasks = Query("select 任务名称, 状态, 结果 from n_task where 发起人 = '" + u.Name + "' order by 任务名称");
+                    tasks = Db.Query("select 任务名称, 状态, 结果 from n_task where 发起人 = '" + u.Name + "' order by 任务名称");
                     if (tasks.Rows.Count == 2 && tasks.Rows.Cast<DataRow>().All(r => r["状态"].ToString() != "运行中"))
                         break;
                     Thread.Sleep(500);

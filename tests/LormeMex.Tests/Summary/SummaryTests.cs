@@ -8,7 +8,6 @@ using LormeMex.Tests.Bills;
 using LormeMex.Tests.Database;
 using LormeMex.Tests.RecordView;
 using LormeMex.Tests.Site;
-using P.Data;
 using Xunit;
 
 namespace LormeMex.Tests.Summary
@@ -23,24 +22,11 @@ namespace LormeMex.Tests.Summary
         const string 按街道乡镇 = "1E89D1D5-152F-409B-8B3C-EECCA0A519C2";
         const string 单位情况 = "715AD164-87BB-4ACC-B00F-33564EEBD8B9";
 
-        static DataTable Query(string ASQL)
-        {
-            DbHelp help = Db.Open("", "");
-            try
-            {
-                return help.GetDataTable(ASQL);
-            }
-            finally
-            {
-                Db.Close(help);
-            }
-        }
-
         // What the summary must show, counted straight from the units: 合计, then each street or
         // town of 江宁区 by code, as "name 单位数 从业人员 有营业收入单位数".
         static List<string> Counted(string ATerm)
         {
-            var units = Query("select left(a.行政区划代码, 9) as 街道, b.名称, a.期末从业人员数, a.营业收入 from 单位清查表 a left join 行政区划代码表 b on b.代码 = left(a.行政区划代码, 9) + '000' " +
+            var units = Db.Query("select left(a.行政区划代码, 9) as 街道, b.名称, a.期末从业人员数, a.营业收入 from 单位清查表 a left join 行政区划代码表 b on b.代码 = left(a.行政区划代码, 9) + '000' " +
                               "where a.行政区划代码 like '320115%'" + ATerm).Rows.Cast<DataRow>().ToList();
             Func<IEnumerable<DataRow>, string> line = rows => rows.Count() + " " + rows.Sum(r => Convert.ToInt32(r["期末从业人员数"])) + " " +
                                                               rows.Count(r => r["营业收入"] != DBNull.Value && Convert.ToDecimal(r["营业收入"]) > 0);
@@ -285,7 +271,7 @@ namespace LormeMex.Tests.Summary
                 b.PostBack("LinkButton1", new Dictionary<string, string> {
                     { "fvDetailOne$edt名称", "行业数" }, { "fvDetailOne$edt取数表达式", "行业代码" }, { "fvDetailOne$ddl统计种类", "COUNT DISTINCT" } });
 
-                var lines = Query("select d.编号, d.名称, d.统计种类, d.条件表达式, d.取数表达式 from 汇总指标明细 d join 汇总指标 m on m.流水号 = d.主表流水号 where m.名称 = '" + name + "' order by d.编号");
+                var lines = Db.Query("select d.编号, d.名称, d.统计种类, d.条件表达式, d.取数表达式 from 汇总指标明细 d join 汇总指标 m on m.流水号 = d.主表流水号 where m.名称 = '" + name + "' order by d.编号");
                 Assert.Equal(new[] { "001 单位数 COUNT  ", "002 从业人员 SUM  期末从业人员数", "003 有营业收入单位数 SUM 营业收入 > 0 ", "004 行业数 COUNT DISTINCT  行业代码" },
                              lines.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2] + " " + P.OftenFunction.ByteArrayToString(r[3] as byte[]) + " " + P.OftenFunction.ByteArrayToString(r[4] as byte[])));
                 Assert.Equal("1", BillSite.Scalar("select 宾栏可用 from 汇总指标 where 名称 = '" + name + "'"));
