@@ -14,12 +14,14 @@ namespace System.Data.OleDb
 {
   public sealed class JetStandInModule : IHttpModule
   {
+    // The site's application instances start on several threads at once: one that copies the table
+    // (GetFactoryClasses) while another replaces the row finds a row without its invariant name.
     public static void Register()
     {
-      DbProviderFactories.GetFactoryClasses();
-      DataTable Providers = (DataTable)typeof(DbProviderFactories).GetField("_providerTable", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-      lock (Providers)
+      lock (typeof(JetStandInModule))
       {
+        DbProviderFactories.GetFactoryClasses();
+        DataTable Providers = (DataTable)typeof(DbProviderFactories).GetField("_providerTable", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
         DataRow Row = Providers.Rows.Find("System.Data.OleDb");
         if (Row != null && typeof(OleDbFactory).AssemblyQualifiedName.Equals(Row["AssemblyQualifiedName"]))
           return;
