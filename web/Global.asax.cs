@@ -17,12 +17,16 @@ namespace ASP
         }
 
         /// <summary>
+        /// Mono names no charset in the Content-Type it sends unless one is set, and browsers then
+        /// read the UTF-8 pages (and post their forms back) as Latin-1: a page names its own (a
+        /// download sets a type of its own in its place).
         /// Mono's multipart reader takes a part's field name byte by byte, as Latin-1, so controls
         /// with Chinese names (up文件, a grid's chk启用 ...) lose their posted values and files in a
         /// form that uploads. The names get their UTF-8 reading back before a page reads them.
         /// </summary>
         protected void Application_BeginRequest(object sender, System.EventArgs e)
         {
+            Response.ContentType = "text/html; charset=" + Response.ContentEncoding.WebName;
             if (Request.ContentType.StartsWith("multipart/form-data", System.StringComparison.OrdinalIgnoreCase))
             {
                 Utf8Names(Request.Form);
