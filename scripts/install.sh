@@ -2,7 +2,7 @@
 # Installs what a fresh Debian machine lacks to build, test and run the program.
 set -e
 need=""
-for p in mono-complete mono-fastcgi-server4 nginx postgresql xvfb imagemagick fonts-wqy-microhei; do
+for p in mono-complete mono-fastcgi-server4 nginx postgresql xvfb imagemagick fonts-wqy-microhei chromium chromium-driver; do
   dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
 done
 if [ -n "$need" ]; then

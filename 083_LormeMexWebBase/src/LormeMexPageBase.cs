@@ -224,7 +224,30 @@ namespace LormeMex.WebBase
         else
           Controls.Add(lc);
       }
+      EndScriptBlocks("clientScriptBlocks");
+      EndScriptBlocks("startupScriptBlocks");
       base.Render(writer);
+    }
+
+    /// <summary>
+    /// Mono writes the blocks a page registers with script tags into one script element with
+    /// nothing between them, so a block that ends without ';' runs into the next one
+    /// ("...,300000)function callToServer") and the browser drops the whole element. Each such
+    /// block of Mono's list AListName ends its own line and statement before the page is written.
+    /// </summary>
+    private void EndScriptBlocks(string AListName)
+    {
+      const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
+      System.Reflection.FieldInfo list = typeof(ClientScriptManager).GetField(AListName, flags);
+      if (list == null)
+        return;
+      for (object entry = list.GetValue(ClientScript); entry != null; entry = entry.GetType().GetField("Next", flags).GetValue(entry))
+      {
+        System.Reflection.FieldInfo script = entry.GetType().GetField("Script", flags);
+        // Format AddScriptTag: the block has no script tags of its own.
+        if (Convert.ToInt32(entry.GetType().GetField("Format", flags).GetValue(entry)) == 1)
+          script.SetValue(entry, script.GetValue(entry) + "\n;\n");
+      }
     }
 
     /// <summary>

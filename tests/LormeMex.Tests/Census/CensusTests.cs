@@ -227,18 +227,27 @@ namespace LormeMex.Tests.Census
                 }
         }
 
-        // 明细 hands the register's detail rows to Detail.aspx beside the page through the session.
+        // 明细 hands the register's detail rows to Detail.aspx beside the page through the session and
+        // opens it in a new window (in a browser: the page's script does).
         [Fact]
-        public void 明细ShowsTheUploadedDetailRows()
+        public void 明细OpensTheUploadedDetailRows()
         {
             using (var u = new RecordViewUser())
+            using (var c = new Chromium())
             {
-                var b = u.Browser;
-                b.Get(BillSite.MenuLinks(b)["部门个体户录入"]);
-                b.Upload("upFile", "register.txt", Encoding.GetEncoding("gb2312").GetBytes("G1," + u.Name + "甲,中山路20号,320102001001,王一,025-1,\r\n"), "btnUpFile", F("登记机关代码", "g"));
-                b.PostBack("btnDetail");
-                b.Get("Detail.aspx");
-                Assert.Contains(u.Name + "甲", b.Text);
+                string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), u.Name + ".txt");
+                System.IO.File.WriteAllBytes(file, Encoding.GetEncoding("gb2312").GetBytes("G1," + u.Name + "甲,中山路20号,320102001001,王一,025-1,\r\n"));
+                c.Login(u.Name, "pw");
+                c.Open(BillSite.MenuLinks(u.Browser)["部门个体户录入"]);
+                c.Driver.FindElement(OpenQA.Selenium.By.Id("登记机关代码")).SendKeys("g");
+                c.Driver.FindElement(OpenQA.Selenium.By.Id("upFile")).SendKeys(file);
+                c.Driver.FindElement(OpenQA.Selenium.By.Id("btnUpFile")).Click();
+                c.Driver.FindElement(OpenQA.Selenium.By.Id("btnDetail")).Click();
+                new OpenQA.Selenium.Support.UI.WebDriverWait(c.Driver, TimeSpan.FromSeconds(10)).Until(d => d.WindowHandles.Count == 2);
+                c.Driver.SwitchTo().Window(c.Driver.WindowHandles[1]);
+                Assert.EndsWith("/Detail.aspx", c.Driver.Url);
+                Assert.Contains(u.Name + "甲", c.Driver.PageSource);
+                System.IO.File.Delete(file);
             }
         }
 

@@ -42,14 +42,25 @@ namespace LormeMex.Tests.LogSync
 
                 a.Get(links["日志同步服务"]);
                 Assert.Matches("运行状态:\\s*正常", a.Text);
-                // The page reloads itself every 5 minutes (the default 间隔).
-                Assert.Contains("window.setTimeout('window.location.href=window.location.href;',300000)", a.Html);
                 Assert.Equal("完成", LogSyncSite.WaitForImport(true, user));
                 Assert.Equal("完成", LogSyncSite.WaitForImport(false, user));
                 Assert.Equal("这里的行业", LogSyncSite.Scalar(true, "select 名称 from 行业代码表 where 代码 = '" + Here + "'"));
                 Assert.Equal("那里的行业", LogSyncSite.Scalar(false, "select 名称 from 行业代码表 where 代码 = '" + There + "'"));
                 Assert.Equal("1", LogSyncSite.Scalar(false, "select 导出标记 from n_log where 主键值 = '" + Here + "'"));
                 Assert.Equal("1", LogSyncSite.Scalar(true, "select 导出标记 from n_log where 主键值 = '" + There + "'"));
+
+                // In a browser the page's script runs: it reloads the page every 5 minutes (the default
+                // 间隔), and callToServer, which Mono writes into the same script element, is there.
+                using (var c = new Chromium())
+                {
+                    c.Driver.ExecuteCdpCommand("Page.addScriptToEvaluateOnNewDocument", new Dictionary<string, object> { { "source",
+                        "var set = window.setTimeout; window.timers = []; window.setTimeout = function (f, ms) { timers.push(f + '@' + ms); return set.apply(this, arguments); };" } });
+                    c.Login(user, "pw");
+                    c.Open(links["日志同步服务"]);
+                    string ran = (string)c.Run("return timers.join('|') + '|' + typeof callToServer");
+                    Assert.Contains("window.location.href=window.location.href;@300000", ran);
+                    Assert.EndsWith("|function", ran);
+                }
             }
             finally
             {
