@@ -33,6 +33,7 @@ public partial class LormeMexWeb_www_modules_更改密码 : LormeMex.WebBase.Mod
             return;
         }
         LormeMexPageBase.Client.ExecuteSql("update n_user set [password]=" + P.StringFunction.SignStr(this.edtNewPassword.Text) + " where [Name]=" + P.StringFunction.SignStr(LormeMexPageBase.Client.GetGlobalValue("UserName").ToString()));
+        LormeMexPageBase.Client.SetGlobalValue("Password", this.edtNewPassword.Text);
         this.Session["MessageBox.Message"] = "成功更改了密码";
         this.Response.Redirect("../../../Common/messagebox.aspx");
     }

@@ -70,6 +70,7 @@ namespace 登录
                     string password = OftenFunction.SafeToString(Client.GetSqlFun("select password from n_user where name=" + StringFunction.SignStr(Request.Cookies["LormeMex." + Client.CurrentProjectName + ".AutoLogin"]["UserName"])));
                         if (Request.Cookies["LormeMex." + Client.CurrentProjectName + ".AutoLogin"]["Password"] == StringFunction.BytesToHexString(SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes(password))))
                         {
+                            Client.SetGlobalValue("Password", password);
                             Client.Login(Request.Cookies["LormeMex." + Client.CurrentProjectName + ".AutoLogin"]["UserName"]);
                             this.Response.Redirect("~/Main/index.htm");
                         }

@@ -15,7 +15,7 @@ namespace LormeMex.Tests.Site
     {
         public static readonly string BaseUrl = Environment.GetEnvironmentVariable("LORMEMEX_URL") ?? "http://127.0.0.1:8080/";
 
-        readonly CookieContainer cookies = new CookieContainer();
+        public readonly CookieContainer Cookies = new CookieContainer();
         public Uri Url { get; private set; }
         public string Html { get; private set; }
         public byte[] Body { get; private set; }
@@ -83,7 +83,7 @@ namespace LormeMex.Tests.Site
         string Send(Uri url, string contentType, byte[] body)
         {
             var request = (HttpWebRequest)WebRequest.Create(url);
-            request.CookieContainer = cookies;
+            request.CookieContainer = Cookies;
             request.Timeout = 600000;
             request.ReadWriteTimeout = 600000;
             if (body != null)

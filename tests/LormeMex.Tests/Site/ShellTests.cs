@@ -161,6 +161,35 @@ namespace LormeMex.Tests.Site
             }
         }
 
+        // The old password is checked against the user's current one after a remember-me login (a
+        // fresh browser holding only its cookie) and again for a second change in that session.
+        [Fact]
+        public void ThePasswordChangesTwiceAfterARememberedLogin()
+        {
+            string user = NewUser("old");
+            try
+            {
+                var b = new Browser();
+                b.Get("/Default.aspx?ProjectName=teldarel");
+                b.PostBack("btnOk", new Dictionary<string, string> { { "edtUserName", user }, { "edtPassword", "old" }, { "chk记住密码", "on" } });
+                var c = new Browser();
+                c.Cookies.Add(b.Cookies.GetCookies(new Uri(Browser.BaseUrl))["LormeMex.teldarel.AutoLogin"]);
+                c.Get("/Default.aspx?ProjectName=teldarel");
+                string page = MenuLinks(c)["更改密码"];
+                foreach (string[] p in new[] { new[] { "old", "new" }, new[] { "new", "newer" } })
+                {
+                    c.Get(page);
+                    c.PostBack("LinkButton1", new Dictionary<string, string> { { "edtOldPassword", p[0] }, { "edtNewPassword", p[1] }, { "edtRePassword", p[1] } });
+                    Assert.Contains("成功更改了密码", c.Text);
+                }
+                Assert.Equal("newer", Db.Query("select Password from n_user where Name = '" + user + "'").Rows[0][0]);
+            }
+            finally
+            {
+                DropUser(user);
+            }
+        }
+
         // The county office may switch to a town below it, not to the city above it.
         [Fact]
         public void TheDataProcessingPlaceMustBeTheUsersOwnLevelOrBelow()
