@@ -53,7 +53,7 @@ namespace 登录
                       Client.Login(((object[])this.TagParam)[0].ToString(), ((object[])this.TagParam)[1].ToString());
                       this.ShowInfoMessage("oK");
                       Client.SetGlobalValue("登录用户名", ((object[])this.TagParam)[0].ToString() );
-                      if ((((object[])this.TagParam).Length) > 2  ) {
+                      if ((((object[])this.TagParam).Length) > 2 && ((object[])this.TagParam)[2].ToString() != "") {
                           this.Response.Redirect(GlobalFunction.GetElementURL( ((object[])this.TagParam)[2].ToString() ) );
                       }
                       else

@@ -190,6 +190,15 @@ namespace LormeMex.Tests.Site
             }
         }
 
+        // A login link without ElementName opens the frameset, as the login button does.
+        [Fact]
+        public void ALoginLinkWithoutAnElementOpensTheFrameset()
+        {
+            var b = new Browser();
+            b.Get("/Default.aspx?ProjectName=teldarel&UserName=county&Password=county");
+            Assert.Equal("/Main/index.htm", b.Url.AbsolutePath);
+        }
+
         // The county office may switch to a town below it, not to the city above it.
         [Fact]
         public void TheDataProcessingPlaceMustBeTheUsersOwnLevelOrBelow()
