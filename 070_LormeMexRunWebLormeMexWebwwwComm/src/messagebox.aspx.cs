@@ -56,13 +56,16 @@ namespace LormeMex.RunWeb.LormeMexWeb.www.Common
 		}
 
 		// The message its callers hand over in the session (BillBase, 更改密码, ModuleBase.GotoMessage)
-		// takes the title cell; with MessageBox.AutoClose the row below says so and the window closes.
+		// takes the title cell; with MessageBox.AutoClose, which holds for that message only, the row
+		// below says so and the window closes.
 		protected override void OnLoad(System.EventArgs e)
 		{
 			base.OnLoad(e);
 			if (Session["MessageBox.Message"] != null)
 				TD1.InnerHtml = Session["MessageBox.Message"].ToString();
-			if (Session["MessageBox.AutoClose"] is bool && (bool)Session["MessageBox.AutoClose"])
+			object autoClose = Session["MessageBox.AutoClose"];
+			Session.Remove("MessageBox.AutoClose");
+			if (autoClose is bool && (bool)autoClose)
 			{
 				trAutoClose.Visible = true;
 				TD2.InnerText = "本窗口将在3秒后自动关闭";

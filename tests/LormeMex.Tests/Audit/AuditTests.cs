@@ -123,6 +123,34 @@ namespace LormeMex.Tests.Audit
             }
         }
 
+        // 执行's message closes itself; a later message (修改 of a task deleted meanwhile) does not.
+        [Fact]
+        public void OnlyTheMessageThatAsksForItClosesItself()
+        {
+            using (var u = AuditSite.NewUser())
+            {
+                string code = "T" + u.Name;
+                try
+                {
+                    Db.Commit("insert into n_BatchCheckTask (Code, DisplayLabel) values ('" + code + "', '空任务')");
+                    var b = u.Browser;
+                    AuditSite.Menu(b, "审核任务");
+                    string edit = AuditSite.Link(b, "修改", ">" + code + "<");
+                    b.Get(AuditSite.Link(b, "执行", ">" + code + "<"));
+                    Assert.Contains("本窗口将在3秒后自动关闭", b.Text);
+                    Assert.Equal("完成", BillSite.WaitForStatus("发起人 = '" + u.Name + "'", "完成"));
+                    Db.Commit("delete from n_BatchCheckTask where Code = '" + code + "'");
+                    b.Get(edit);
+                    Assert.Contains("没有找到主键为:" + code + "的记录", b.Text);
+                    Assert.DoesNotContain("自动关闭", b.Html);
+                }
+                finally
+                {
+                    Db.Commit("delete from n_BatchCheckTask where Code = '" + code + "'");
+                }
+            }
+        }
+
         // 执行 runs the task 单位清查核实 (the two 核实 conditions of 单位清查表) in the background; its
         // message opens 任务, which opens the result: counts per condition, sortable, each with the
         // list of its failing rows, and an export of them as a zip of 审核信息.txt.
