@@ -153,7 +153,15 @@ public partial class LormeMexWeb_www_modules_工作元素 : BillBase, System.Web
     }
     protected void btnPaster_Click(object sender, EventArgs e)
     {
-        this.MainRow["Params"] = this.Session["Element.Clipbord.Data"];
+        // A copied DataSet goes into Params as OnSaveQuery writes a staged one.
+        object data = this.Session["Element.Clipbord.Data"];
+        if (data is DataSet)
+        {
+            MemoryStream ms = new MemoryStream();
+            (data as DataSet).WriteXml(ms, XmlWriteMode.WriteSchema);
+            data = ms.ToArray();
+        }
+        this.MainRow["Params"] = data;
         
     }
 }

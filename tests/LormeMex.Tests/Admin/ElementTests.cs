@@ -70,6 +70,16 @@ namespace LormeMex.Tests.Admin
                 b.PostBack("btnPaster");
                 b.PostBack("LinkButton1", new Dictionary<string, string> { { "BillTextBox1", name + "贴" }, { "bdd模块", "外部链接" }, { "ddl角色", name + "角色" } });
                 Assert.Equal(Params(name + "改"), Params(name + "贴"));
+                // Copied while the editor has them staged (a DataSet), they are pasted as well.
+                b.Get(BillSite.MenuLinks(b)["工作元素"]);
+                b.PostBack("btnSearch", new Dictionary<string, string> { { "ddlColumnName", "Name" }, { "cmbOperator", "等于" }, { "edtFilter", name + "改" } });
+                b.Get(BillSite.RowLink(b, name + "改", "修改"));
+                b.PostBack("btnEditAddition");
+                b.PostBack("btnCopy");
+                b.Get(BillSite.MenuLinks(b)["新建工作元素"]);
+                b.PostBack("btnPaster");
+                b.PostBack("LinkButton1", new Dictionary<string, string> { { "BillTextBox1", name + "再贴" }, { "bdd模块", "外部链接" }, { "ddl角色", name + "角色" } });
+                Assert.Equal(Params(name + "改"), Params(name + "再贴"));
             }
             finally
             {
