@@ -534,7 +534,7 @@ public class LormeMexWeb_www_modules_部门单位表 : LormeMex.WebBase.BillBase
         {
             // Clone copies the schema and primary key but no rows.
             DataTable dtError = Data.Tables["部门单位表明细"].Clone();
-            foreach (DataRow drRow in Data.Tables["部门单位表明细"].Rows)
+            foreach (DataRow drRow in Data.Tables["部门单位表明细"].Select())
             {
                 if (OftenFunction.SafeToString(drRow["组织机构代码"]) != string.Empty)
                 {

@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Net;
+using System.Text;
+using LormeMex.Tests.Bills;
 using LormeMex.Tests.Database;
 using LormeMex.Tests.RecordView;
 using LormeMex.Tests.Site;
@@ -57,6 +59,35 @@ namespace LormeMex.Tests.Jet
                 finally
                 {
                     Db.Commit("delete from 部门单位表 where 流水号 in (select 主表流水号 from 部门单位表明细 where 单位名称 like '" + u.Name + "%')\n" +
+                              "delete from 部门单位表明细 where 单位名称 like '" + u.Name + "%'");
+                }
+            }
+        }
+
+        // A saved register opened from its list (修改) takes a corrected file in place of its rows.
+        [Fact]
+        public void ACorrectedFileReplacesTheRowsOfASavedRegister()
+        {
+            using (RecordViewUser u = JetSite.NewUser())
+            {
+                Browser b = u.Browser;
+                var registrar = new Dictionary<string, string> { { "登记机关代码", "T" }, { "BillTextBox5", u.Name } };
+                try
+                {
+                    System.Func<string, byte[]> csv = unit => Encoding.GetEncoding("gb2312").GetBytes("T1,," + u.Name + unit + ",张一,中山路10号,320102001001,210000,025-1,5211,10,\r\n");
+                    b.Get(BillSite.MenuLinks(b)["部门单位表录入"]);
+                    b.Upload("upFile", "register.csv", csv("甲"), "btnUpFile", registrar);
+                    b.PostBack("LinkButton4", registrar);
+                    u.Open("部门单位数据维护");
+                    b.PostBack("btnSearch", new Dictionary<string, string> { { "ddlColumnName", "填表人" }, { "cmbOperator", "等于" }, { "edtFilter", u.Name } });
+                    b.Get(BillSite.RowLink(b, u.Name, "修改"));
+                    b.Upload("upFile", "register.csv", csv("乙"), "btnUpFile", registrar);
+                    b.PostBack("LinkButton4", registrar);
+                    Assert.Equal(u.Name + "乙", BillSite.Scalar("select string_agg(单位名称, ',') from 部门单位表明细 where 单位名称 like '" + u.Name + "%'"));
+                }
+                finally
+                {
+                    Db.Commit("delete from 部门单位表 where 填表人 = '" + u.Name + "'\n" +
                               "delete from 部门单位表明细 where 单位名称 like '" + u.Name + "%'");
                 }
             }
