@@ -53,7 +53,7 @@ namespace 登录
                       Client.Login(((object[])this.TagParam)[0].ToString(), ((object[])this.TagParam)[1].ToString());
                       this.ShowInfoMessage("oK");
                       Client.SetGlobalValue("登录用户名", ((object[])this.TagParam)[0].ToString() );
-                      if ((((object[])this.TagParam).Length) > 2  ) {
+                      if ((((object[])this.TagParam).Length) > 2 && ((object[])this.TagParam)[2].ToString() != "") {
                           this.Response.Redirect(GlobalFunction.GetElementURL( ((object[])this.TagParam)[2].ToString() ) );
                       }
                       else
@@ -70,6 +70,7 @@ namespace 登录
                     string password = OftenFunction.SafeToString(Client.GetSqlFun("select password from n_user where name=" + StringFunction.SignStr(Request.Cookies["LormeMex." + Client.CurrentProjectName + ".AutoLogin"]["UserName"])));
                         if (Request.Cookies["LormeMex." + Client.CurrentProjectName + ".AutoLogin"]["Password"] == StringFunction.BytesToHexString(SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes(password))))
                         {
+                            Client.SetGlobalValue("Password", password);
                             Client.Login(Request.Cookies["LormeMex." + Client.CurrentProjectName + ".AutoLogin"]["UserName"]);
                             this.Response.Redirect("~/Main/index.htm");
                         }
