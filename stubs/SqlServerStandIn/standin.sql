@@ -36,3 +36,18 @@ create function len(text) returns integer
 -- count(*) returns int, as in SQL Server (the code unboxes it with (int)).
 create aggregate count(*) (sfunc = int4inc, stype = integer, initcond = '0',
   combinefunc = int4pl, parallel = safe);
+
+-- LIKE on a number matches the number's text, as SQL Server converts it first; so do NOT LIKE and
+-- the SIMILAR TO the rewrite makes of a LIKE with [..] classes. Integers reach these through numeric.
+create function like_number(numeric, text) returns boolean
+  language sql immutable as 'select $1::text like $2';
+create function not_like_number(numeric, text) returns boolean
+  language sql immutable as 'select $1::text not like $2';
+create function similar_number(numeric, text) returns boolean
+  language sql immutable as 'select $1::text ~ $2';
+create function not_similar_number(numeric, text) returns boolean
+  language sql immutable as 'select $1::text !~ $2';
+create operator ~~ (leftarg = numeric, rightarg = text, function = like_number);
+create operator !~~ (leftarg = numeric, rightarg = text, function = not_like_number);
+create operator ~ (leftarg = numeric, rightarg = text, function = similar_number);
+create operator !~ (leftarg = numeric, rightarg = text, function = not_similar_number);

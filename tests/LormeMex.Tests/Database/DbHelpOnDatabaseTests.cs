@@ -64,6 +64,35 @@ namespace LormeMex.Tests.Database
             }
         }
 
+        // LIKE terms on numbers match their text, as SQL Server converts them: 不包含 (NOT LIKE), a
+        // 前缀 with a [..] class and its negation (SIMILAR TO), a 后缀 on a decimal.
+        [Fact]
+        public void LikeTermsOnNumbersMatchTheirDigits()
+        {
+            DbHelp help = Db.Open("", "");
+            try
+            {
+                help.ExecuteSql("insert into 单位清查表 (流水号, 期末从业人员数, 营业收入) values ('TL-1', 12, 1.5), ('TL-2', 23, 2), ('TL-3', 31, 3.5)");
+                PageDataInfo info = new PageDataInfo();
+                info.SQL = "select 流水号, 期末从业人员数, 营业收入 from 单位清查表 where 流水号 like 'TL-%'";
+                info.SortFields = new PageDataInfo.SortFieldDef[] { new PageDataInfo.SortFieldDef { FieldName = "流水号", SortType = PageDataInfo.SortType.ASC } };
+                System.Func<string, TermDefine.OperatorType, string, string> keys = (AColumn, AOperator, AValue) =>
+                {
+                    info.Terms = new TermDefine[] { new TermDefine { ColumnName = AColumn, Operator = AOperator, Value = AValue } };
+                    return string.Join(",", System.Array.ConvertAll(help.GetPageData(info).Select(), row => row["流水号"]));
+                };
+
+                Assert.Equal("TL-1", keys("期末从业人员数", TermDefine.OperatorType.NotInclude, "3"));
+                Assert.Equal("TL-1,TL-2", keys("期末从业人员数", TermDefine.OperatorType.StartWith, "[12]"));
+                Assert.Equal("TL-3", keys("期末从业人员数", TermDefine.OperatorType.NotStartWith, "[12]"));
+                Assert.Equal("TL-1,TL-3", keys("营业收入", TermDefine.OperatorType.EndWith, ".50"));
+            }
+            finally
+            {
+                Db.Close(help);
+            }
+        }
+
         // A bill saves its table through the command builder ([ ] quoted names, a WHERE over every
         // column): one row changed, one deleted, one added.
         [Fact]

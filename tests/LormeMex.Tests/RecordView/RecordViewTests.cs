@@ -92,6 +92,29 @@ namespace LormeMex.Tests.RecordView
             }
         }
 
+        // 包含 on a number matches its digits, as SQL Server converts it to text; the footer sums the
+        // rows the filter lists.
+        [Fact]
+        public void AContainsFilterOnANumberListsItsRowsWithTheirTotal()
+        {
+            using (var u = new RecordViewUser())
+            {
+                Db.Commit("insert into 单位清查表 (流水号, 单位名称, 期末从业人员数, 营业收入) values " +
+                          "('" + u.Name + "-1', '" + u.Name + "甲', 9073101, 1.5), ('" + u.Name + "-2', '" + u.Name + "乙', 9073102, 2.25)");
+                try
+                {
+                    u.Open(单位);
+                    u.Browser.PostBack("btnSearch", new Dictionary<string, string> { { "ddlColumnName", "期末从业人员数" }, { "cmbOperator", "包含" }, { "edtFilter", "907310" } });
+                    Assert.Equal(new[] { "9073101", "9073102" }, u.Rows().Select(r => r[5]).OrderBy(v => v));
+                    Assert.Matches(">合计<(?:(?!</tr>)[\\s\\S])*>18146203<(?:(?!</tr>)[\\s\\S])*>3.75<", u.Browser.Html);
+                }
+                finally
+                {
+                    DropUnits(u);
+                }
+            }
+        }
+
         // QueryParam: terms (the one with an empty value is dropped on saving), columns with a sort,
         // rename, copy to a new condition, delete; the list then offers and applies the condition.
         [Fact]
