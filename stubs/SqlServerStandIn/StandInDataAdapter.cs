@@ -3,7 +3,8 @@
 // which the command's rewrite turns into PostgreSQL names). For a table made earlier in the same,
 // uncommitted transaction (ImportData's staging table) Npgsql's schema has no base table, column or
 // key information, so the builder takes the table from its "select * from <table>" command and the
-// key from the catalog.
+// key from the catalog. A table without a key (SQL Server's code bulk-copies into those) takes every
+// column as its key, so that the builder makes its commands and the rows are inserted.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -48,7 +49,7 @@ namespace SqlServerStandIn
       DataTable Result = base.GetSchemaTable(ASourceCommand);
       Match TableName = Regex.Match(ASourceCommand.CommandText, @"^\s*select\s+\*\s+from\s+\[?([^\s\[\]]+)\]?\s*$", RegexOptions.IgnoreCase);
       if (!TableName.Success || Result.Select("BaseTableName is null or BaseTableName = ''").Length == 0)
-        return Result;
+        return Keyed(Result);
       // The table's primary key, read from the catalog in the command's own transaction.
       List<string> Keys = new List<string>();
       DbCommand KeyCommand = ASourceCommand.Connection.CreateCommand();
@@ -69,7 +70,15 @@ namespace SqlServerStandIn
         Row["IsKey"] = Keys.Contains(Row["ColumnName"].ToString());
         Row["IsReadOnly"] = false;
       }
-      return Result;
+      return Keyed(Result);
+    }
+
+    private static DataTable Keyed(DataTable ASchema)
+    {
+      if (ASchema.Select("IsKey = true or IsUnique = true").Length == 0)
+        foreach (DataRow Row in ASchema.Rows)
+          Row["IsKey"] = true;
+      return ASchema;
     }
   }
 }

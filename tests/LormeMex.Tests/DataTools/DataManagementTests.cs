@@ -15,20 +15,19 @@ namespace LormeMex.Tests.DataTools
     [Collection("Site")]
     public class DataManagementTests
     {
-        const string County = "f041行政区划代码 like '329901%'";
-
+        // 管理部门单位 has no key: through the stand-in the page's UpdateTable branch inserts its rows
+        // (SQL Server's code bulk-copies them).
         [Fact]
         public void DataManagementExportsATableAsATaskFileAndAnImportReplacesItsRows()
         {
-            DataTable county = Db.Query("select * from 法人单位表 where " + County);
-            string task = "导出[法人单位表]的数据";
+            DataTable all = Db.Query("select * from 管理部门单位");
+            string task = "导出[管理部门单位]的数据";
             try
             {
                 var b = Tools.Open("数据管理");
                 Uri page = b.Url;
-                b.PostBack("lstTables", new Dictionary<string, string> { { "lstTables", "法人单位表" } });
-                int count = Tools.Count("法人单位表", null);
-                Assert.Matches("记录数:\\s*" + count + "\\s+字段数:\\s*22\\s", b.Text);
+                b.PostBack("lstTables", new Dictionary<string, string> { { "lstTables", "管理部门单位" } });
+                Assert.Matches("记录数:\\s*" + all.Rows.Count + "\\s+字段数:\\s*1\\s", b.Text);
 
                 var before = Tools.Tasks(task);
                 b.PostBack("btnExport");
@@ -37,29 +36,23 @@ namespace LormeMex.Tests.DataTools
                 Assert.Matches("^/DataFile/[0-9a-f-]{36}\\.csv$", file);
                 b.Get(file);
                 List<string> lines = Encoding.Default.GetString(b.Body).TrimStart('\uFEFF').Split('\n').Select(l => l.TrimEnd('\r')).Where(l => l != "").ToList();
-                Assert.Equal(count + 1, lines.Count);
-                Assert.Contains(lines, l => l.StartsWith("\"329901003\",\"样例宾馆\",\"王芳\",\"329901002001\""));
+                Assert.Equal(all.Rows.Count + 1, lines.Count);
+                Assert.Equal("\"部门代码\"", lines[0]);
+                Assert.Contains("\"329901002000\"", lines);
 
-                // The file comes back with one unit renamed, one left out and a new one.
-                List<string> header = lines[0].Split(',').Select(h => h.Trim('"')).ToList();
-                string[] added = header.Select(h => "\"\"").ToArray();
-                added[header.IndexOf("f01法人单位代码")] = "\"329901009\"";
-                added[header.IndexOf("f02法人单位名称")] = "\"样例新建有限公司\"";
-                added[header.IndexOf("f041行政区划代码")] = "\"329901001001\"";
-                lines = lines.Where(l => !l.StartsWith("\"329901002\"")).Select(l => l.Replace("\"样例宾馆\"", "\"样例大酒店\"")).ToList();
-                lines.Add(string.Join(",", added));
+                // The file comes back with one department left out and a new one.
+                lines = lines.Where(l => l != "\"329901002000\"").ToList();
+                lines.Add("\"329901009000\"");
                 b.Get(page.ToString());
-                b.PostBack("lstTables", new Dictionary<string, string> { { "lstTables", "法人单位表" } });
-                b.Upload("upFile", "法人单位表.csv", Encoding.Default.GetBytes(string.Join("\r\n", lines) + "\r\n"), "btnImport");
+                b.PostBack("lstTables", new Dictionary<string, string> { { "lstTables", "管理部门单位" } });
+                b.Upload("upFile", "管理部门单位.csv", Encoding.Default.GetBytes(string.Join("\r\n", lines) + "\r\n"), "btnImport");
                 Assert.Contains("成功完成导入操作,导入了" + (lines.Count - 1) + "条记录", b.Text);
-                Assert.Equal(count, Tools.Count("法人单位表", null));
-                Assert.Equal(0, Tools.Count("法人单位表", "f01法人单位代码 = '329901002'"));
-                Assert.Equal("样例大酒店", Db.Query("select f02法人单位名称 from 法人单位表 where f01法人单位代码 = '329901003'").Rows[0][0]);
-                Assert.Equal("样例新建有限公司", Db.Query("select f02法人单位名称 from 法人单位表 where f01法人单位代码 = '329901009'").Rows[0][0]);
+                Assert.Equal(lines.Skip(1).Select(l => l.Trim('"')).OrderBy(c => c),
+                             Db.Query("select 部门代码 from 管理部门单位").Rows.Cast<DataRow>().Select(r => r[0].ToString()).OrderBy(c => c));
             }
             finally
             {
-                Tools.Restore(county, "法人单位表", County);
+                Tools.Restore(all, "管理部门单位", null);
                 Tools.DropTasks(task);
             }
         }
