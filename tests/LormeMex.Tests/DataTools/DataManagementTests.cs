@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
+using LormeMex.Tests.Bills;
 using LormeMex.Tests.Database;
 using LormeMex.Tests.Site;
 using Xunit;
@@ -79,11 +80,23 @@ namespace LormeMex.Tests.DataTools
         }
 
         // 新建工作元素 opens the editor for module 数据管理: names that are no table of a Bill module
-        // are refused, the others replace the list the editor hands back.
+        // are refused, the others replace the list the editor hands back. The seeded element's list
+        // passes its editor.
         [Fact]
         public void TheDataManagementEditorTakesOnlyTablesOfBillModules()
         {
-            var b = Tools.Open("新建工作元素");
+            var b = new Browser();
+            b.Login("admin", "admin");
+            b.Get(BillSite.MenuLinks(b)["工作元素"]);
+            b.PostBack("btnSearch", new Dictionary<string, string> { { "ddlColumnName", "Name" }, { "cmbOperator", "等于" }, { "edtFilter", "数据管理" } });
+            b.Get(BillSite.RowLink(b, "数据管理", "修改"));
+            b.PostBack("btnEditAddition");
+            b.Get(Regex.Match(b.Html, "showModalDialog\\('([^']*)'").Groups[1].Value);
+            Assert.Equal("审批部门单位\n管理部门单位", Browser.Fields(b.Html)["edtTables"].Replace("\r\n", "\n"));
+            b.PostBack("btnOk");
+            Assert.Contains("window.returnValue=true;window.close();", b.Html);
+
+            Tools.Open(b, "新建工作元素");
             b.PostBack("bdd模块", new Dictionary<string, string> { { "bdd模块", "数据管理" } });
             b.PostBack("btnEditAddition");
             string editor = Regex.Match(b.Html, "showModalDialog\\('([^']*)'").Groups[1].Value;

@@ -8,6 +8,7 @@
 ------------------------------------------------------------------------------------------------
 -- Modules. 查询分析器 and 清空业务数据 take no parameters.
 --   数据管理      能管理的表(名称): the tables it lists; without rows, every table of the Bill modules.
+--                 Its editor takes only tables of Bill modules.
 --   文本数据导入  参数(表名, 数据范围, 禁止调整格式): the table, the rows it counts and clears (a where
 --                 term) and whether the user may not choose and order the file's fields;
 --                 指标设置(名称, 类别, 值, 注释): one row per column of the table, keyed by 名称 (the page
@@ -169,9 +170,32 @@ insert into n_module (Name, MType, StructDataSet) values
   </xs:element>
 </xs:schema>', 'UTF8'));
 
+-- The unit lists of approving and managing departments are Bill modules of their own, as the other
+-- business tables 清空业务数据 clears (单位清查表, 个体户清查表, 装订封面) are tables of Bill modules; so
+-- 数据管理 may manage them. No element opens them.
+insert into n_module (Name, MType, StructDataSet)
+select Name, 'Bill', convert_to(replace(
+'<?xml version="1.0" encoding="utf-8"?>
+<xs:schema id="{表}" xmlns="" xmlns:xs="http://www.w3.org/2001/XMLSchema" xmlns:msdata="urn:schemas-microsoft-com:xml-msdata">
+  <xs:element name="{表}" msdata:IsDataSet="true" msdata:UseCurrentLocale="true">
+    <xs:complexType>
+      <xs:choice minOccurs="0" maxOccurs="unbounded">
+        <xs:element name="{表}">
+          <xs:complexType>
+            <xs:sequence>
+              <xs:element name="部门代码" minOccurs="0"><xs:simpleType><xs:restriction base="xs:string"><xs:maxLength value="12" /></xs:restriction></xs:simpleType></xs:element>
+            </xs:sequence>
+          </xs:complexType>
+        </xs:element>
+      </xs:choice>
+    </xs:complexType>
+  </xs:element>
+</xs:schema>', '{表}', Name), 'UTF8')
+from (values ('审批部门单位'), ('管理部门单位')) as Bill(Name);
+
 ------------------------------------------------------------------------------------------------
 -- Elements, under 系统管理\数据工具.
---   数据管理          the previous census's tables and the department unit lists.
+--   数据管理          the department unit lists.
 --   导入产业活动单位  a text file of establishments into 产业活动单位表, within the sample county;
 --                     the region is asked (参数指标, the office's code to begin with), 机构类型 is
 --                     given (自动赋值).
@@ -184,8 +208,6 @@ insert into n_element (Name, ModuleName, Category, DisplayLabel, Params) values
   ('清空业务数据', '清空业务数据', '03.系统管理\数据工具', '清空业务数据', null),
   ('数据管理', '数据管理', '03.系统管理\数据工具', '数据管理', convert_to(
 '<数据管理>
-  <能管理的表><名称>法人单位表</名称></能管理的表>
-  <能管理的表><名称>产业活动单位表</名称></能管理的表>
   <能管理的表><名称>审批部门单位</名称></能管理的表>
   <能管理的表><名称>管理部门单位</名称></能管理的表>
 </数据管理>', 'UTF8')),
@@ -277,7 +299,7 @@ insert into n_roleelement (RoleName, ElementName) values
 insert into n_dept (Code, Name, Category) values
   ('329901000000', '样例县统计局', '县');
 
--- Legal units of the previous census (查询分析器, 数据管理, 成批更新, 数据交换).
+-- Legal units of the previous census (查询分析器, 成批更新, 数据交换).
 insert into 法人单位表 (F01法人单位代码, F02法人单位名称, F03法定代表人, F041行政区划代码, F042详细地址, F052电话号码, F061主要业务活动1, F064行业代码, F14机构类型, F160产业活动单位数_总计) values
   ('329901001', '样例软件有限公司', '张明', '329901001001', '样例县城关镇工业路1号', '0510-1234501', '软件开发', '6510', '1', 1),
   ('329901002', '样例百货有限公司', '李华', '329901001002', '样例县城关镇人民路8号', '0510-1234502', '百货零售', '5211', '1', 2),
