@@ -26,10 +26,12 @@ namespace LormeMex.Tests.Site
             return Send(new Uri(Url ?? new Uri(BaseUrl), path), null, null);
         }
 
-        // Logs in through the project list and 登录, as a user does; the frameset comes back.
+        // Logs in through the project list (a click on its first project) and 登录, as a user does;
+        // the frameset comes back.
         public string Login(string user, string password)
         {
             Get(BaseUrl);
+            PostBack(Regex.Match(Html, "__doPostBack\\(&#39;(dltProjectList[^&]*)&#39;").Groups[1].Value);
             return PostBack("btnOk", new Dictionary<string, string> { { "edtUserName", user }, { "edtPassword", password } });
         }
 

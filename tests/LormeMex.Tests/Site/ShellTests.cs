@@ -4,6 +4,7 @@ using System.IO;
 using System.Text.RegularExpressions;
 using System.Net;
 using LormeMex.Tests.Database;
+using LormeMex.Tests.LogSync;
 using P.Data;
 using Xunit;
 
@@ -45,14 +46,31 @@ namespace LormeMex.Tests.Site
                       "delete from n_user where Name = '" + AName + "'");
         }
 
+        // The root lists both web-active projects; a click opens the 登录 of the one clicked, and
+        // a user made only in the second project's database logs in there.
         [Fact]
-        public void TheRootGoesStraightToTheLoginOfTheOnlyWebProject()
+        public void TheRootListsTheWebProjectsAndAClickEntersTheOneClicked()
         {
-            var b = new Browser();
-            b.Get(Browser.BaseUrl);
-            Assert.EndsWith("/登录/登录.aspx", WebUtility.UrlDecode(b.Url.AbsolutePath));
-            Assert.Contains("基本单位清查", b.Text);
-            Assert.Contains("name=\"edtUserName\"", b.Html);
+            string name = "shell" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            LogSyncSite.Commit(true, "insert into n_user (Name, Password, DeptCode, Category, Enable) values ('" + name + "', 'pw', '320102000000', 'T', '1')\n" +
+                                     "insert into n_userrole (UserName, RoleName) values ('" + name + "', '公共')");
+            try
+            {
+                var b = new Browser();
+                b.Get(Browser.BaseUrl);
+                Assert.Contains(">基本单位清查</a>", b.Html);
+                b.PostBack(LinkButton(b, Regex.Escape("基本单位清查(第二数据库)")));
+                Assert.EndsWith("/登录/登录.aspx", WebUtility.UrlDecode(b.Url.AbsolutePath));
+                Assert.Contains("基本单位清查(第二数据库)", b.Text);
+                b.PostBack("btnOk", new Dictionary<string, string> { { "edtUserName", name }, { "edtPassword", "pw" } });
+                Assert.Equal("/Main/index.htm", b.Url.AbsolutePath);
+            }
+            finally
+            {
+                LogSyncSite.Commit(true, "delete from n_userconfig where UserName = '" + name + "'\n" +
+                                         "delete from n_userrole where UserName = '" + name + "'\n" +
+                                         "delete from n_user where Name = '" + name + "'");
+            }
         }
 
         [Fact]
