@@ -61,6 +61,29 @@ namespace LormeMex.Tests.Bills
             }
         }
 
+        // 行业代码列表's 删除 opens the record in delete mode; its 删 除 deletes it, and the delete is logged.
+        [Fact]
+        public void TheListsDeleteOpensTheRecordInDeleteModeAndDeletesItWithItsLog()
+        {
+            Clean();
+            Db.Commit("insert into 行业代码表 (代码, 名称) values ('" + Code + "', '待删行业')");
+            try
+            {
+                var b = new Browser();
+                b.Login("admin", "admin");
+                b.Get(BillSite.MenuLinks(b)["行业代码"]);
+                b.Get(BillSite.RowLink(b, Code, "删除"));
+                Assert.Matches("<input type=\"text\" value=\"待删行业\"[^>]*readonly", b.Html);
+                b.PostBack("LinkButton1");
+                Assert.Equal(0, BillSite.Scalar("select count(*) from 行业代码表 where 代码 = '" + Code + "'"));
+                Assert.Equal("删除行业代码", BillSite.Scalar("select 工作元素 from n_log where 单据 = '行业代码表' and 主键值 = '" + Code + "'"));
+            }
+            finally
+            {
+                Clean();
+            }
+        }
+
         [Fact]
         public void ARecordBreakingASaveCheckRuleIsRefusedWithTheRulesMessage()
         {

@@ -260,6 +260,8 @@ insert into n_element (Name, ModuleName, Category, DisplayLabel, Params) values
 '<NewDataSet><Param><Name>BillOperateStyle</Name><Value>bNew</Value></Param></NewDataSet>', 'UTF8')),
   ('修改行业代码', '行业代码表', null, '修改行业代码', convert_to(
 '<NewDataSet><Param><Name>BillOperateStyle</Name><Value>bEdit</Value></Param></NewDataSet>', 'UTF8')),
+  ('删除行业代码', '行业代码表', null, '删除行业代码', convert_to(
+'<NewDataSet><Param><Name>BillOperateStyle</Name><Value>bDel</Value></Param></NewDataSet>', 'UTF8')),
   ('日志明细', '日志', null, '日志明细', convert_to(
 '<NewDataSet><Param><Name>BillOperateStyle</Name><Value>bLock</Value></Param></NewDataSet>', 'UTF8')),
   ('查看任务', '任务', null, '查看任务', null),
@@ -283,6 +285,7 @@ insert into n_element (Name, ModuleName, Category, DisplayLabel, Params) values
 || '<取数指标><名称>代码</名称><显示>true</显示><排序方式>升序</排序方式></取数指标><取数指标><名称>名称</名称><显示>true</显示><排序方式>没有</排序方式></取数指标>'
 || '<Process><OrderNo>1</OrderNo><ElementName>修改行业代码</ElementName><DisplayLabel>修改</DisplayLabel><NeedKeyValue>true</NeedKeyValue></Process>'
 || '<Process><OrderNo>2</OrderNo><ElementName>新增行业代码</ElementName><DisplayLabel>新增</DisplayLabel><NeedKeyValue>false</NeedKeyValue></Process>'
+|| '<Process><OrderNo>3</OrderNo><ElementName>删除行业代码</ElementName><DisplayLabel>删除</DisplayLabel><NeedKeyValue>true</NeedKeyValue></Process>'
 || '<参数 /></NewDataSet>', 'UTF8')),
   ('日志查看', 'RecordView', null, '日志查看', convert_to(
 '<NewDataSet><SelectParam><SQL>select 流水号, 时间, 用户名称, 部门名称, 工作元素, 单据, 主键值, 备注 from n_log</SQL><KeyFields>流水号</KeyFields><AllowPage>true</AllowPage></SelectParam>'
