@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
 using LormeMex.Tests.Database;
@@ -9,7 +12,7 @@ namespace LormeMex.Tests.Bills
 {
     // 行业代码表 is a Bill module without a page of its own: its elements open in
     // Common/frmCommonBill.aspx, which saves through ClientBase.SaveData (AfterChangeSQL, n_log)
-    // after BillBase has checked the 必改 rules of n_check.
+    // after BillBase has checked the 必改 rules of n_check. 角色 is one with a detail table.
     public class BillTests
     {
         const string Code = "9808";
@@ -18,6 +21,19 @@ namespace LormeMex.Tests.Bills
         static string Box(Browser b, string AField)
         {
             return Regex.Match(b.Html, ">" + AField + "：</td><td><input[^>]*name=\"([^\"]*)\"").Groups[1].Value;
+        }
+
+        // The grid command (Edit, Delete, New) of the detail row that shows AText.
+        static void Row(Browser b, string ACommand, string AText)
+        {
+            b.PostBack("n_roleelement", eventArgument: Regex.Match(b.Html, "&#39;(" + ACommand + "\\$\\d+)&#39;\\)\">" + ACommand + "</a>(?:(?!</tr>)[\\s\\S])*<td>" + AText + "</td>").Groups[1].Value);
+        }
+
+        // Types the element name into the detail row in edit mode and clicks its Update.
+        static void Update(Browser b, string AElement)
+        {
+            b.PostBack(Regex.Match(b.Html, "__doPostBack\\(&#39;([^&]*)&#39;,&#39;&#39;\\)\">Update<").Groups[1].Value,
+                       new Dictionary<string, string> { { Regex.Match(b.Html, "name=\"([^\"]*)\" title=\"ElementName\"").Groups[1].Value, AElement } });
         }
 
         static void Clean()
@@ -81,6 +97,43 @@ namespace LormeMex.Tests.Bills
             finally
             {
                 Clean();
+            }
+        }
+
+        // 角色 has a detail table (n_roleelement) and no page: frmCommonBill edits its rows in a grid
+        // (新增 on the empty grid, New, Edit and Update, Delete) and saves them with the role.
+        [Fact]
+        public void ABillWithADetailTableSavesAddedChangedAndDeletedDetailRows()
+        {
+            string role = "bill" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Func<string> elements = () => string.Join(",", Db.Query("select ElementName from n_roleelement where RoleName = '" + role + "'")
+                                                               .Rows.Cast<DataRow>().Select(r => (string)r[0]).OrderBy(e => e, StringComparer.Ordinal));
+            try
+            {
+                var b = new Browser();
+                b.Login("admin", "admin");
+                var links = BillSite.MenuLinks(b);
+                b.Get(links["新增角色"]);
+                b.PostBack(Regex.Match(b.Html, "__doPostBack\\(&#39;([^&]*btnAdd)&#39;").Groups[1].Value);
+                Update(b, "欢迎");
+                Row(b, "New", "欢迎");
+                Update(b, "更改密码");
+                b.PostBack("LinkButton1", new Dictionary<string, string> { { Box(b, "Name"), role } });
+                Assert.Equal(1, BillSite.Scalar("select count(*) from n_role where Name = '" + role + "'"));
+                Assert.Equal("更改密码,欢迎", elements());
+
+                b.Get(links["角色"]);
+                b.Get(BillSite.RowLink(b, role, "修改"));
+                Row(b, "Edit", "欢迎");
+                Update(b, "设置数据处理地");
+                Row(b, "Delete", "更改密码");
+                b.PostBack("LinkButton1");
+                Assert.Equal("设置数据处理地", elements());
+            }
+            finally
+            {
+                Db.Commit("delete from n_roleelement where RoleName = '" + role + "'\n" +
+                          "delete from n_role where Name = '" + role + "'");
             }
         }
 

@@ -310,3 +310,82 @@ insert into n_roleelement (RoleName, ElementName) values
   ('公共', '我的任务'),
   ('系统管理', '新增行业代码'),
   ('公共', '发送短消息');
+
+------------------------------------------------------------------------------------------------
+-- 角色: a Bill module with a detail table and no page of its own, so its elements open in
+-- Common/frmCommonBill.aspx, which edits the role's elements (n_roleelement) in a grid. The new
+-- role's Name defaults to '' as the key its detail rows take until the save sets it.
+------------------------------------------------------------------------------------------------
+insert into n_module (Name, MType, StructDataSet) values
+  ('角色', 'Bill', convert_to($xsd$
+<xs:schema id="角色" xmlns="" xmlns:xs="http://www.w3.org/2001/XMLSchema" xmlns:msdata="urn:schemas-microsoft-com:xml-msdata">
+  <xs:element name="角色" msdata:IsDataSet="true" msdata:UseCurrentLocale="true">
+    <xs:complexType>
+      <xs:choice minOccurs="0" maxOccurs="unbounded">
+        <xs:element name="n_role">
+          <xs:complexType>
+            <xs:sequence>
+              <xs:element name="Name" default="">
+                <xs:simpleType>
+                  <xs:restriction base="xs:string">
+                    <xs:maxLength value="255" />
+                  </xs:restriction>
+                </xs:simpleType>
+              </xs:element>
+            </xs:sequence>
+          </xs:complexType>
+        </xs:element>
+        <xs:element name="n_roleelement">
+          <xs:complexType>
+            <xs:sequence>
+              <xs:element name="RoleName">
+                <xs:simpleType>
+                  <xs:restriction base="xs:string">
+                    <xs:maxLength value="255" />
+                  </xs:restriction>
+                </xs:simpleType>
+              </xs:element>
+              <xs:element name="ElementName">
+                <xs:simpleType>
+                  <xs:restriction base="xs:string">
+                    <xs:maxLength value="255" />
+                  </xs:restriction>
+                </xs:simpleType>
+              </xs:element>
+            </xs:sequence>
+          </xs:complexType>
+        </xs:element>
+      </xs:choice>
+    </xs:complexType>
+    <xs:unique name="Constraint1" msdata:PrimaryKey="true">
+      <xs:selector xpath=".//n_role" />
+      <xs:field xpath="Name" />
+    </xs:unique>
+    <xs:unique name="n_roleelement_Constraint1" msdata:ConstraintName="Constraint1" msdata:PrimaryKey="true">
+      <xs:selector xpath=".//n_roleelement" />
+      <xs:field xpath="RoleName" />
+      <xs:field xpath="ElementName" />
+    </xs:unique>
+    <xs:keyref name="n_role_n_roleelement" refer="Constraint1">
+      <xs:selector xpath=".//n_roleelement" />
+      <xs:field xpath="RoleName" />
+    </xs:keyref>
+  </xs:element>
+</xs:schema>
+$xsd$, 'UTF8'));
+
+insert into n_element (Name, ModuleName, Category, DisplayLabel, Params) values
+  ('新增角色', '角色', '03.系统管理\08.角色', '新增角色', convert_to(
+'<NewDataSet><Param><Name>BillOperateStyle</Name><Value>bNew</Value></Param></NewDataSet>', 'UTF8')),
+  ('修改角色', '角色', null, '修改角色', convert_to(
+'<NewDataSet><Param><Name>BillOperateStyle</Name><Value>bEdit</Value></Param></NewDataSet>', 'UTF8')),
+  ('角色维护', 'RecordView', '03.系统管理\08.角色', '角色', convert_to(
+'<NewDataSet><SelectParam><SQL>select Name from n_role</SQL><KeyFields>Name</KeyFields><AllowPage>true</AllowPage></SelectParam>'
+|| '<取数指标><名称>Name</名称><显示>true</显示><排序方式>升序</排序方式></取数指标>'
+|| '<Process><OrderNo>1</OrderNo><ElementName>修改角色</ElementName><DisplayLabel>修改</DisplayLabel><NeedKeyValue>true</NeedKeyValue></Process>'
+|| '<Process><OrderNo>2</OrderNo><ElementName>新增角色</ElementName><DisplayLabel>新增</DisplayLabel><NeedKeyValue>false</NeedKeyValue></Process>'
+|| '<参数 /></NewDataSet>', 'UTF8'));
+
+insert into n_roleelement (RoleName, ElementName) values
+  ('系统管理', '角色维护'),
+  ('系统管理', '新增角色');
