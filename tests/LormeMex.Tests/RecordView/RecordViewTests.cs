@@ -270,6 +270,20 @@ namespace LormeMex.Tests.RecordView
             }
         }
 
+        // 代理服务列表's SelectParam.PreWebService: its load calls 测试的服务 (three seconds) before it lists.
+        [Fact]
+        public void AListsPreWebServiceIsCalledBeforeItsRowsAreRead()
+        {
+            using (var u = new RecordViewUser(ARole: "系统管理"))
+            {
+                var clock = System.Diagnostics.Stopwatch.StartNew();
+                u.Open("代理服务列表");
+                Assert.True(clock.ElapsedMilliseconds >= 3000);
+                Assert.DoesNotContain("条件定义有错误", u.Browser.Text);
+                Assert.Equal("测试的服务", u.Rows()[0][1]);
+            }
+        }
+
         // 导出Excel文件 and 导出CSV文件 start background tasks; each task row ends 完成 with the file.
         [Fact]
         public void ExportToExcelAndCsvProducesTheFilesThroughTasks()

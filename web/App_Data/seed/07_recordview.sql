@@ -186,9 +186,23 @@ insert into n_element (Name, ModuleName, Category, DisplayLabel, Params) values
   ('选中年报标志', '设置年报标志', '03.清查数据', '设为年报单位', null),
   ('取消年报标志', '设置年报标志', '03.清查数据', '取消年报单位', null);
 
+-- 代理服务列表 lists the module services 代理服务 runs (12_logsync's 代理服务 rows); before it reads
+-- them, its PreWebService calls 测试的服务 at modules/<project folder>/测试的服务/测试的服务.asmx.
+insert into n_element (Name, ModuleName, Category, DisplayLabel, Params) values
+  ('代理服务列表', 'RecordView', '03.系统管理\日志同步', '代理服务', convert_to($p$<RecordView>
+  <SelectParam>
+    <SQL>select 流水号, 模块名称, 激活, 间隔分钟, 最后运行时间 from 代理服务</SQL>
+    <KeyFields>流水号</KeyFields>
+    <AllowPage>true</AllowPage>
+    <PreWebService>测试的服务</PreWebService>
+  </SelectParam>
+  <参数 />
+</RecordView>$p$, 'UTF8'));
+
 insert into n_roleelement (RoleName, ElementName) values
   ('统计', '行政区划代码维护'),
-  ('统计', '单位清查数据查询');
+  ('统计', '单位清查数据查询'),
+  ('系统管理', '代理服务列表');
 
 ------------------------------------------------------------------------------------------------
 -- Sample unit census forms (单位清查表) of 玄武区 to browse: not real units. 单位代码 carries its
