@@ -15,6 +15,10 @@ bash scripts/db.sh "$DB"
 # Project.config's first database (the default project's) is $DB; the next one (project teldarel2's,
 # the second site of the log exchange) is $DB + "b".
 bash scripts/db.sh "${DB}b"
+# 日志同步参数's 发送URL (12_logsync.sql: this machine's webservice.asmx at the default port 8080) is
+# pointed at PORT.
+echo "update 日志同步参数 set 发送URL = :'url' where 发送URL like 'http://localhost:%/webservice.asmx'" |
+  PGPASSWORD=lormemex psql -h 127.0.0.1 -U lormemex -d "$DB" -X -q -v ON_ERROR_STOP=1 -v url="http://localhost:$PORT/webservice.asmx"
 sed -i "s/Database=[^;]*;/Database=${DB}b;/; 0,/Database=[^;]*;/s//Database=$DB;/" web/App_Data/Project.config
 mkdir -p "$RUN/nginx-tmp"
 
