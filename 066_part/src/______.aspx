@@ -7,6 +7,31 @@
 <head runat="server">
     <title>个体户清查表</title>
     <link href="../../../css/main.css" type="text/css" rel="stylesheet" />
+    <script type="text/javascript">
+      function 获取行政区划名称()
+      {
+        callToServer('获取行政区划名称:' + document.getElementById('edt行政区划代码1').value + document.getElementById('edt行政区划代码2').value, '', function(result, context)
+        {
+          document.getElementById('lbl行政区划名称').innerHTML = result;
+        });
+      }
+      function 验证顺序号()
+      {
+        var code = document.getElementById('edt行政区划代码1').value + document.getElementById('edt行政区划代码2').value + document.getElementById('edt清查顺序号').value;
+        callToServer('验证顺序号:' + code, '', function(result, context)
+        {
+          if (result == '转到修改')
+            __doPostBack('特殊处理', '转到修改:' + code);
+        });
+      }
+      function 获取行业大类名称()
+      {
+        callToServer('获取行业大类名称:' + document.getElementById('edt行业大类').value, '', function(result, context)
+        {
+          document.getElementById('lbl行业大类名称').innerHTML = result;
+        });
+      }
+    </script>
 </head>
 <body>
     <form id="form1" runat="server">
@@ -15,11 +40,11 @@
       <tr><td>流水号:</td><td colspan="3"><cc1:BillLabel ID="BillLabel1" runat="server" FieldName="流水号"></cc1:BillLabel></td></tr>
       <tr>
         <td>行政区划代码:</td>
-        <td><asp:TextBox ID="edt行政区划代码1" runat="server" CssClass="input_2d" MaxLength="9"></asp:TextBox><asp:TextBox ID="edt行政区划代码2" runat="server" CssClass="input_2d" MaxLength="3"></asp:TextBox></td>
+        <td><asp:TextBox ID="edt行政区划代码1" runat="server" CssClass="input_2d" MaxLength="9" onchange="获取行政区划名称();"></asp:TextBox><asp:TextBox ID="edt行政区划代码2" runat="server" CssClass="input_2d" MaxLength="3" onchange="获取行政区划名称();"></asp:TextBox></td>
         <td colspan="2"><asp:Label ID="lbl行政区划名称" runat="server"></asp:Label></td>
       </tr>
       <tr>
-        <td>清查顺序号:</td><td><cc1:BillTextBox ID="edt清查顺序号" runat="server" FieldName="清查顺序号" CssClass="input_2d"></cc1:BillTextBox></td>
+        <td>清查顺序号:</td><td><cc1:BillTextBox ID="edt清查顺序号" runat="server" FieldName="清查顺序号" CssClass="input_2d" onchange="验证顺序号();"></cc1:BillTextBox></td>
         <td>个体户名称:</td><td><cc1:BillTextBox ID="edt个体户名称" runat="server" FieldName="个体户名称" CssClass="input_2d"></cc1:BillTextBox></td>
       </tr>
       <tr>
@@ -27,7 +52,7 @@
         <td>从业人员:</td><td><cc1:BillTextBox ID="edt从业人员" runat="server" FieldName="从业人员" CssClass="input_2d_int"></cc1:BillTextBox></td>
       </tr>
       <tr>
-        <td>行业大类:</td><td><cc1:BillTextBox ID="edt行业大类" runat="server" FieldName="行业大类" CssClass="input_2d"></cc1:BillTextBox></td>
+        <td>行业大类:</td><td><cc1:BillTextBox ID="edt行业大类" runat="server" FieldName="行业大类" CssClass="input_2d" onchange="获取行业大类名称();"></cc1:BillTextBox></td>
         <td colspan="2"><asp:Label ID="lbl行业大类名称" runat="server"></asp:Label></td>
       </tr>
       <tr>

@@ -147,12 +147,13 @@ namespace LormeMex.Tests.Census
                 }
         }
 
-        // A saved business prefills the next new form with the following 顺序号; 验证顺序号 finds an
-        // existing one, and 转到修改 opens that record.
+        // A saved business prefills the next new form with the following 顺序号; typing a taken one
+        // in a new form (验证顺序号, then the hidden 特殊处理's 转到修改) opens that record.
         [Fact]
         public void AnIndividualBusinessSavesAndADuplicate顺序号LeadsToItsRecord()
         {
             using (var u = new RecordViewUser())
+            using (var c = new Chromium())
                 try
                 {
                     var b = u.Browser;
@@ -164,17 +165,37 @@ namespace LormeMex.Tests.Census
                     b.Get(form);
                     Assert.Equal("9002", Browser.Fields(b.Html)["edt清查顺序号"]);
 
-                    Assert.EndsWith("|转到修改", Callback(b, "验证顺序号:3201020010019001"));
-                    b.Get(form);
-                    b.PostBack("特殊处理", eventArgument: "转到修改:3201020010019001");
-                    Assert.Contains("/个体户清查表/", Uri.UnescapeDataString(b.Url.AbsolutePath));
-                    Assert.Contains("修改个体户清查表 - " + key, b.Text);
-                    Assert.Equal(u.Name, Browser.Fields(b.Html)["edt个体户名称"]);
+                    c.Login(u.Name, "pw");
+                    c.Open(form);
+                    c.Driver.FindElement(OpenQA.Selenium.By.Id("edt行政区划代码1")).SendKeys("320102001");
+                    c.Driver.FindElement(OpenQA.Selenium.By.Id("edt行政区划代码2")).SendKeys("001");
+                    c.Driver.FindElement(OpenQA.Selenium.By.Id("edt清查顺序号")).SendKeys("9001" + OpenQA.Selenium.Keys.Tab);
+                    new OpenQA.Selenium.Support.UI.WebDriverWait(c.Driver, TimeSpan.FromSeconds(10)).Until(d => d.PageSource.Contains("修改个体户清查表 - " + key));
+                    Assert.Contains("/个体户清查表/", Uri.UnescapeDataString(c.Driver.Url));
+                    Assert.Equal(u.Name, c.Run("return document.getElementById('edt个体户名称').value"));
                 }
                 finally
                 {
                     Db.Commit("delete from 个体户清查表 where 个体户名称 = '" + u.Name + "'");
                 }
+        }
+
+        // The name labels follow what is typed in a new form: the region's names and the 行业大类's.
+        [Fact]
+        public void AnIndividualBusinessFormNamesItsRegionAnd行业大类()
+        {
+            using (var u = new RecordViewUser())
+            using (var c = new Chromium())
+            {
+                c.Login(u.Name, "pw");
+                c.Open(BillSite.MenuLinks(u.Browser)["个体户清查表录入"]);
+                c.Driver.FindElement(OpenQA.Selenium.By.Id("edt行政区划代码1")).SendKeys("320102001");
+                c.Driver.FindElement(OpenQA.Selenium.By.Id("edt行政区划代码2")).SendKeys("001" + OpenQA.Selenium.Keys.Tab);
+                c.Driver.FindElement(OpenQA.Selenium.By.Id("edt行业大类")).SendKeys("52" + OpenQA.Selenium.Keys.Tab);
+                var wait = new OpenQA.Selenium.Support.UI.WebDriverWait(c.Driver, TimeSpan.FromSeconds(10));
+                wait.Until(d => d.FindElement(OpenQA.Selenium.By.Id("lbl行业大类名称")).Text == "零售业");
+                wait.Until(d => d.FindElement(OpenQA.Selenium.By.Id("lbl行政区划名称")).Text == "江苏省南京市玄武区新街口街道中山路社区");
+            }
         }
 
         // The census area 320102001 (新街口街道) has the sub-areas 001 and 002.
