@@ -7,6 +7,20 @@
   <base target="_self">
   </base>
   <link href="../../../css/main.css" type="text/css" rel="stylesheet" />
+  <script type="text/javascript">
+    // A row's check box adds its key value to hd选择, the comma list of the chosen rows, or takes it out.
+    function Check_onclick(chk, value)
+    {
+      var hd = document.getElementById('hd选择');
+      var keys = hd.value == '' ? [] : hd.value.split(',');
+      for (var i = keys.length - 1; i >= 0; i--)
+        if (keys[i] == value)
+          keys.splice(i, 1);
+      if (chk.checked)
+        keys.push(value);
+      hd.value = keys.join(',');
+    }
+  </script>
 </head>
 <body topmargin="0" leftmargin="0" bottommargin="0" rightmargin="0" bgcolor="buttonface"
   scroll="no">

@@ -15,7 +15,7 @@ namespace LormeMex.Tests.RecordView
     // The record list 记录列表 (module RecordView) and its dialogs, as a new user works them (issue 7),
     // over the seeded elements 单位清查数据查询 (单位清查表) and 行政区划代码维护 (行政区划代码表).
     [Collection("Site")]
-    public class RecordViewTests
+    public partial class RecordViewTests
     {
         const string 单位 = "单位清查数据查询";
         const string 区划 = "行政区划代码维护";
