@@ -21,6 +21,8 @@ namespace LormeMex.Tests.Site
             options.AddArguments("--headless", "--no-sandbox", "--disable-gpu", "--disable-quic", "--no-first-run",
                 "--disable-background-networking", "--disable-component-update", "--disable-sync", "--user-data-dir=" + FProfile);
             Driver = new ChromeDriver(service, options);
+            // A postback's page may still be on its way when the next step looks for an element.
+            Driver.Manage().Timeouts().ImplicitWait = TimeSpan.FromSeconds(10);
         }
 
         // Logs in through 登录 of the default project.
