@@ -25,6 +25,70 @@
       width: 70px;
     }
   </style>
+  <script type="text/javascript">
+    // 增加新条件: the new condition's name goes in edtTermName; none given, nothing is posted
+    function btnAddTerm_click()
+    {
+      var AValue = window.prompt('请输入新条件的名称:', '');
+      if (AValue == null)
+        return false;
+      document.getElementById('edtTermName').value = AValue;
+      return true;
+    }
+
+    // 当前条件改名: the new name goes in edtTermName (the page keeps the name when it is taken or unchanged)
+    function btnRename_click()
+    {
+      var AValue = window.prompt('请输入条件的新名称:', document.getElementById('edtTermName').value);
+      if (AValue != null)
+        document.getElementById('edtTermName').value = AValue;
+    }
+
+    // 删除当前条件: the page deletes the condition it shows; nothing to set
+    function btnDeleteTerm_click()
+    {
+    }
+
+    // A chosen column is "显示　排序方式　名称" (√/×, 　/↑/↓, full-width spaces between, as EncodeValue
+    // writes it); a column moved to the chosen ones is shown and not sorted. edtSelectedValues takes
+    // the chosen columns joined by commas.
+    function btnToRight_onclick()
+    {
+      var AAll = document.getElementById('lsbAllColumn');
+      var ASelected = document.getElementById('lsbSelectedColumn');
+      for (var i = 0; i < AAll.options.length; i++)
+        if (AAll.options[i].selected)
+        {
+          var AValue = '√\u3000\u3000\u3000' + AAll.options[i].value;
+          ASelected.options.add(new Option(AValue, AValue));
+          AAll.remove(i--);
+        }
+      SetSelectedValues();
+    }
+
+    function btnToLeft_onclick()
+    {
+      var AAll = document.getElementById('lsbAllColumn');
+      var ASelected = document.getElementById('lsbSelectedColumn');
+      for (var i = 0; i < ASelected.options.length; i++)
+        if (ASelected.options[i].selected)
+        {
+          var AName = ASelected.options[i].value.substring(4);
+          AAll.options.add(new Option(AName, AName));
+          ASelected.remove(i--);
+        }
+      SetSelectedValues();
+    }
+
+    function SetSelectedValues()
+    {
+      var ASelected = document.getElementById('lsbSelectedColumn');
+      var AValues = [];
+      for (var i = 0; i < ASelected.options.length; i++)
+        AValues.push(ASelected.options[i].value);
+      document.getElementById('edtSelectedValues').value = AValues.join(',');
+    }
+  </script>
 </head>
 <body bottommargin="0" leftmargin="0" rightmargin="0" scroll="no" topmargin="0">
   <form id="Form1" runat="server">
