@@ -47,10 +47,15 @@ namespace LormeMex.Tests.Database
         public static WinClient Client(string A部门代码, string A部门类别)
         {
             string configPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "App_Data\\Project.config");
-            Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "App_Data"));
-            File.WriteAllText(configPath,
-                "<ProjectConfigStruct><Project><Name>lormemex</Name><DisplayLabel>清查</DisplayLabel><DefaultDatabase>main</DefaultDatabase><WebActive>true</WebActive></Project>" +
-                "<Database><Name>main</Name><DbProvider>SqlServerStandIn</DbProvider><ConnectionString>" + ConnectionString + "</ConnectionString></Database></ProjectConfigStruct>");
+            string config = "<ProjectConfigStruct><Project><Name>lormemex</Name><DisplayLabel>清查</DisplayLabel><DefaultDatabase>main</DefaultDatabase><WebActive>true</WebActive></Project>" +
+                "<Database><Name>main</Name><DbProvider>SqlServerStandIn</DbProvider><ConnectionString>" + ConnectionString + "</ConnectionString></Database></ProjectConfigStruct>";
+            // Written once: a client of a test running beside this one may be reading it.
+            lock (typeof(Db))
+                if (!File.Exists(configPath) || File.ReadAllText(configPath) != config)
+                {
+                    Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "App_Data"));
+                    File.WriteAllText(configPath, config);
+                }
             WinClient client = new WinClient(new ConfigInfo(), ClientState.GetEmptyState().StateData);
             client.SetGlobalValue("ProjectName", "lormemex");
             client.SetGlobalValue("UserName", "admin");
