@@ -200,8 +200,6 @@ namespace LormeMex.WebBase
             ((LinkButton)i).Click += new EventHandler(speBillRootButton_Click);
 
           }
-          if (((LinkButton)i).CommandName == "BillRootCancel")
-            ((LinkButton)i).Click += new EventHandler(speBillRootButton_Click);
           if (((LinkButton)i).CommandName == "BillRootCheck")
             ((LinkButton)i).Click += new EventHandler(speBillRootButton_Click);
           if (((LinkButton)i).CommandName == "BillRootLog")
@@ -379,8 +377,6 @@ namespace LormeMex.WebBase
           GoBack();//后退
       }
 
-      if (((LinkButton)sender).CommandName == "BillRootCancel")
-        GoBack();
       if (((LinkButton)sender).CommandName == "BillRootCheck")
         OnCheck(sender, e);
 

@@ -2,8 +2,11 @@ using System;
 using System.Data;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Reflection;
 using System.Web;
 using System.Web.UI;
+using System.Web.UI.WebControls;
 using LormeMex.Public;
 using P;
 
@@ -59,6 +62,38 @@ namespace LormeMex.WebBase
       {
         return OftenFunction.SafeToString(Client.GetSqlFun("select DisplayLabel from n_element where Name=" + StringFunction.SignStr(ElementName)));
       }
+    }
+
+    /// <summary>
+    /// OnLoad
+    /// </summary>
+    /// <param name="e">EventArgs</param>
+    protected override void OnLoad(EventArgs e)
+    {
+      // 取消 (CommandName BillRootCancel) goes back, on module and bill pages alike, unless its page
+      // handles the click itself. Wired on every request, as the click comes with a postback.
+      foreach (Control i in Components)
+        if (i is LinkButton && ((LinkButton)i).CommandName == "BillRootCancel" && !HasClickHandler((LinkButton)i))
+          ((LinkButton)i).Click += new EventHandler(speBillRootCancel_Click);
+      base.OnLoad(e);
+    }
+
+    /// <summary>
+    /// 按钮是否已有Click事件处理
+    /// </summary>
+    private static bool HasClickHandler(LinkButton AButton)
+    {
+      // The handlers stand in the control's event list under LinkButton's own key, ClickEvent on
+      // Mono and EventClick on .NET Framework.
+      FieldInfo key = typeof(LinkButton).GetField("ClickEvent", BindingFlags.NonPublic | BindingFlags.Static)
+                      ?? typeof(LinkButton).GetField("EventClick", BindingFlags.NonPublic | BindingFlags.Static);
+      EventHandlerList events = (EventHandlerList)typeof(Control).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AButton, null);
+      return events[key.GetValue(null)] != null;
+    }
+
+    private void speBillRootCancel_Click(object sender, EventArgs e)
+    {
+      GoBack();
     }
 
     /// <summary>

@@ -119,8 +119,8 @@ namespace ASP {
             
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("执 行"));
             
-            // This is the only event handler wired on this page. Pressing the button posts back
-            // and runs btnOk_Click after Page_Load.
+            // The only event handler this class wires (ModuleBase answers 取消). Pressing the button
+            // posts back and runs btnOk_Click after Page_Load.
             @__ctrl.Click += new System.EventHandler(this.btnOk_Click);
             
             return @__ctrl;

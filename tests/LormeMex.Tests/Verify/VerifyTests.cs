@@ -146,6 +146,28 @@ namespace LormeMex.Tests.Verify
                 }
         }
 
+        // 取消 goes back on the module pages as on a bill page (门牌地址代码录入); 生成核查数据's 取消
+        // keeps its own handler.
+        [Fact]
+        public void 取消GoesBackUnlessThePageHandlesIt()
+        {
+            using (var u = User())
+            {
+                var b = u.Browser;
+                var links = BillSite.MenuLinks(b);
+                foreach (string element in new[] { "生成清查底册", "整理地址信息", "核查数据区划自动划定", "单位核查信息补登", "门牌地址代码录入" })
+                {
+                    b.Get(links[element]);
+                    b.PostBack("Linkbutton4");
+                    Assert.Contains("if (window.opener != null) window.close(); else history.back();", b.Html);
+                }
+                b.Get(links["生成核查数据"]);
+                b.PostBack("Linkbutton4");
+                Assert.Equal("c", Messages(b));
+                Assert.DoesNotContain("history.back()", b.Html);
+            }
+        }
+
         // A mapped road stays, an unmapped road no unit has goes, the roads of the units come in.
         [Fact]
         public void 整理地址信息CollectsTheRoadsKeepingMappedOnes()
