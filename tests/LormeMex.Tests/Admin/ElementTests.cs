@@ -19,6 +19,37 @@ namespace LormeMex.Tests.Admin
             return P.OftenFunction.ByteArrayToString((byte[])BillSite.Scalar("select Params from n_element where Name = '" + AElement + "'"));
         }
 
+        // 外部链接 (004) takes the user to the URL its element keeps: the seeded 版本说明 to the site
+        // file 关于 writes, an element of the test's own to its own.
+        [Fact]
+        public void An外部链接ElementOpensItsOwnURL()
+        {
+            string name = "链接" + Guid.NewGuid().ToString("N").Substring(0, 8), user = BillSite.NewUser();
+            try
+            {
+                Db.Commit("insert into n_element (Name, ModuleName, Category, DisplayLabel, Params) values ('" + name + "', '外部链接', '09.测试', '" + name + "', " +
+                          "convert_to('<外部链接><参数><URL>/Main/index.htm?" + name + "</URL></参数></外部链接>', 'UTF8'))\n" +
+                          "insert into n_role (Name) values ('" + name + "角色')\n" +
+                          "insert into n_roleelement (RoleName, ElementName) values ('" + name + "角色', '" + name + "'), ('" + name + "角色', '版本说明')\n" +
+                          "insert into n_userrole (UserName, RoleName) values ('" + user + "', '" + name + "角色')");
+                var b = new Browser();
+                b.Login(user, "pw");
+                var links = BillSite.MenuLinks(b);
+                b.Get(links["版本说明"]);
+                Assert.Equal("/Doc/版本说明.txt", Uri.UnescapeDataString(b.Url.AbsolutePath));
+                b.Get(links[name]);
+                Assert.Equal("/Main/index.htm?" + name, Uri.UnescapeDataString(b.Url.PathAndQuery));
+                Assert.Contains("<frameset", b.Html);
+            }
+            finally
+            {
+                BillSite.DropUser(user);
+                Db.Commit("delete from n_roleelement where RoleName = '" + name + "角色'\n" +
+                          "delete from n_element where Name = '" + name + "'\n" +
+                          "delete from n_role where Name = '" + name + "角色'");
+            }
+        }
+
         [Fact]
         public void ANewElementWithItsParametersReachesTheMenuOfItsRoleAndARenameFollows()
         {

@@ -39,9 +39,9 @@ update n_element set Category = '03.系统管理\01.工作元素' where Name = '
 
 ------------------------------------------------------------------------------------------------
 -- Modules. 外部链接 is a Module whose parameters (table 参数, column URL) its editor
--- 外部链接_ParamSetting (004) edits; it has no page of its own. The bills' StructDataSet is the XSD
--- of their tables: 统计人员 holds the user and its roles (n_userrole, related by UserName), which
--- the page rebuilds on every save.
+-- 外部链接_ParamSetting (004) edits; its page (004) takes the user to that URL. The bills'
+-- StructDataSet is the XSD of their tables: 统计人员 holds the user and its roles (n_userrole,
+-- related by UserName), which the page rebuilds on every save.
 ------------------------------------------------------------------------------------------------
 insert into n_module (Name, MType, StructDataSet) values
   ('外部链接', 'Module', convert_to($xsd$
@@ -244,6 +244,11 @@ insert into n_element (Name, ModuleName, Category, DisplayLabel, Params) values
   ('附加字段设置', '附加字段设置', '03.系统管理\07.附加字段', '附加字段设置', null),
   ('地县附加字段设置', '地县附加字段设置', '03.系统管理\07.附加字段', '地县附加字段设置', null);
 
+-- A 外部链接 element: the site file 关于 writes (06_start's n_sysfile row).
+insert into n_element (Name, ModuleName, Category, DisplayLabel, Params) values
+  ('版本说明', '外部链接', '03.系统管理\04.版本历史', '版本说明', convert_to(
+'<外部链接><参数><URL>/Doc/版本说明.txt</URL></参数></外部链接>', 'UTF8'));
+
 ------------------------------------------------------------------------------------------------
 -- The lists (记录列表). 统计机构维护 is also the office picker of 统计人员
 -- (GetSelectElementRecordURL): opened with S=1, a double-clicked row hands back its Code.
@@ -301,4 +306,5 @@ insert into n_roleelement (RoleName, ElementName) values
   ('系统管理', '清理规则列表'),
   ('系统管理', '新增清理规则'),
   ('系统管理', '附加字段设置'),
-  ('系统管理', '地县附加字段设置');
+  ('系统管理', '地县附加字段设置'),
+  ('系统管理', '版本说明');
