@@ -62,10 +62,9 @@ public class LormeMexWeb_www_modules__common_欢迎_欢迎_ParamSetting : LormeM
         // reference.
         DataSet t = Session["Element_Define.ParamDataSet"] as DataSet;
         string FailList = string.Empty;
-        // The table is emptied before validation, so an error return below still leaves the
-        // session DataSet holding only the names that passed. The Session entry is the same
-        // object, so the caller sees this partial list even though ModalOk is never reached.
-        t.Tables["工作元素"].Clear();
+        // Names that pass are collected in a separate table first, so an error return below
+        // leaves the session DataSet holding the caller's original list.
+        DataTable n = t.Tables["工作元素"].Clone();
         // An empty text box skips the loop entirely, so saving clears the list and closes the
         // dialog with zero elements.
         if (edt工作元素.Text != string.Empty)
@@ -85,7 +84,7 @@ public class LormeMexWeb_www_modules__common_欢迎_欢迎_ParamSetting : LormeM
                 {
                     // Rows.Add with one value fills the first column, so "名称" is expected to be
                     // that first column.
-                    t.Tables["工作元素"].Rows.Add(Name);
+                    n.Rows.Add(Name);
                 }
                 else
                 {
@@ -102,6 +101,8 @@ public class LormeMexWeb_www_modules__common_欢迎_欢迎_ParamSetting : LormeM
             base.ShowErrorMessage("有错误的工作元素:\n" + FailList);
             return;
         }
+        t.Tables["工作元素"].Clear();
+        t.Tables["工作元素"].Merge(n);
         Session["Element_Define.ParamDataSet"] = t;
         ModalOk();
     }

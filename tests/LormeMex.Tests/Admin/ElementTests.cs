@@ -50,6 +50,37 @@ namespace LormeMex.Tests.Admin
             }
         }
 
+        // 欢迎's editor (欢迎_ParamSetting) refusing an unknown name, then cancelled, leaves the list.
+        [Fact]
+        public void A欢迎ListKeepsItsNamesWhenItsEditorRefusesOne()
+        {
+            string name = "欢迎" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            try
+            {
+                Db.Commit("insert into n_element (Name, ModuleName, Category, DisplayLabel, Params) values ('" + name + "', '欢迎', '09.测试', '" + name + "', " +
+                          "convert_to('<欢迎><工作元素><名称>行政区划代码</名称></工作元素></欢迎>', 'UTF8'))");
+                var b = new Browser();
+                b.Login("admin", "admin");
+                b.Get(BillSite.MenuLinks(b)["工作元素"]);
+                b.PostBack("btnSearch", new Dictionary<string, string> { { "ddlColumnName", "Name" }, { "cmbOperator", "等于" }, { "edtFilter", name } });
+                b.Get(BillSite.RowLink(b, name, "修改"));
+                b.PostBack("btnEditAddition");
+                Uri bill = b.Url;
+                var form = Browser.Fields(b.Html);
+                b.Get(Regex.Match(b.Html, "showModalDialog\\('([^']*)'").Groups[1].Value);
+                b.PostBack("btnOk", new Dictionary<string, string> { { "edt工作元素", "不存在的元素" } });
+                b.PostBack("btnCancel");
+                form["__EVENTTARGET"] = "LinkButton1";
+                form["__EVENTARGUMENT"] = "";
+                b.Post(bill, form);
+                Assert.Contains("<名称>行政区划代码</名称>", Params(name));
+            }
+            finally
+            {
+                Db.Commit("delete from n_element where Name = '" + name + "'");
+            }
+        }
+
         [Fact]
         public void ANewElementWithItsParametersReachesTheMenuOfItsRoleAndARenameFollows()
         {
