@@ -109,6 +109,7 @@ namespace ASP {
             if (drs.Length > 0) {
                 foreach (System.Data.DataRow drc in drs) {
                     System.Data.DataRow dr = dtAll.Rows.Find(drc["明细编号"].ToString());
+                    if (dr == null) continue;
                     // Each level adds one full-width space before the name, so a level-2 detail
                     // gets two.
                     string name = (new string('　', P.OftenFunction.SafeToInt(dr["级别"])) + dr["名称"].ToString());

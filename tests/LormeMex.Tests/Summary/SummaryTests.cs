@@ -186,6 +186,25 @@ namespace LormeMex.Tests.Summary
             }
         }
 
+        // A saved choice that names a detail line the indicator no longer has still opens, without it.
+        [Fact]
+        public void A主栏设置ChoiceNamingAMissingDetailLineStillOpens()
+        {
+            using (var u = new RecordViewUser())
+            {
+                var b = u.Browser;
+                OpenSummary(u, 分街道);
+                int lines = Regex.Matches(b.Get("主栏设置.aspx?temp=1&ElementName=" + Uri.EscapeDataString(分街道)), "chk启用\"").Count;
+                PostForm(b, b.Html, b.Url, "btnOk");
+                var client = Db.Client("", "");
+                client.SetGlobalValue("UserName", u.Name);
+                var config = (DataSet)client.GetCurrentUserConfig("汇总表.主栏设置." + 分街道);
+                config.Tables["主栏明细"].Rows[0]["明细编号"] = "不存在";
+                client.SetCurrentUserConfig("汇总表.主栏设置." + 分街道, config);
+                Assert.Equal(lines - 1, Regex.Matches(b.Get("主栏设置.aspx?temp=2&ElementName=" + Uri.EscapeDataString(分街道)), "chk启用\"").Count);
+            }
+        }
+
         // Results are kept per name: one is chosen, exported as an Excel table and as a 方正 typesetting
         // sample (GB2312), then cleared, then all are cleared.
         [Fact]
