@@ -52,7 +52,10 @@ public class LormeMexWeb_www_modules_产业附表录入 : LormeMex.WebBase.Modul
 		{
 			lbl法人单位名称.Text = dataTable.Rows[0]["单位名称"].ToString();
 		}
-		btn生成_Click(null,null);
+		if (btn生成.Enabled && edt数量.Text != string.Empty)
+		{
+			btn生成_Click(null,null);
+		}
 	}
 	protected void btn法人_Click(object sender,EventArgs e)
 	{
@@ -91,7 +94,6 @@ public class LormeMexWeb_www_modules_产业附表录入 : LormeMex.WebBase.Modul
 			this.ShowErrorMessage("单位代码为：" + edt法人单位代码.Text + "的单位找不到");
 			return;
 		}
-		Client.ExecuteSql("delete 单位清查表产业附表 where 主表流水号=" + StringFunction.SignStr(str));
 		foreach (GridViewRow gridViewRow in dbgDetail.Rows)
 		{
 			if (gridViewRow.RowType==DataControlRowType.DataRow && (gridViewRow.Cells[1].Controls[1] as TextBox).Text != string.Empty)
@@ -113,7 +115,9 @@ public class LormeMexWeb_www_modules_产业附表录入 : LormeMex.WebBase.Modul
 			dataTable.Columns["序号"]
 		};
 		dataTable.TableName = "单位清查表产业附表";
-		Client.UpdateDataTable(dataTable);
+		DataSet dataSet = new DataSet();
+		dataSet.Tables.Add(dataTable);
+		Client.UpdateDataSet(dataSet,"delete 单位清查表产业附表 where 主表流水号=" + StringFunction.SignStr(str),string.Empty);
 		this.ShowInfoMessage("成功保存了" + dataTable.Rows.Count.ToString() + "条产业信息");
 		dbgDetail.DataSource = null;
 		dbgDetail.DataBind();

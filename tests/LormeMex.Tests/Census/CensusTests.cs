@@ -140,6 +140,10 @@ namespace LormeMex.Tests.Census
                                                 "dbgDetail$ctl03$edt序号", "2", "dbgDetail$ctl03$TextBox10", u.Name + "乙", "dbgDetail$ctl03$TextBox15", "S"));
                     Assert.Equal("成功保存了2条产业信息", Messages(b));
                     Assert.Equal(2, BillSite.Scalar("select count(*) from 单位清查表产业附表 where 主表流水号 = '" + Unit + "' and 单位名称 like '" + u.Name + "%'"));
+                    // A save that fails (two rows numbered 1) leaves the saved rows.
+                    b.PostBack("edt法人单位代码", F("edt数量", "2", "edt法人单位代码", "720100034"));
+                    Record.Exception(() => b.PostBack("LinkButton1", F("dbgDetail$ctl03$edt序号", "1")));
+                    Assert.Equal(2, BillSite.Scalar("select count(*) from 单位清查表产业附表 where 主表流水号 = '" + Unit + "' and 单位名称 like '" + u.Name + "%'"));
                 }
                 finally
                 {
