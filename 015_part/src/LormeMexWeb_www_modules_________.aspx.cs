@@ -105,6 +105,10 @@ public class LormeMexWeb_www_modules_单位核查情况录入 : ModuleBase, Syst
         // Controls[1] is taken to be the TextBox inside each template cell. Column 1 holds the
         // row's sequence code as plain cell text, and columns 5 and 6 are neither read nor
         // written.
+        if (dbgDetail.FooterRow == null)
+        {
+            return;
+        }
         AFootRegionCode = ((TextBox)dbgDetail.FooterRow.Cells[0].Controls[1]).Text;
         AFootMergeSortCode = ((TextBox)dbgDetail.FooterRow.Cells[2].Controls[1]).Text;
         AFootOrgCode = ((TextBox)dbgDetail.FooterRow.Cells[3].Controls[1]).Text;
@@ -292,6 +296,10 @@ public class LormeMexWeb_www_modules_单位核查情况录入 : ModuleBase, Syst
 
             dbgDetail.DataSource = dtUnit;
             dbgDetail.DataBind();
+            if (dbgDetail.FooterRow == null)
+            {
+                return;
+            }
 
             // Footer boxes are locked with the same column sets as the data rows in
             // dbgDetail_RowDataBound. The two lists must stay in step, or a footer could overwrite

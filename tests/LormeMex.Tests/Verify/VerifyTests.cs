@@ -298,9 +298,12 @@ namespace LormeMex.Tests.Verify
                     Assert.Matches("\\s1\\s+六合机械厂\\s+六合区龙津路8号\\s+2\\s+雄州书店\\s", b.Text);
                     b.PostBack("btnOk", F("dbgDetail$ctl04$edt备注", "已核查"));
                     Assert.Equal("成功保存了2条记录", Messages(b));
+                    // 确定 again on the cleared grid, and codes that match no unit, leave the page as it is.
+                    b.PostBack("btnOk");
                     Assert.Equal(new object[] { "已核查", "025-57100001,025-57100002", "已核查", "025-57100003" }, Rows("select 备注, 联系电话 from 核查单位 where 行政区划代码 like '320116%' order by 顺序码"));
 
                     b.Get(links["合并核查单位"]);
+                    b.PostBack("btnBuildFace", F("edtStruct", "9999"));
                     b.PostBack("btnBuildFace", F("edtStruct", "2"));
                     string merge = Regex.Match(b.Html, "<input[^>]*name=\"dbgDetail\\$ctl02\\$edt合并顺序码\"[^>]*>").Value;
                     Assert.Contains("class=\"input_2d\"", merge);
