@@ -173,6 +173,7 @@ public partial class LormeMexWeb_www_modules_数据交换 : LormeMex.WebBase.Mod
                 newRow["ExportType"] = tableRow["ExportType"];
                 newRow["ExportDataSQL"] = tableRow["ExportDataSQL"];
                 exportOption.Tables["ExportTableList"].Rows.Add(newRow);
+                if (exportStruct.Tables.Contains(tableRow["TableName"].ToString()))
                 foreach (DataRelation relation in exportStruct.Tables[tableRow["TableName"].ToString()].ChildRelations)
                 {
                     tableRow = Params.Tables["ExportTableList"].Rows.Find(relation.ChildTable.TableName);
@@ -185,6 +186,10 @@ public partial class LormeMexWeb_www_modules_数据交换 : LormeMex.WebBase.Mod
             }
             else
             {
+                if (!exportStruct.Tables.Contains(row["名称"].ToString()))
+                {
+                    continue;
+                }
                 ArrayList tableList = new ArrayList();
                 ArrayList relationList= new ArrayList();
                 ArrayList constraintList = new ArrayList();
@@ -232,6 +237,7 @@ public partial class LormeMexWeb_www_modules_数据交换 : LormeMex.WebBase.Mod
         switch (Params.Tables["Option"].Rows[0]["ExchangeType"].ToString())
         {
             case "ExportDisk":
+            case "OtherSystem":
                 ExportData();
                 ShowInfoMessage(ElementName+"任务已经提交，完成后系统将以短消息的方式提示");
                 break;
@@ -460,6 +466,7 @@ public partial class LormeMexWeb_www_modules_数据交换 : LormeMex.WebBase.Mod
  
         FileStream stream=new FileStream(LTempFileName,FileMode.Open);
         DataSet data = stream.DeCompressDataSet();
+        stream.Close();
         Session["数据交换.ImportData"] = data;
         File.Delete(LTempFileName);
         RefreshImport(data);
@@ -469,7 +476,12 @@ public partial class LormeMexWeb_www_modules_数据交换 : LormeMex.WebBase.Mod
     {
         if (e.CommandName == "BrowseData")
         {
-            Session["BrowseData.DataTable"] = (Session["数据交换.ImportData"] as DataSet).Tables[e.CommandArgument.ToString()];
+            DataSet importData = Session["数据交换.ImportData"] as DataSet;
+            if (importData == null)
+            {
+                return;
+            }
+            Session["BrowseData.DataTable"] = importData.Tables[e.CommandArgument.ToString()];
             ClientScript.RegisterClientScriptBlock(typeof(string), "001", "window.open('/Common/BrowseData.aspx');", true);
         }
     }

@@ -58,5 +58,30 @@ namespace LormeMex.Tests.DataTools
                 Tools.DropTasks("导出法人单位数据");
             }
         }
+
+        // An element whose export structure names no table exports each chosen table by its SQL.
+        [Fact]
+        public void AnExportWithoutAStructureExportsTheChosenTableBySql()
+        {
+            string name = "导出" + System.Guid.NewGuid().ToString("N").Substring(0, 8);
+            try
+            {
+                Db.Commit("insert into n_element (Name, ModuleName, Category, DisplayLabel, Params) values ('" + name + "', '数据交换', '03.系统管理\\数据工具', '" + name + "', " +
+                          "convert_to('<数据交换><Option><ExchangeType>ExportDisk</ExchangeType></Option><ExportTableList><TableName>法人单位表</TableName><ExportType>AllData</ExportType>" +
+                          "<ExportDataSQL>select * from 法人单位表 where " + County.Replace("'", "''") + "</ExportDataSQL></ExportTableList></数据交换>', 'UTF8'))\n" +
+                          "insert into n_roleelement (RoleName, ElementName) values ('系统管理', '" + name + "')");
+                var b = Tools.Open(name);
+                var before = Tools.Tasks(name);
+                b.PostBack("btnOk");
+                DataSet data = P.OftenFunction.DeCompressDataSet(new MemoryStream(Tools.TaskResult(name, before)));
+                Assert.Equal(Tools.Count("法人单位表", County), data.Tables["法人单位表"].Rows.Count);
+            }
+            finally
+            {
+                Tools.DropTasks(name);
+                Db.Commit("delete from n_roleelement where ElementName = '" + name + "'\n" +
+                          "delete from n_element where Name = '" + name + "'");
+            }
+        }
     }
 }
