@@ -57,18 +57,14 @@ public class LormeMexWeb_www_modules__common_数据管理_数据管理_ParamSett
     DataSet d = Session["Element_Define.ParamDataSet"] as DataSet;
     {
       string errortables = string.Empty;
-      // The table is cleared before validation and rows are added as they pass, so a rejected
-      // submit still leaves the session's table partly rewritten, because the session holds the
-      // same DataSet object.
-      d.Tables["能管理的表"].Clear();
+      // The table is cleared and rewritten only after every name passes validation, because the
+      // session holds the same DataSet object.
       string text = edtTables.Text.Replace("\r\n", "\n");
       // Blank lines, including a trailing newline, become empty names; they match no table and are
       // reported as errors.
       foreach (string s in text.Split('\n'))
         {
-        if (alltables.IndexOf(s) >= 0)
-          d.Tables["能管理的表"].Rows.Add(s);
-        else
+        if (alltables.IndexOf(s) < 0)
           errortables = errortables + s + "<br>";
         }
       if (errortables != string.Empty)
@@ -76,6 +72,9 @@ public class LormeMexWeb_www_modules__common_数据管理_数据管理_ParamSett
         ShowErrorMessage("有错误的表名:\n" + errortables);
         return;
         }
+      d.Tables["能管理的表"].Clear();
+      foreach (string s in text.Split('\n'))
+        d.Tables["能管理的表"].Rows.Add(s);
       Session["Element_Define.ParamDataSet"] = d;
       ModalOk();
       }

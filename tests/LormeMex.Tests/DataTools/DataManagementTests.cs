@@ -111,5 +111,23 @@ namespace LormeMex.Tests.DataTools
             b.Get(editor);
             Assert.Equal("n_element", Browser.Fields(b.Html)["edtTables"]);
         }
+
+        // A refused list leaves the element's list in the editor as it was.
+        [Fact]
+        public void TheDataManagementEditorKeepsItsListWhenAListIsRefused()
+        {
+            var b = new Browser();
+            b.Login("admin", "admin");
+            b.Get(BillSite.MenuLinks(b)["工作元素"]);
+            b.PostBack("btnSearch", new Dictionary<string, string> { { "ddlColumnName", "Name" }, { "cmbOperator", "等于" }, { "edtFilter", "数据管理" } });
+            b.Get(BillSite.RowLink(b, "数据管理", "修改"));
+            b.PostBack("btnEditAddition");
+            string editor = Regex.Match(b.Html, "showModalDialog\\('([^']*)'").Groups[1].Value;
+            b.Get(editor);
+            b.PostBack("btnOk", new Dictionary<string, string> { { "edtTables", "管理部门单位\r\n无此表" } });
+            Assert.Matches("有错误的表名:\\s*无此表", b.Text);
+            b.Get(editor);
+            Assert.Equal("审批部门单位\n管理部门单位", Browser.Fields(b.Html)["edtTables"].Replace("\r\n", "\n"));
+        }
     }
 }
