@@ -148,6 +148,18 @@ public partial class LormeMexWeb_www_modules_文本数据导入 : ModuleBase
         else
         {
             PrimaryKeys = Session["文本数据导入.PrimaryKeys"] as List<string> ;
+            if (PrimaryKeys == null)
+            {
+                PrimaryKeys = new List<string>();
+                foreach (DataRow drKey in StructTable.Rows)
+                {
+                    if (drKey["IsKey"].SafeToBool())
+                    {
+                        PrimaryKeys.Add(drKey["ColumnName"].ToString());
+                    }
+                }
+                Session["文本数据导入.PrimaryKeys"] = PrimaryKeys;
+            }
         }
     }
 
@@ -355,15 +367,15 @@ public partial class LormeMexWeb_www_modules_文本数据导入 : ModuleBase
                 string s局部 = string.Empty;
                 foreach (string s in PrimaryKeys)
                 {
-                	s局部=s局部+s+"+";
+                	s局部=s局部+" and "+tableName+"."+s+"="+lbl表名.Text+"."+s;
                 }
-                //去除最后1位+
-                s局部=s局部.Substring(0,s局部.Length-1);
+                //去除最前面的 and，没有主键时不匹配任何记录
+                s局部 = s局部.Length > 0 ? s局部.Substring(5) : "1=0";
                 if (chk覆盖导入.Checked)
                 {
                     // Matching target rows are deleted before the staging rows are inserted, then
                     // the staging table is dropped. The script is split into batches by GO lines.
-                    Client.ExecuteSql("delete from "+lbl表名.Text +" where " +s局部 +" in (select "+s局部 +" from "+tableName+")"
+                    Client.ExecuteSql("delete from "+lbl表名.Text +" where exists (select 1 from "+tableName+" where "+s局部+")"
             + "\r\n                         Go\r\n                         insert into "+lbl表名.Text +"\r\n                         select * from " +tableName
             + "\r\n                         go\r\n                         drop table "+tableName);
                 //隐藏重复记录表格
@@ -376,8 +388,8 @@ public partial class LormeMexWeb_www_modules_文本数据导入 : ModuleBase
                 //检查是否有重复的记录
                 dtRf = Client.GetDataTable(
                     "select * from " + lbl表名.Text 
-                    + " where "+s局部 
-                    +" in (select "+s局部+" from " + tableName +")"
+                    + " where exists (select 1 from " + tableName
+                    +" where "+s局部+")"
                     );
                 // When duplicates are found, nothing is inserted and the staging table is not
                 // dropped.
