@@ -147,37 +147,37 @@ public class LormeMexWeb_www_modules_核查单位 : LormeMex.WebBase.BillBase, S
                     DataTable dt = Client.GetDataTable("select * from 核查单位 where left(行政区划代码,6) = left(" + StringFunction.SignStr(this.MainRow["行政区划代码"].ToString()) + ",6) and 合并顺序码=" + StringFunction.SignStr(MainRow["顺序码"].ToString()));
                     foreach (DataRow theRow in dt.Rows)
                     {
-                        if (OftenFunction.SafeToString(UnitRow["数据来源_统计"]) != string.Empty)
+                        if (OftenFunction.SafeToString(theRow["数据来源_统计"]) != string.Empty)
                         {
                             // Rows from a merged unit are tagged with that unit's own 顺序码, so the
                             // grid shows which unit each register record belongs to.
                             Add数据来源(theRow["数据来源_统计"].ToString(), myDataTable, theRow["顺序码"].ToString());
                         }
-                        if (OftenFunction.SafeToString(UnitRow["数据来源_工商"]) != string.Empty)
+                        if (OftenFunction.SafeToString(theRow["数据来源_工商"]) != string.Empty)
                         {
                             Add数据来源(theRow["数据来源_工商"].ToString(), myDataTable, theRow["顺序码"].ToString());
                         }
-                        if (OftenFunction.SafeToString(UnitRow["数据来源_民政"]) != string.Empty)
+                        if (OftenFunction.SafeToString(theRow["数据来源_民政"]) != string.Empty)
                         {
                             Add数据来源(theRow["数据来源_民政"].ToString(), myDataTable, theRow["顺序码"].ToString());
                         }
-                        if (OftenFunction.SafeToString(UnitRow["数据来源_编制"]) != string.Empty)
+                        if (OftenFunction.SafeToString(theRow["数据来源_编制"]) != string.Empty)
                         {
                             Add数据来源(theRow["数据来源_编制"].ToString(), myDataTable, theRow["顺序码"].ToString());
                         }
-                        if (OftenFunction.SafeToString(UnitRow["数据来源_国税"]) != string.Empty)
+                        if (OftenFunction.SafeToString(theRow["数据来源_国税"]) != string.Empty)
                         {
                             Add数据来源(theRow["数据来源_国税"].ToString(), myDataTable, theRow["顺序码"].ToString());
                         }
-                        if (OftenFunction.SafeToString(UnitRow["数据来源_地税"]) != string.Empty)
+                        if (OftenFunction.SafeToString(theRow["数据来源_地税"]) != string.Empty)
                         {
                             Add数据来源(theRow["数据来源_地税"].ToString(), myDataTable, theRow["顺序码"].ToString());
                         }
-                        if (OftenFunction.SafeToString(UnitRow["数据来源_质监"]) != string.Empty)
+                        if (OftenFunction.SafeToString(theRow["数据来源_质监"]) != string.Empty)
                         {
                             Add数据来源(theRow["数据来源_质监"].ToString(), myDataTable, theRow["顺序码"].ToString());
                         }
-                        if (OftenFunction.SafeToString(UnitRow["数据来源_其他"]) != string.Empty)
+                        if (OftenFunction.SafeToString(theRow["数据来源_其他"]) != string.Empty)
                         {
                             Add数据来源(theRow["数据来源_其他"].ToString(), myDataTable, theRow["顺序码"].ToString());
                         }
