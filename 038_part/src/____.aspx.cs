@@ -77,7 +77,7 @@ public partial class LormeMexWeb_www_modules_汇总指标 : BillBase, IRequiresS
         newRow["主表流水号"] = this.MainRow["流水号"];
         newRow["编号"] = str编号;
         this.Data.Tables["汇总指标明细"].Rows.Add(newRow);
-        dbgDetail.SelectedIndex = this.Data.Tables["汇总指标明细"].Rows.Count - 1;
+        dbgDetail.SelectedIndex = this.Data.Tables["汇总指标明细"].DefaultView.Count - 1;
         BindDetail();
         BindOne();
     }
@@ -87,7 +87,7 @@ public partial class LormeMexWeb_www_modules_汇总指标 : BillBase, IRequiresS
     }
     void BindOne()
     {
-        if (this.Data.Tables["汇总指标明细"].Rows.Count > 0)
+        if (this.Data.Tables["汇总指标明细"].DefaultView.Count > 0)
         {
             this.fvDetailOne.Visible = true;
             // Single quotes are doubled so the key values stay literal inside the RowFilter
@@ -119,7 +119,7 @@ public partial class LormeMexWeb_www_modules_汇总指标 : BillBase, IRequiresS
     }
     protected void btnUpdate_Click(object sender, EventArgs e)
     {
-        if (this.Data.Tables["汇总指标明细"].Rows.Count > 0)
+        if (this.Data.Tables["汇总指标明细"].DefaultView.Count > 0)
         {
             // Rows.Find needs the table's primary key to be (主表流水号, 编号), in the same order as
             // DataKeyNames.
@@ -128,8 +128,8 @@ public partial class LormeMexWeb_www_modules_汇总指标 : BillBase, IRequiresS
             // the grid's keys again.
             dr["编号"] = (this.fvDetailOne.FindControl("edt编号") as TextBox).Text;
             dr["名称"] = (this.fvDetailOne.FindControl("edt名称") as TextBox).Text;
-            // int.Parse throws on an empty or non-numeric level.
-            dr["级别"] = int.Parse((this.fvDetailOne.FindControl("edt级别") as TextBox).Text);
+            // The level is read with SafeToInt, as fvDetailOne_DataBound does.
+            dr["级别"] = P.OftenFunction.SafeToInt((this.fvDetailOne.FindControl("edt级别") as TextBox).Text);
             // Expression columns are stored as bytes. fvDetailOne_DataBound turns them back into
             // text.
             dr["代码表达式"] = P.StringFunction.StringToBytes((this.fvDetailOne.FindControl("edt代码表达式") as TextBox).Text);
@@ -157,7 +157,7 @@ public partial class LormeMexWeb_www_modules_汇总指标 : BillBase, IRequiresS
     }
     protected void fvDetailOne_DataBound(object sender, EventArgs e)
     {
-        if (this.Data.Tables["汇总指标明细"].Rows.Count > 0)
+        if (this.Data.Tables["汇总指标明细"].DefaultView.Count > 0)
         {
             DataRow dr = this.Data.Tables["汇总指标明细"].Rows.Find( new object[]{ this.dbgDetail.SelectedDataKey.Values[0], this.dbgDetail.SelectedDataKey.Values[1]});
             (this.fvDetailOne.FindControl("edt级别") as TextBox).Text = P.OftenFunction.SafeToInt(dr["级别"]).ToString();
@@ -184,9 +184,10 @@ public partial class LormeMexWeb_www_modules_汇总指标 : BillBase, IRequiresS
         this.MainRow["数据字段"] = ds.Tables["汇总指标"].Rows[0]["数据字段"];
         this.MainRow["主栏可用"] = ds.Tables["汇总指标"].Rows[0]["主栏可用"];
         this.MainRow["宾栏可用"] = ds.Tables["汇总指标"].Rows[0]["宾栏可用"];
-        while (this.Data.Tables["汇总指标明细"].Rows.Count > 0)
+        for (int i = this.Data.Tables["汇总指标明细"].Rows.Count - 1; i >= 0; i--)
         {
-            this.Data.Tables["汇总指标明细"].Rows[0].Delete();
+            if (this.Data.Tables["汇总指标明细"].Rows[i].RowState != DataRowState.Deleted)
+                this.Data.Tables["汇总指标明细"].Rows[i].Delete();
         }
         // Copied rows are attached to this bill's 流水号, so they belong to the target definition,
         // not the source.

@@ -302,6 +302,21 @@ namespace LormeMex.Tests.Summary
             }
         }
 
+        // Pasting into the saved indicator it was copied from replaces its saved detail lines.
+        [Fact]
+        public void AnIndicatorPastedOntoItselfShowsItsDetailLines()
+        {
+            var b = new Browser();
+            b.Login("admin", "admin");
+            b.Get("/modules/teldarel_js/RecordView/RecordView.aspx?E=" + Uri.EscapeDataString("汇总指标维护"));
+            string edit = BillSite.RowLink(b, "单位情况", "修改");
+            b.Get(edit);
+            b.PostBack("btnCopy");
+            b.Get(edit);
+            b.PostBack("btnPaster");
+            Assert.Matches("001\\s+0\\s+单位数\\s+COUNT\\s+Select\\s+002\\s+0\\s+从业人员\\s+SUM\\s+Select\\s+003\\s", b.Text);
+        }
+
         [Fact]
         public void ANewDataSourceSavesItsSql()
         {
