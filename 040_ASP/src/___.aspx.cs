@@ -811,7 +811,7 @@ public class LormeMexWeb_www_modules_汇总表 : ModuleBase, IRequiresSessionSta
         LormeMexPageBase.Client.ExecuteSql(
             string.Format(
                 "delete from n_userconfig where UserName = {0} and ConfigName like {1}",
-                UserName.SignStr(), ("TR." + ElementName + "%").SignStr()));
+                UserName.SignStr(), ("TR." + ElementName + ".%").SignStr()));
         RefreshData();
     }
     protected void btnCopy_Click(object sender, EventArgs e)

@@ -242,6 +242,19 @@ namespace LormeMex.Tests.Summary
             }
         }
 
+        // 全部清空 keeps the results of an element whose name begins with this element's name.
+        [Fact]
+        public void ClearingAllResultsKeepsThoseOfALongerElementName()
+        {
+            using (var u = new RecordViewUser())
+            {
+                Db.Commit("insert into n_userconfig (UserName, ConfigName) values ('" + u.Name + "', 'TR." + 分街道 + "2.a')");
+                OpenSummary(u, 分街道);
+                u.Browser.PostBack("btnClearAll");
+                Assert.Equal(1, Convert.ToInt32(BillSite.Scalar("select count(*) from n_userconfig where UserName = '" + u.Name + "'")));
+            }
+        }
+
         // 复制 puts the summary's definition where 附加汇总表 pastes it: the new element runs the same
         // definition.
         [Fact]
