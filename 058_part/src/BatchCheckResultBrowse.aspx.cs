@@ -45,7 +45,7 @@ public partial class LormeMexWeb_www_modules__common_任务_BatchCheckResultBrow
         {
             // The defaults must be set before any sort, since GetData and dbgList_Sorting read
             // these keys with ToString.
-            Session["任务审核.Sort"] = "TableName";
+            Session["任务审核.Sort"] = string.Empty;
             Session["任务审核.SortType"] = "Asc";
             dbgList.Sort("TableName", SortDirection.Ascending);
         }
