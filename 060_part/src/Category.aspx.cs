@@ -106,7 +106,14 @@ public partial class LormeMexWeb_www_Main_Category : Page
         // sent back by the buttons are the Guids made then, so a lookup only matches rows of that
         // same load.
         DataTable LTable = Session["Category.aspx.Data"] as DataTable;
-        DataRow LRow = LTable.Select("Key=" + StringFunction.SignStr(e.CommandArgument.ToString()))[0];
+        DataRow[] LRows = LTable == null
+                              ? new DataRow[0]
+                              : LTable.Select("Key=" + StringFunction.SignStr(e.CommandArgument.ToString()));
+        if (LRows.Length == 0)
+        {
+            return;
+        }
+        DataRow LRow = LRows[0];
         if (LRow["Type"].ToString() == "类别")
         {
             // The category path is URL-encoded: Mono's Redirect would turn its backslashes into

@@ -129,6 +129,21 @@ namespace LormeMex.Tests.Site
             Assert.Contains("行政区划代码", b.Text);
         }
 
+        // A click in a category page shown again after another one was loaded in the session (the
+        // browser's Back, another tab) opens nothing and fails not.
+        [Fact]
+        public void AClickInAnOlderCategoryPageOpensNothing()
+        {
+            var b = new Browser();
+            b.Login("admin", "admin");
+            b.Get("/Main/Category.aspx?C=01.个人设置");
+            var other = new Browser();
+            other.Cookies.Add(b.Cookies.GetCookies(new Uri(Browser.BaseUrl)));
+            other.Get("/Main/Category.aspx?C=02.基础数据");
+            b.PostBack(LinkButton(b, "更改密码"));
+            Assert.DoesNotContain("window.parent.content.src", b.Html);
+        }
+
         [Fact]
         public void WelcomeShowsTheRecordCountOfEachListedElement()
         {
