@@ -90,6 +90,7 @@ public class LormeMexWeb_www_modules_部门单位表 : LormeMex.WebBase.BillBase
         if (ACode.EndsWith("B")) result = true;
         else
         {
+            foreach (char ch in ACode) if (ch < 'A' && (ch < '0' || ch > '9')) return false;
             string sValue = ACode;
             int iLast;
             // The ninth character encodes the check value. 'X' stands for 10 and '0' stands for
@@ -101,8 +102,7 @@ public class LormeMexWeb_www_modules_部门单位表 : LormeMex.WebBase.BillBase
             else iLast = Convert.ToInt32(Convert.ToString(sValue[8]));
 
             int iFirst;
-            // Letters from 'A' upward map to 10 and higher. Any other character goes through
-            // Convert.ToInt32, which throws if it is not a digit.
+            // Letters from 'A' upward map to 10 and higher; any other character is a digit here.
             if (sValue[0] >= 'A') iFirst = sValue[0] - 'A' + 10;
             else iFirst = Convert.ToInt32(Convert.ToString(sValue[0]));
             int iSecond;

@@ -135,8 +135,8 @@ public class 单位清查表 : LormeMex.WebBase.BillBase
     /// <summary>
     /// Checks a 9-character legal-entity code against its check digit. An empty code passes, so a
     /// blank field is never rejected here. Any other length fails. Characters from 'A' upward count
-    /// as letter values ('A'=10, 'B'=11, …). Below 'A', a character must be a digit, or
-    /// Convert.ToInt32 throws a FormatException instead of returning false.
+    /// as letter values ('A'=10, 'B'=11, …). Below 'A', any character other than a digit makes the
+    /// code fail.
     /// </summary>
     private bool VerifyFRM(string ACode)
     {
@@ -148,6 +148,7 @@ public class 单位清查表 : LormeMex.WebBase.BillBase
         }
         else
         {
+            foreach (char ch in ACode) if (ch < 65 && (ch < 48 || ch > 57)) return false;
             string c = ACode;
             int firstNum;
             // The check character maps to a number that is compared with 11 - (weighted sum % 11).
@@ -750,7 +751,7 @@ public class 单位清查表 : LormeMex.WebBase.BillBase
                     }
                     break;
                 case "镇街":
-                    if (Data.Tables[0].Rows[0]["统计局代码"].ToString().Substring(0, 9) != Client.GetGlobalValue("部门代码").ToString().Substring(0, 9))
+                    if (P.StringFunction.Left(Data.Tables[0].Rows[0]["统计局代码"].ToString(), 9) != Client.GetGlobalValue("部门代码").ToString().Substring(0, 9))
                     {
                         strMsg += "统计局代码必须以" + Client.GetGlobalValue("部门代码").ToString().Substring(0, 9) + "开头<br>";
                     }
@@ -765,8 +766,8 @@ public class 单位清查表 : LormeMex.WebBase.BillBase
         }
         else
         {
-            // The length check comes first, because the Substring calls below need at least 6, and
-            // for the town/street level 9, characters.
+            // The length check comes first, because the Substring calls below need at least 6
+            // characters.
             strMsg += "统计局代码必须 >= 6位";
         }
         if (strMsg != string.Empty)
@@ -808,6 +809,7 @@ public class 单位清查表 : LormeMex.WebBase.BillBase
             }
             else
             {
+                foreach (char ch in ACode) if (ch < 65 && (ch < 48 || ch > 57)) return false;
                 string c = ACode;
                 int firstNum;
                 if (c[8] == 88) //88表示的是大写X

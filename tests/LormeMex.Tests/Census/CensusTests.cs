@@ -70,6 +70,18 @@ namespace LormeMex.Tests.Census
             }
         }
 
+        [Fact]
+        public void AUnitCodeWithASpaceIsRefused()
+        {
+            using (var u = new RecordViewUser())
+            {
+                var b = u.Browser;
+                b.Get(BillSite.MenuLinks(b)["单位清查表录入"]);
+                b.PostBack("btnOk", F("edt单位代码", "7203 0028", "edt单位名称", u.Name, "edt行政区划代码", "320102001001", "edt单位类型", "1"));
+                Assert.Equal("单位代码:7203 0028 不符合法人代码的校验规则\n", Messages(b));
+            }
+        }
+
         // 检查代码 finds the code in the previous census's 法人单位表; the page's hidden 特殊处理 button
         // then copies the register's address and activities into the form. The region callback names
         // each level; a 7th digit 1 or 2 makes a town (like '______[12]_____'), not a street.
