@@ -36,7 +36,7 @@ public partial class LormeMexWeb_www_modules__common_记录列表_ExpressColumn 
 
             tdTitle.InnerText = ElementName + "的计算列定义";
             ConfigData = Client.GetRecordBrowseElementConfig(ElementName);
-            Session["记录列表.ExpressColumn.Data"] = ConfigData;
+            Session["记录列表.ExpressColumn.Data." + ElementName] = ConfigData;
 
             dbgLeft.DataSource = ConfigData.计算列;
             if(ConfigData.计算列.Count>0)
@@ -46,7 +46,7 @@ public partial class LormeMexWeb_www_modules__common_记录列表_ExpressColumn 
         }
         else
         {
-            ConfigData = Session["记录列表.ExpressColumn.Data"] as RecordBrowseTermConfig;
+            ConfigData = Session["记录列表.ExpressColumn.Data." + Request.QueryString["E"]] as RecordBrowseTermConfig;
         }
         
     }

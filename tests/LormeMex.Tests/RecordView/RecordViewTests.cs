@@ -174,6 +174,33 @@ namespace LormeMex.Tests.RecordView
             }
         }
 
+        // A second window opened for another element (with a column of its own) in the same
+        // session leaves the first window's columns to the first element.
+        [Fact]
+        public void ExpressColumnSavesTheElementOfItsOwnWindow()
+        {
+            using (var u = new RecordViewUser())
+            {
+                var b = u.Browser;
+                var other = new Browser();
+                other.Cookies.Add(b.Cookies.GetCookies(new Uri(Browser.BaseUrl)));
+                string page = "/modules/teldarel_js/RecordView/ExpressColumn.aspx?temp=1&C=&E=" + Uri.EscapeDataString(单位);
+                other.Get(page);
+                other.PostBack("btnAdd");
+                other.PostBack("btnUpdate", new Dictionary<string, string> { { "edtName", "人数" }, { "edtExpress", "期末从业人员数" } });
+                other.PostBack("btnOk");
+                u.Dialog("ExpressColumn.aspx", 区划);
+                other.Get(page);
+                b.PostBack("btnAdd");
+                b.PostBack("btnUpdate", new Dictionary<string, string> { { "edtName", "县代码" }, { "edtExpress", "left(代码, 6)" } });
+                b.PostBack("btnOk");
+
+                u.Open(区划);
+                Assert.Contains("Sort$县代码", b.Html);
+                Assert.DoesNotContain("Sort$人数", b.Html);
+            }
+        }
+
         [Fact]
         public void ExpressColumnRefusesSelectUpdateAndDelete()
         {
