@@ -228,13 +228,18 @@ public class LormeMexWeb_www_Common_frmCommonBill : LormeMex.WebBase.BillBase, S
     private void ADataGrid_RowUpdating(object sender, GridViewUpdateEventArgs e)
     {
         GridView grid = sender as GridView;
+        int cell = 1;
         for (int i = 0; i < Data.Tables[(sender as GridView).ID].Columns.Count; i++)
         {
-            // Cells[i + 1] skips the command column at index 0, so grid cell order must match
-            // table column order. Every text is written as a string and left to the column type to
-            // convert, so bad input throws here.
-            Data.Tables[grid.ID].DefaultView[e.RowIndex][i] =
-             (grid.Rows[e.RowIndex].Cells[i + 1].Controls[0] as TextBox).Text;
+            // cell starts at 1 to skip the command column at index 0, and columns of a type the
+            // grid does not bind (binary ones) get no grid cell, so the other cells must follow
+            // table column order. Check boxes give their state; every text is written as a string
+            // and left to the column type to convert, so bad input throws here.
+            if (!grid.IsBindableType(Data.Tables[grid.ID].Columns[i].DataType))
+                continue;
+            Control editor = grid.Rows[e.RowIndex].Cells[cell++].Controls[0];
+            Data.Tables[grid.ID].DefaultView[e.RowIndex][i] = editor is CheckBox ?
+             (object)(editor as CheckBox).Checked : (editor as TextBox).Text;
         }
         grid.EditIndex = -1;
         grid.DataSource = Data.Tables[grid.ID].DefaultView;
