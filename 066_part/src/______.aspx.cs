@@ -296,7 +296,7 @@ public class LormeMexWeb_www_modules_个体户清查表 : LormeMex.WebBase.BillB
                         errors += "统计局代码必须以" + Client.GetGlobalValue("部门代码").ToString().Substring(0, 6) + "开头<br>";
                     break;
                 case "镇街":
-                    if (Data.Tables[0].Rows[0]["统计局代码"].ToString().Substring(0, 9) != Client.GetGlobalValue("部门代码").ToString().Substring(0, 9))
+                    if (StringFunction.Left(Data.Tables[0].Rows[0]["统计局代码"].ToString(), 9) != Client.GetGlobalValue("部门代码").ToString().Substring(0, 9))
                         errors += "统计局代码必须以" + Client.GetGlobalValue("部门代码").ToString().Substring(0, 9) + "开头<br>";
                     break;
                 default:
