@@ -35,20 +35,21 @@ public partial class LormeMexWeb_www_Main_Category : Page
     {
         GlobalFunction.CreateClient();
         string LColor = OftenFunction.SafeToString(ClientBase.Current.GetCurrentUserConfig("当前界面风格"));
-        // An unset theme falls back to the default theme record; the lookup below reads row 0 and
-        // so needs a matching row.
+        // An unset theme falls back to the default theme record; with no row for the name the
+        // colours stay empty and the page keeps its default ones.
         if (LColor == string.Empty)
         {
             LColor = "缺省";
         }
         DataSet LTheme = ClientBase.Current.GetDataSet("Select * from 界面风格 where 名称=" +
                                                        StringFunction.SignStr(LColor));
+        DataRow LThemeRow = LTheme.Tables[0].Rows.Count > 0 ? LTheme.Tables[0].Rows[0] : LTheme.Tables[0].NewRow();
         string LScript = "document.body.bgColor=" +
-                         StringFunction.SignStr(LTheme.Tables[0].Rows[0]["右边背景色"].ToString()) + ";";
+                         StringFunction.SignStr(LThemeRow["右边背景色"].ToString()) + ";";
         ClientScript.RegisterStartupScript(typeof(string), "001", LScript, true);
         // The item template reads this key when each LinkButton's ForeColor is bound, so it must
         // be set before DataBind.
-        Session["Content.前景色"] = LTheme.Tables[0].Rows[0]["右边前景色"].ToString();
+        Session["Content.前景色"] = LThemeRow["右边前景色"].ToString();
         if (!IsPostBack)
         {
             //载入数据

@@ -30,11 +30,12 @@ namespace LormeMex.Web.Run.Main {
 			}
 			System.Data.DataSet ds = LormeMex.Public.ClientBase.Current.GetDataSet("Select * from 界面风格 where 名称=" + P.StringFunction.SignStr(NowThemeName));
 
-			// The theme table must hold a row for the chosen name. Rows[0] is read without a count
-			// check, so an unknown name throws here. That includes the "缺省" fallback when the
-			// table lacks it.
-			ClientScript.RegisterStartupScript(typeof(String), "001", "document.body.bgColor=" + P.StringFunction.SignStr(((System.Data.DataRow)ds.Tables[0].Rows[0])["左边背景色"].ToString()) + ";", true);
-			this.trvMenu.ForeColor = System.Drawing.ColorTranslator.FromHtml(((System.Data.DataRow)ds.Tables[0].Rows[0])["左边前景色"].ToString());
+			// The colours come from the theme table row for the chosen name. When no row matches,
+			// including the "缺省" fallback when the table lacks it, the page keeps its default colours.
+			if (ds.Tables[0].Rows.Count > 0) {
+				ClientScript.RegisterStartupScript(typeof(String), "001", "document.body.bgColor=" + P.StringFunction.SignStr(((System.Data.DataRow)ds.Tables[0].Rows[0])["左边背景色"].ToString()) + ";", true);
+				this.trvMenu.ForeColor = System.Drawing.ColorTranslator.FromHtml(((System.Data.DataRow)ds.Tables[0].Rows[0])["左边前景色"].ToString());
+			}
 
 			// Colours are applied on every request, postbacks included. The menu and tree are only
 			// rebuilt on the first load.

@@ -37,7 +37,8 @@ namespace LormeMex.Web.Run.LormeMexWeb.www.Main
 			// An empty user setting falls back to the theme named 缺省.
 			if(StyleName==string.Empty){StyleName="缺省";}
 			System.Data.DataSet ds = ClientBase.Current.GetDataSet("Select * from 界面风格 where 名称=" + P.StringFunction.SignStr(StyleName));
-			// Rows[0] throws when no theme row matches the name.
+			// With no theme row for the name the page keeps its default colours.
+			if (ds.Tables[0].Rows.Count == 0) return;
 			tabMain.BgColor=ds.Tables[0].Rows[0]["下边背景色"].ToString();
 			hl关于.ForeColor=System.Drawing.ColorTranslator.FromHtml(ds.Tables[0].Rows[0]["下边前景色"].ToString());
 			hl联系我们.ForeColor=System.Drawing.ColorTranslator.FromHtml(ds.Tables[0].Rows[0]["下边前景色"].ToString());

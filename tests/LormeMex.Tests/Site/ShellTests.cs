@@ -278,6 +278,31 @@ namespace LormeMex.Tests.Site
             }
         }
 
+        // A theme deleted after the user chose it leaves the frames in their default colours.
+        [Fact]
+        public void TheFramesOpenAfterTheUsersThemeIsDeleted()
+        {
+            string user = NewUser("pw"), theme = "主题" + user;
+            Db.Commit("insert into 界面风格 (名称, 显示顺序, 左边背景色, 左边前景色, 右边背景色, 右边前景色, 下边背景色, 下边前景色) values ('" + theme + "', 99, '#000001', '#000000', '#000002', '#000000', '#000003', '#000000')");
+            try
+            {
+                var b = new Browser();
+                b.Login(user, "pw");
+                b.Get("/Main/left.aspx");
+                b.PostBack("men界面风格", eventArgument: "0_" + (Db.Query("select 名称 from 界面风格").Rows.Count - 1));
+                Assert.Contains("bgColor='#000001'", b.Get("/Main/left.aspx"));
+                Db.Commit("delete from 界面风格 where 名称 = '" + theme + "'");
+                Assert.Contains("更改密码", b.Get("/Main/left.aspx"));
+                Assert.Contains("hl关于", b.Get("/Main/tag.aspx"));
+                Assert.Contains("更改密码", b.Get("/Main/Category.aspx?C=01.个人设置"));
+            }
+            finally
+            {
+                Db.Commit("delete from 界面风格 where 名称 = '" + theme + "'");
+                DropUser(user);
+            }
+        }
+
         // 关于 writes the seeded site file (n_sysfile, Web='1') over a copy older than its row.
         [Fact]
         public void AboutWritesTheNewerSiteFilesIntoTheSite()
