@@ -96,11 +96,13 @@ namespace ASP {
             // definition; the whole result is held in memory and written out as one response.
             byte[] resault = ClientBase.Current.GetDataSetAsMDBUseOLE(new GetTableDefine[]{table},PrintSetting);
 
+            Response.Clear();
             Response.ContentType = "application/octet-stream";
             // The file name is URL-encoded as UTF-8 so non-ASCII element names survive in the
             // header.
             Response.AppendHeader("Content-Disposition", "attachment;filename="+ HttpUtility.UrlEncode(ElementName + ".mdb",System.Text.Encoding.UTF8)+";charset=GB2312");
             Response.BinaryWrite(resault);        
+            Response.End();
         }
 
         /// <summary>
