@@ -46,8 +46,8 @@ namespace 记录列表
         // The dialog works on its own column list per PageID, seeded from the domain column list
         // the calling page left in the session.
         Session[pageid + "ColumnList"] = Session[pageid + "DomainColumnList"];
-        LoadAllColumnListFromSession();
         this.LoadTermListFromSession();
+        LoadAllColumnListFromSession();
         string tname = edtTermName.Value;
         // The ListItem built here matches by value as well as text, and IndexOf gives -1 when the
         // hidden name is not in the list, which clears the selection.
@@ -175,7 +175,10 @@ namespace 记录列表
       for (int i = lsbAllColumn.Items.Count - 1; i >= 0; i--)
       {
         if (lsbAllColumn.Items[i].Text == this.edtElementName.Text)
+        {
           lsbAllColumn.Items.RemoveAt(i);
+          continue;
+        }
 
         for (int j = lsbSelectedColumn.Items.Count - 1; j >= 0; j--)
         {
@@ -311,15 +314,15 @@ namespace 记录列表
 
     protected void btnDeleteTerm_Click(Object sender, EventArgs e)
     {
-      // The loop stops before the last item, so a button in the final row is never matched.
-      for (int i = 0; i < dtlTerm.Items.Count - 1; i++)
+      // The loop visits every item, so a button in any row can be matched.
+      for (int i = 0; i < dtlTerm.Items.Count; i++)
       {
         LinkButton btnButton = (LinkButton)(dtlTerm.Items[i].FindControl("btnDeleteTerm"));
         if (btnButton == (LinkButton)sender)
         {
           DataSet ds = (DataSet)((QueryParamBase)this.Page).Session[((QueryParam)this.Page).Request.QueryString["PageID"] + "TermList"];
           DataTable tableName = ds.Tables[ddlTermList.SelectedItem.Text];
-          // Each later row's values are shifted up one place, then the last data row is removed,
+          // Each later row's values are shifted up one place, then the chosen data row is removed,
           // so the row count drops by exactly one.
           for (int j = i; j < dtlTerm.Items.Count - 1; j++)
           {
@@ -330,7 +333,7 @@ namespace 记录列表
             DropDownList RightBracket = (DropDownList)(dtlTerm.Items[j].FindControl("cmbRightBracket"));
             DropDownList Logic = (DropDownList)(dtlTerm.Items[j].FindControl("cmbLogic"));
 
-            DataRowView row = (DataRowView)dtlTerm.Items[j + 1].DataItem;
+            DataRow row = tableName.Rows[j + 1];
 
             Value.Text = row["值"].ToString();
             Operator.SelectedValue = row["运算符"].ToString();
@@ -339,8 +342,9 @@ namespace 记录列表
             RightBracket.SelectedValue = row["右括号"].ToString();
             Logic.SelectedValue = row["逻辑"].ToString();
           }
-          tableName.Rows.Remove(tableName.Rows[tableName.Rows.Count - 1]);
-          ds.Tables.Add(tableName);
+          tableName.Rows.RemoveAt(i);
+          if (tableName.DataSet != ds)
+            ds.Tables.Add(tableName);
           Session[((QueryParam)this.Page).Request.QueryString["PageID"] + "TermList"] = ds;
           this.RefreshTerm();
         }
@@ -350,7 +354,7 @@ namespace 记录列表
 
     protected void btnAddTerm_Click(Object sender, EventArgs e)
     {
-      for (int i = 0; i < dtlTerm.Items.Count - 1; i++)
+      for (int i = 0; i < dtlTerm.Items.Count; i++)
       {
         LinkButton btnButton = (LinkButton)(dtlTerm.Items[i].FindControl("btnAddTerm"));
         if (btnButton == (LinkButton)sender)
@@ -360,8 +364,9 @@ namespace 记录列表
           DataTable tableName = ds.Tables[ddlTermList.SelectedItem.Text];
           DataRow newRow = tableName.NewRow();
           tableName.Rows.Add(newRow);
-          // The table is re-added to the set it already belongs to before the session is updated.
-          ds.Tables.Add(tableName);
+          // The table is added to the set only if it does not already belong to it, before the session is updated.
+          if (tableName.DataSet != ds)
+            ds.Tables.Add(tableName);
           Session[((QueryParam)this.Page).Request.QueryString["PageID"] + "TermList"] = ds;
           this.RefreshTerm();
           this.firstLoad = ((QueryParam)this.Page).IsPostBack;
