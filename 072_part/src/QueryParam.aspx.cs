@@ -517,6 +517,9 @@ namespace 记录列表
         #region 检索规则
         protected void btnAddNewTerm_Click(object sender, EventArgs e)
         {
+            if (ElementTermConfig.条件.FindBy名称(this.edtTermName.Value) != null)
+                return;
+
             ElementTermConfig.条件.Add条件Row(this.edtTermName.Value);
             ElementTermConfig.AcceptChanges();
 

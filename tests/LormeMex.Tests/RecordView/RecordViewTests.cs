@@ -157,6 +157,21 @@ namespace LormeMex.Tests.RecordView
             }
         }
 
+        // 增加新条件 with the name of a condition the dialog has adds nothing, as 当前条件改名 does.
+        [Fact]
+        public void ANewConditionWithATakenNameAddsNothing()
+        {
+            using (var u = new RecordViewUser())
+            {
+                var b = u.Browser;
+                u.Dialog("QueryParam.aspx", 单位);
+                b.PostBack("btnAddNewTerm", new Dictionary<string, string> { { "edtTermName", "甲" } });
+                b.PostBack("btnAddNewTerm", new Dictionary<string, string> { { "edtTermName", "新条件" } });
+                Assert.Equal("甲", Browser.Fields(b.Html)["ddlTermList"]);
+                Assert.Single(Regex.Matches(b.Html, "<option[^>]*>新条件</option>").Cast<Match>());
+            }
+        }
+
         [Fact]
         public void ExpressColumnAddsAComputedColumn()
         {
