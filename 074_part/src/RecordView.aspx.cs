@@ -690,11 +690,12 @@ using LormeMex.WebBase ;
             break;
 		  
 		  case "Jump":
-            if (this.edtPageIndex.Text == "") 
+            int lJumpPageIndex;
+            if (!int.TryParse(this.edtPageIndex.Text, out lJumpPageIndex)) 
 			{ break;
 			}
             else 
-			{ this.pagList.SelectedIndex = Convert.ToInt32( this.edtPageIndex.Text ) - 1 ;
+			{ this.pagList.SelectedIndex = lJumpPageIndex - 1 ;
 			}
             break;
 		  

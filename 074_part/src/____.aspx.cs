@@ -727,7 +727,9 @@ public class LormeMexWeb_www_modules__common_记录列表_记录列表 : LormeMe
     {
       case "btnJumpPage":
         // 跳页
-        CurrentPageIndex = Math.Max(0, Math.Min(PageCount - 1, int.Parse(edtPageIndex.Text) - 1));
+        int lJumpPageIndex;
+        if (int.TryParse(edtPageIndex.Text, out lJumpPageIndex))
+          CurrentPageIndex = Math.Max(0, Math.Min(PageCount - 1, lJumpPageIndex - 1));
         break;
       case "btnDownPage":
         // Page Down
@@ -1212,6 +1214,11 @@ public class LormeMexWeb_www_modules__common_记录列表_记录列表 : LormeMe
 
     PageInfo.VisibleFields = string.Empty;
 
+    if (PageInfo.KeyFields == null || PageInfo.KeyFields.Length == 0)
+    {
+      ShowInfoMessage("没有定义关键字段，不能执行此操作");
+      return;
+    }
     string lKeyFieldNames = string.Empty;
     foreach (string s in PageInfo.KeyFields)
       lKeyFieldNames = lKeyFieldNames + s + "+";
@@ -1253,6 +1260,11 @@ public class LormeMexWeb_www_modules__common_记录列表_记录列表 : LormeMe
   /// </summary>
   protected void DeleteAll()
   {
+    if (KeyFields == null || KeyFields.Length == 0)
+    {
+      ShowInfoMessage("没有定义关键字段，不能执行此操作");
+      return;
+    }
     string lKeyFieldNames = string.Empty;
     DataTable lKeyFieldTable =
       LormeMexPageBase.Client.GetTableColumns(Params.Tables["SelectParam"].Rows[0]["UpdateTableName"].ToString());
@@ -1270,15 +1282,17 @@ public class LormeMexWeb_www_modules__common_记录列表_记录列表 : LormeMe
     PageInfo.SortFields = null;
     PageInfo.SQL = this.PageInfo.SQL;
     PageInfo.VisibleFields = string.Empty;
-    string lKeyFieldValues = string.Empty;
-    foreach (string s in PageInfo.KeyFields)
-      lKeyFieldValues = lKeyFieldValues + s + "+";
-    lKeyFieldValues = lKeyFieldValues.Substring(0, lKeyFieldValues.Length - 1);
+    // Each key column of the table is matched with the list's key field in the same place, so a
+    // composite key deletes exactly the listed rows.
+    string lKeyTerms = string.Empty;
+    for (int i = 0; i < PageInfo.KeyFields.Length; i++)
+      lKeyTerms = lKeyTerms + " and " + Params.Tables["SelectParam"].Rows[0]["UpdateTableName"].ToString() + "." +
+        lKeyFieldNames.Split(',')[i] + " = DeleteKey." + PageInfo.KeyFields[i];
 
     string SQL =
       "delete from " + Params.Tables["SelectParam"].Rows[0]["UpdateTableName"].ToString() + 
-      " where " + lKeyFieldNames + " in (select " + lKeyFieldValues +
-      " from ( " + LormeMexPageBase.Client.GetPageSql(PageInfo) + ") DeleteKey)";
+      " where exists (select * from ( " + LormeMexPageBase.Client.GetPageSql(PageInfo) + ") DeleteKey where" +
+      lKeyTerms.Substring(4) + ")";
     LormeMexPageBase.Client.ExecuteSql(SQL);
     RefreshRecordCount(this.PageInfo);
     RefreshData();
@@ -1367,7 +1381,8 @@ public class LormeMexWeb_www_modules__common_记录列表_记录列表 : LormeMe
           if (dbgData.Columns[e.Row.Cells.GetCellIndex(lTableCell)] is BoundField)    
           {
             // 悬挂提示
-            if (OftenFunction.SafeToString(Params.Tables["参数"].Rows[0]["悬停提示指标"]) ==
+            if ((Params.Tables["参数"].Rows.Count > 0) &&
+                OftenFunction.SafeToString(Params.Tables["参数"].Rows[0]["悬停提示指标"]) ==
                 (dbgData.Columns[e.Row.Cells.GetCellIndex(lTableCell)] as BoundField).DataField)
             {
               string lContent =
@@ -1462,7 +1477,7 @@ public class LormeMexWeb_www_modules__common_记录列表_记录列表 : LormeMe
     {
       // 选中了全部节点
       Session["记录列表.FAddWhere"] = 
-        string.Format("{0} = '' or {0} is null", Params.Tables["CategoryTree"].Rows[0]["FilterField"]);
+        string.Format("({0} = '' or {0} is null)", Params.Tables["CategoryTree"].Rows[0]["FilterField"]);
     }
     else
     {

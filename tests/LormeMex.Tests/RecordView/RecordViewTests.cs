@@ -301,6 +301,33 @@ namespace LormeMex.Tests.RecordView
             }
         }
 
+        // 删除全部记录 on a table keyed by two numbers deletes the listed row alone, though the sums
+        // of other keys equal its own.
+        [Fact]
+        public void DeleteAllMatchesEachColumnOfATwoColumnKey()
+        {
+            Db.Commit("create table tst_两列键 (年份 int, 序号 int, primary key (年份, 序号))\n" +
+                      "insert into tst_两列键 values (2020, 1), (2019, 2), (2020, 2)\n" +
+                      "insert into n_element (Name, ModuleName, Category, DisplayLabel, Params) values ('tst_两列键', 'RecordView', '09.测试', 'tst_两列键', convert_to('<RecordView><SelectParam>" +
+                      "<SQL>select 年份, 序号 from tst_两列键</SQL><KeyFields>年份,序号</KeyFields><AllowPage>true</AllowPage><UpdateTableName>tst_两列键</UpdateTableName>" +
+                      "</SelectParam><参数><允许全部删除>true</允许全部删除></参数></RecordView>', 'UTF8'))");
+            try
+            {
+                using (var u = new RecordViewUser())
+                {
+                    u.Open("tst_两列键");
+                    u.Browser.PostBack("btnSearch", new Dictionary<string, string> { { "ddlColumnName", "序号" }, { "cmbOperator", "等于" }, { "edtFilter", "1" } });
+                    u.Click("menMain", "删除全部记录");
+                    Assert.Contains("成功删除记录", u.Browser.Text);
+                    Assert.Equal(new[] { "2019|2", "2020|2" }, Db.Query("select 年份, 序号 from tst_两列键 order by 年份").Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]));
+                }
+            }
+            finally
+            {
+                Db.Commit("delete from n_element where Name = 'tst_两列键'\ndrop table tst_两列键");
+            }
+        }
+
         // A menu process gets the list's SQL and the selected keys; a row link to another record
         // list opens it with the row's values in its title and condition.
         [Fact]
