@@ -154,6 +154,8 @@
         
         private P.StatReport.Data.ReportSerializerInterface FDefineData;
         
+        private bool FDataUpdated;
+        
         /// <summary>
         ///Profile 属性。
         ///</summary>
@@ -400,13 +402,14 @@
             Node newNode;
             //按换行符分割
             strLines = edtStruct.Value.Replace("\r\n","\n").Split('\n');
+            float fDefaultWidth;
+            if (!float.TryParse(edt缺省列宽.Text, out fDefaultWidth)) {
+                ShowErrorMessage("缺省列宽定义错误");
+                return;
+            }
             //清除所有以前的包含头，并建立节点集合
             DefineData.TitleTitleNodes.Clear();
             DefineData.TitleColumns.Clear();
-            // The current selection is dropped before the tree is replaced, so PostEditNode does
-            // not write the old fields into a node that no longer exists.
-            EditNodeName = null;
-            EditNodePath = null;
             iLastLevel = 0;
             // The level stack holds 100 slots, so an indentation of 100 spaces or more cannot be
             // stored.
@@ -422,12 +425,14 @@
                 //确定格式是否正确
                 if ((i == 0) && (iLevel == 1)) {
                     ShowErrorMessage("第1行不能缩进");
+                    LoadDefineData();
                     return;
                 }
                 // Indentation may go down by any amount but may only rise by one level per line,
                 // so aNode is always the parent when a new level opens.
                 if (iLevel > iLastLevel + 1) {
                     ShowErrorMessage("第" + (i + 1).ToString() + "行定义错误,只能步进一层");
+                    LoadDefineData();
                     return;
                 }
                 //生成节点
@@ -447,6 +452,11 @@
                 aNode = newNode;
                 iLastLevel = iLevel;
             }
+            // The current selection is dropped before the tree is replaced, so PostEditNode does
+            // not write the old fields into a node that no longer exists; a text refused above
+            // keeps it.
+            EditNodeName = null;
+            EditNodePath = null;
             //确定列集合
             k = 0;
             // LeaveNodes is in line order, so columns are numbered left to right by leaf position.
@@ -457,9 +467,9 @@
                     DefaultColumn.Align = HorizontalAlign.NotSet;
                     DefaultColumn.AllowClick = false;
                     DefaultColumn.ColumnIndex = k ++;
-                    // Every new column takes the default width. Text that is not a number throws
-                    // here, after the old nodes have already been cleared.
-                    DefaultColumn.Width = float.Parse(edt缺省列宽.Text);
+                    // Every new column takes the default width, checked before the old nodes
+                    // were cleared.
+                    DefaultColumn.Width = fDefaultWidth;
                     DefineData.TitleColumns.Add(DefaultColumn);
                 }
             }
@@ -632,9 +642,9 @@
                         ShowErrorMessage("第1行不能缩进");
                         return;
                     }
-                    // Unlike the title parser, the include text may also drop at most one level
-                    // per line.
-                    if (iLevel > iLastLevel + 1 || iLevel < iLastLevel - 1) {
+                    // Like the title parser, the include text may drop by any amount but rise by
+                    // only one level per line.
+                    if (iLevel > iLastLevel + 1) {
                         ShowErrorMessage("第" + (i + 1).ToString() + "行定义错误,只能步进一层");
                         return;
                     }
@@ -670,6 +680,7 @@
             }
             //设置需要显示的内容
             this.DefineDataForShow = DefineData;
+            FDataUpdated = true;
         }
         #line default
         #line hidden
@@ -707,6 +718,9 @@
         #line 596 "E:\AlletorTest\WebBase\www\Common\statreportdefine.aspx"
         protected void btnOk_Click(object sender, System.EventArgs e) {
             UpdateData();
+            if (!FDataUpdated) {
+                return;
+            }
             // The result is serialized into Data and then handed to the caller through the Params
             // slot, the same slot the dialog reads its input from on open.
             SaveDefineData();

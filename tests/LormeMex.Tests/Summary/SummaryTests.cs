@@ -149,6 +149,22 @@ namespace LormeMex.Tests.Summary
             }
         }
 
+        // 确定 with an include line that names no node of the header shows the error and keeps the
+        // dialog open, handing nothing back.
+        [Fact]
+        public void AnUnknownIncludeNodeKeepsTheHeaderDialogOpen()
+        {
+            using (var u = new RecordViewUser())
+            {
+                var b = u.Browser;
+                b.Get("/Common/StatReportDefine.aspx?a=1");
+                b.PostBack("btnBuildTree", new Dictionary<string, string> { { "edtStruct", "甲\r\n 乙" } });
+                b.PostBack("btnOk", new Dictionary<string, string> { { "edtInclude", "T9" } });
+                Assert.Contains("包含头中节点名称: T9错误", b.Text);
+                Assert.DoesNotContain("returnValue = true", b.Html);
+            }
+        }
+
         [Fact]
         public void AUserConditionNarrowsTheSummary()
         {
