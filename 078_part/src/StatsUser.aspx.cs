@@ -44,16 +44,16 @@ public partial class LormeMexWeb_www_modules_统计人员 : BillBase
     switch (部门类别)
     {
       case "省":
-        if (ACode.Substring(0, 2) != 部门代码.Substring(0, 2)) Result = false;
+        if (ACode.Length < 2 || ACode.Substring(0, 2) != 部门代码.Substring(0, 2)) Result = false;
         break;
       case "市":
-        if (ACode.Substring(0, 4) != 部门代码.Substring(0, 4)) Result = false;
+        if (ACode.Length < 4 || ACode.Substring(0, 4) != 部门代码.Substring(0, 4)) Result = false;
         break;
       case "县":
-        if (ACode.Substring(0, 6) != 部门代码.Substring(0, 6)) Result = false;
+        if (ACode.Length < 6 || ACode.Substring(0, 6) != 部门代码.Substring(0, 6)) Result = false;
         break;
       case "镇街":
-        if (ACode.Substring(0, 9) != 部门代码.Substring(0, 9)) Result = false;
+        if (ACode.Length < 9 || ACode.Substring(0, 9) != 部门代码.Substring(0, 9)) Result = false;
         break;
       default:
         if (ACode != 部门代码) Result = false;

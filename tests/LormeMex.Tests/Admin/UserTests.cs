@@ -100,5 +100,24 @@ namespace LormeMex.Tests.Admin
                 BillSite.DropUser(admin);
             }
         }
+
+        // A code shorter than the county's six-digit prefix is refused the same way.
+        [Fact]
+        public void AnOfficeCodeShorterThanTheLevelsPrefixIsRefused()
+        {
+            string admin = CountyAdministrator();
+            try
+            {
+                var b = new Browser();
+                b.Login(admin, "pw");
+                b.Get(BillSite.MenuLinks(b)["新增统计人员"]);
+                b.PostBack("LinkButton1", new Dictionary<string, string> { { "BillTextBox1", admin + "x" }, { "edt统计机构代码", "3201" }, { "ddlCategory", "T" } });
+                Assert.Contains("所属统计机构填写不正确，只能填写本级或下级机构代码", b.Text);
+            }
+            finally
+            {
+                BillSite.DropUser(admin);
+            }
+        }
     }
 }
