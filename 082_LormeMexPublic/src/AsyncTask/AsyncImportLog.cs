@@ -53,11 +53,11 @@ namespace LormeMex.Public.AsyncTask
             temp.Columns.Add("主键值", typeof(string));
             temp.Columns.Add("内容", typeof(byte[]));
             temp.Columns.Add("描述", typeof(string));
-            // The duplicate check queries n_log, not dtLog, so two entries with the same 流水号 in
-            // one LogData would both be applied.
+            // The duplicate check queries n_log and dtLog, so two entries with the same 流水号 in
+            // one LogData are applied only once.
             foreach (DataRow dr in LogData.Tables[0].Rows)
             {
-                if ((int)LogHelp.GetSqlFun("select count(*) from n_log where 流水号=" + StringFunction.SignStr(dr["流水号"].ToString())) == 0)
+                if (dtLog.Rows.Find(dr["流水号"]) == null && (int)LogHelp.GetSqlFun("select count(*) from n_log where 流水号=" + StringFunction.SignStr(dr["流水号"].ToString())) == 0)
                 {
                     if (dtb.Rows.Find(dr["单据"].ToString()) != null)
                     {
