@@ -358,8 +358,9 @@ namespace LormeMex.Public
   /// <returns></returns>
   public object GetSqlFun(string ASQL)
   {
-   if(Cache && FCacheList.ContainsKey(ASQL))
-    return FCacheList[ASQL];
+   string cacheKey=CurrentDatabaseName+"\0"+ASQL;
+   if(Cache && FCacheList.ContainsKey(cacheKey))
+    return FCacheList[cacheKey];
    else
    {
     object rtn;
@@ -377,8 +378,8 @@ namespace LormeMex.Public
     {
      lock(thisLock)
      {
-      if(!FCacheList.ContainsKey(ASQL))
-       FCacheList.Add(ASQL,rtn);
+      if(!FCacheList.ContainsKey(cacheKey))
+       FCacheList.Add(cacheKey,rtn);
      }
     }
     return rtn;
@@ -593,8 +594,9 @@ namespace LormeMex.Public
   /// <returns></returns>
   public DataSet GetDataSet(string ASQL)
   {
-   if(Cache && FCacheList.ContainsKey(ASQL))
-    return (FCacheList[ASQL] as DataSet).Copy();
+   string cacheKey=CurrentDatabaseName+"\0"+ASQL;
+   if(Cache && FCacheList.ContainsKey(cacheKey))
+    return (FCacheList[cacheKey] as DataSet).Copy();
    else
    {
     DataSet rtn=new DataSet ();
@@ -612,8 +614,8 @@ namespace LormeMex.Public
     {
      lock(thisLock)
      {
-      if(!FCacheList.ContainsKey(ASQL))
-       FCacheList.Add(ASQL,rtn.Copy());
+      if(!FCacheList.ContainsKey(cacheKey))
+       FCacheList.Add(cacheKey,rtn.Copy());
      }
     }
     return rtn;
@@ -1362,13 +1364,13 @@ namespace LormeMex.Public
    try
    {
     System.Data.DataTable dt=dbHelp.GetDataTable("select \r\n              n_user.*,\r\n              n_dept.[Code] as DeptCode,\r\n              n_dept.[Name] as DeptName,\r\n              n_dept.[Category] as DeptCategory\r\n            from \r\n              n_user left join n_dept ON n_dept.Code = n_user.DeptCode\r\n            where \r\n              n_user.[Enable] is not null and \r\n              n_user.[Enable] = '1' and\r\n              n_user.[name] = "+P.StringFunction.SignStr(AUserName));
-    State.SetGlobalValue("Logined",true);
-    State.SetGlobalValue("用户名",AUserName);
     State.SetGlobalValue("用户类别",dt.Rows[0]["Category"]);
-    State.SetGlobalValue("UserName",AUserName);
     State.SetGlobalValue("部门代码",dt.Rows [0]["DeptCode"]);
     State.SetGlobalValue("部门名称",dt.Rows [0]["DeptName"]);
     State.SetGlobalValue("部门类别",dt.Rows [0]["DeptCategory"]);
+    State.SetGlobalValue("UserName",AUserName);
+    State.SetGlobalValue("用户名",AUserName);
+    State.SetGlobalValue("Logined",true);
     dbHelp.DbTransaction.Commit();
     dbHelp.DbConnection.Close();
    }
@@ -2059,6 +2061,7 @@ namespace LormeMex.Public
                       catch
                       {
                           h.DbTransaction.Rollback();
+                          throw;
                       }
                       finally
                       {
@@ -2093,6 +2096,7 @@ namespace LormeMex.Public
                   catch
                   {
                       h.DbTransaction.Rollback();
+                      throw;
                   }
                   finally
                   {

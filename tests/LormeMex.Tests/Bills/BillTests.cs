@@ -137,6 +137,30 @@ namespace LormeMex.Tests.Bills
             }
         }
 
+        // A module with a database of its own saves there: a failed save shows its error and
+        // writes no log.
+        [Fact]
+        public void ASaveFailingInTheModulesDatabaseShowsTheErrorAndWritesNoLog()
+        {
+            Clean();
+            Db.Commit("insert into 行业代码表 (代码, 名称) values ('" + Code + "', '已有行业')\n" +
+                      "update n_module set DatabaseName = 'teldarel' where Name = '行业代码表'");
+            try
+            {
+                var b = new Browser();
+                b.Login("admin", "admin");
+                b.Get(BillSite.MenuLinks(b)["新增行业代码"]);
+                b.PostBack("LinkButton1", new Dictionary<string, string> { { Box(b, "代码"), Code }, { Box(b, "名称"), "重复行业" } });
+                Assert.Contains("duplicate key", b.Text);
+                Assert.Equal(0, BillSite.Scalar("select count(*) from n_log where 单据 = '行业代码表' and 主键值 = '" + Code + "'"));
+            }
+            finally
+            {
+                Db.Commit("update n_module set DatabaseName = null where Name = '行业代码表'");
+                Clean();
+            }
+        }
+
         [Fact]
         public void ARecordBreakingASaveCheckRuleIsRefusedWithTheRulesMessage()
         {
