@@ -3,6 +3,7 @@ using System.Text;
 using System.Data;
 using System.IO;
 using System.Data.Common;
+using System.Collections.Generic;
 
 namespace P.Data
 {
@@ -15,6 +16,25 @@ namespace P.Data
       StringBuilder s = new StringBuilder(AObject.ToString());
       s.Replace("\r", "\\r").Replace("\n", "\\n");
       return s.Replace("\"", "\"\"").Insert(0, "\"").Append("\"").ToString();
+    }
+
+    private static string[] SplitLine(string ALine)
+    {
+      List<string> AList = new List<string>();
+      bool AInQuote = false;
+      int AStart = 0;
+      for (int i = 0; i < ALine.Length; i++)
+      {
+        if (ALine[i] == '"')
+          AInQuote = !AInQuote;
+        else if (ALine[i] == ',' && !AInQuote)
+        {
+          AList.Add(ALine.Substring(AStart, i - AStart));
+          AStart = i + 1;
+        }
+      }
+      AList.Add(ALine.Substring(AStart));
+      return AList.ToArray();
     }
 
     public static string UnQuotedString(string AString)
@@ -108,7 +128,7 @@ namespace P.Data
     public static void Stream2Table(StreamReader AReader, ref DataTable ATable)
     {
       string s = AReader.ReadLine();
-      String[] ATitles = s.Split(',');
+      String[] ATitles = SplitLine(s);
       for (int i = 0; i < ATitles.Length; i++)
         ATitles[i] = UnQuotedString(ATitles[i]);
       if (ATitles.Length != ATable.Columns.Count)
@@ -116,7 +136,7 @@ namespace P.Data
       while ((s = AReader.ReadLine()) != null)
       {
         string ss;
-        string[] s1 = s.Split(',');
+        string[] s1 = SplitLine(s);
         DataRow ARow = ATable.NewRow();
         for (int i = 0; i < s1.Length; i++)
         {
@@ -139,7 +159,7 @@ namespace P.Data
       while ((s = AReader.ReadLine()) != null)
       {
         string ss;
-        string[] s1 = s.Split(',');
+        string[] s1 = SplitLine(s);
         DataRow ARow = ATable.NewRow();
         for (int i = 0; i < s1.Length; i++)
         {
