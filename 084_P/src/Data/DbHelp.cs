@@ -457,16 +457,21 @@ namespace P.Data
           )
         {
           string StrSql = @"
-          SELECT PageDataSql.*
+          SELECT PageDataSqlR.*
           FROM
                 (
+                  SELECT PageDataSql.*, rownum PageDataRowNum
+                  FROM
+                  (
                   {2}
-                ) PageDataSql
-          WHERE rownum > {0} and rownum <= {1}
+                  ) PageDataSql
+                  WHERE rownum <= {1}
+                ) PageDataSqlR
+          WHERE PageDataRowNum > {0}
           ";
 
-          int FROM = (AInfo.PageNumber - 1) * AInfo.PageSize;
-          int PEND = AInfo.PageNumber * AInfo.PageSize;
+          int FROM = AInfo.PageNumber * AInfo.PageSize;
+          int PEND = (AInfo.PageNumber + 1) * AInfo.PageSize;
 
           string QrySql = "select * from (" + SQL + ") PageDataSql " + (OrderKeys == string.Empty ? "" : "order by " + OrderKeys);
           ResultSQL = string.Format(StrSql, FROM.ToString(), PEND.ToString(), QrySql);
@@ -534,8 +539,11 @@ namespace P.Data
       DbDataAdapter MyDbDataAdapter = FDbProviderFactory.CreateDataAdapter();
       MyDbDataAdapter.SelectCommand = SelectCommand;
       DbCommandBuilder MyDbCommandBuilder = FDbProviderFactory.CreateCommandBuilder();
-      MyDbCommandBuilder.QuotePrefix = "[";
-      MyDbCommandBuilder.QuoteSuffix = "]";
+      if (!(FDbProviderFactory is System.Data.OracleClient.OracleClientFactory))
+      {
+        MyDbCommandBuilder.QuotePrefix = "[";
+        MyDbCommandBuilder.QuoteSuffix = "]";
+      }
       MyDbCommandBuilder.DataAdapter = MyDbDataAdapter;
       MyDbCommandBuilder.GetUpdateCommand().Transaction = FDbTransaction;
       MyDbCommandBuilder.GetInsertCommand().Transaction = FDbTransaction;
@@ -551,7 +559,7 @@ namespace P.Data
         DbParameter Parameter;
 
         foreach(DataColumn Col in  ATable.PrimaryKey){
-          DeletePK += String.Format("{0}=@{0}_old and", Col.ColumnName);
+          DeletePK += String.Format("{0}=@{0}_old and ", Col.ColumnName);
           Parameter = DeleteCommand.Parameters[DeleteCommand.Parameters.Add(FDbProviderFactory.CreateParameter())];
           Parameter.DbType = OftenFunction.ConvertTypeToDbType(Col.DataType);
           Parameter.ParameterName = "@" + Col.ColumnName + "_old";
@@ -1265,10 +1273,10 @@ namespace P.Data
     {
       string KeySQL = String.Empty;
       foreach (DataColumn Col in APrimaryKeys)
-        KeySQL = KeySQL + QuotedObject(Col.ColumnName) + "+";
-      KeySQL=KeySQL.Substring(0,KeySQL.Length-1);
+        KeySQL = KeySQL + QuotedObject(ATableName2) + "." + QuotedObject(Col.ColumnName) + "=" + QuotedObject(ATableName1) + "." + QuotedObject(Col.ColumnName) + " and ";
+      KeySQL=KeySQL.Substring(0,KeySQL.Length-5);
 
-      string SQLText="delete from "+QuotedObject(ATableName1)+" where "+KeySQL+" in (select "+KeySQL+" from "+QuotedObject(ATableName2)+" )";
+      string SQLText="delete from "+QuotedObject(ATableName1)+" where exists (select 1 from "+QuotedObject(ATableName2)+" where "+KeySQL+" )";
       ExecuteSql(SQLText);
     }
 

@@ -164,5 +164,36 @@ namespace LormeMex.Tests.Database
                 Db.Close(help);
             }
         }
+
+        // RefreshData on a two-column key replaces only the row with the same key, not one whose
+        // key columns add up to the same sum.
+        [Fact]
+        public void RefreshDataOnATwoColumnKeyKeepsOtherKeys()
+        {
+            DbHelp help = Db.Open("", "");
+            try
+            {
+                help.ExecuteSql("create table tst_双键 (年 int, 月 int, 数 int, primary key (年, 月))\ninsert into tst_双键 values (2, 1, 21)");
+                DataSet data = new DataSet();
+                DataTable month = data.Tables.Add("月数");
+                month.Columns.Add("年", typeof(int));
+                month.Columns.Add("月", typeof(int));
+                month.Columns.Add("数", typeof(int));
+                month.PrimaryKey = new DataColumn[] { month.Columns["年"], month.Columns["月"] };
+                month.Rows.Add(1, 2, 12);
+                data.AcceptChanges();
+                DataSet option = help.GetImportOptionStruct();
+                option.Tables["ImportTableList"].Rows.Add("月数", "tst_双键", "", "", "RefreshData", false);
+                DataSet conflict = new DataSet();
+
+                help.ImportData(data, option, ref conflict);
+
+                Assert.Equal(2, (int)help.GetSqlFun("select count(*) from tst_双键"));
+            }
+            finally
+            {
+                Db.Close(help);
+            }
+        }
     }
 }
