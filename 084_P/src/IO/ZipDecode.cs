@@ -44,7 +44,7 @@ namespace P.IO {
         /// Removes the temp file if Finish was never called.
         /// </summary>
         ~ZipDecode() {
-            if (!FIsFinish) Finish();
+            if (!FIsFinish && FTempFileName != null) Finish();
         }
 
         /// <summary>
@@ -164,7 +164,7 @@ namespace P.IO {
 
         /// <summary>
         /// Collects paths relative to the root. The +1 skips the separator after the root, so root
-        /// C:\app and file C:\app\bin\a.dll give "bin\a.dll". A root ending in a separator would
+        /// C:\app and file C:\app\bin\a.dll give "bin/a.dll". A root ending in a separator would
         /// lose each name's first character.
         /// </summary>
         private void GetDirectoryAllFiles(string ADirectoryName, string ARootDirecotryName, ref ArrayList AList) {
@@ -175,7 +175,7 @@ namespace P.IO {
                 LFileNameArray = Directory.GetFiles(ADirectoryName);
                 for (int i = 0; i < LFileNameArray.Length; i++) {
                     LFileName = LFileNameArray[i];
-                    AList.Add(LFileName.Substring(ARootDirecotryName.Length + 1));
+                    AList.Add(LFileName.Substring(ARootDirecotryName.Length + 1).Replace(Path.DirectorySeparatorChar, '/'));
                 }
                 LFileNameArray = Directory.GetDirectories(ADirectoryName);
                 string LDirectory;
@@ -195,7 +195,7 @@ namespace P.IO {
             // own name is.
             if ((LZipEntry = LZipInputStream.GetNextEntry()) != null) {
                 if (!System.IO.File.Exists(AFileName) || LZipEntry.DateTime > ToDosDateTime(System.IO.File.GetLastWriteTime(AFileName))) {
-                    if (!Directory.Exists(Path.GetDirectoryName(AFileName))) Directory.CreateDirectory(Path.GetDirectoryName(AFileName));
+                    if (!string.IsNullOrEmpty(Path.GetDirectoryName(AFileName)) && !Directory.Exists(Path.GetDirectoryName(AFileName))) Directory.CreateDirectory(Path.GetDirectoryName(AFileName));
                     Stream LWriteStream = System.IO.File.Create(AFileName);
                     int LByte;
 
@@ -221,8 +221,12 @@ namespace P.IO {
                 // Entries that resolve outside ADirectory are skipped. Subfolders named in the
                 // remaining entries are created below.
                 if (!IsInsideDirectory(ADirectory, LFileName)) continue;
+                if (LZipEntry.IsDirectory) {
+                    Directory.CreateDirectory(LFileName);
+                    continue;
+                }
                 if (!System.IO.File.Exists(LFileName) || LZipEntry.DateTime > ToDosDateTime(System.IO.File.GetLastWriteTime(LFileName))) {
-                    if (!Directory.Exists(Path.GetDirectoryName(LFileName))) Directory.CreateDirectory(Path.GetDirectoryName(LFileName));
+                    if (!string.IsNullOrEmpty(Path.GetDirectoryName(LFileName)) && !Directory.Exists(Path.GetDirectoryName(LFileName))) Directory.CreateDirectory(Path.GetDirectoryName(LFileName));
                     int LByte;
                     Stream LWriteStream = System.IO.File.Create(LFileName);
 
@@ -267,6 +271,7 @@ namespace P.IO {
                 ArrayList LFileList = new ArrayList();
 
                 GetDirectoryAllFiles(ADirectoryOrFileName, ADirectoryOrFileName, ref LFileList);
+                for (int i = LEntryList.Count - 1; i >= 0; i--) if (LEntryList[i].ToString().EndsWith("/")) LEntryList.RemoveAt(i);
                 // The local files and the entries must match exactly in count and names. Any
                 // difference counts as an update.
                 if (LFileList.Count == LEntryList.Count) {
@@ -282,7 +287,7 @@ namespace P.IO {
                         ZipEntry LZipEntry;
 
                         while ((LZipEntry = LZipInputStream.GetNextEntry()) != null) {
-                            if (LZipEntry.DateTime > ToDosDateTime(System.IO.File.GetLastWriteTime(Path.Combine(ADirectoryOrFileName, LZipEntry.Name)))) {
+                            if (!LZipEntry.IsDirectory && LZipEntry.DateTime > ToDosDateTime(System.IO.File.GetLastWriteTime(Path.Combine(ADirectoryOrFileName, LZipEntry.Name)))) {
                                 LResult = true;
                                 break;
                             }
@@ -327,6 +332,7 @@ namespace P.IO {
                 ArrayList LFileList = new ArrayList();
 
                 GetDirectoryAllFiles(ADirectoryOrFileName, ADirectoryOrFileName, ref LFileList);
+                for (int i = LEntryList.Count - 1; i >= 0; i--) if (LEntryList[i].ToString().EndsWith("/")) LEntryList.RemoveAt(i);
                 if (LFileList.Count == LEntryList.Count) {
                     foreach (string LFileName in LFileList) {
                         if (!LEntryList.Contains(LFileName)) {
@@ -340,7 +346,7 @@ namespace P.IO {
                         ZipEntry LZipEntry;
 
                         while ((LZipEntry = LZipInputStream.GetNextEntry()) != null) {
-                            if (LZipEntry.DateTime < ToDosDateTime(System.IO.File.GetLastWriteTime(Path.Combine(ADirectoryOrFileName, LZipEntry.Name)))) {
+                            if (!LZipEntry.IsDirectory && LZipEntry.DateTime < ToDosDateTime(System.IO.File.GetLastWriteTime(Path.Combine(ADirectoryOrFileName, LZipEntry.Name)))) {
                                 LResult = true;
                                 break;
                             }
