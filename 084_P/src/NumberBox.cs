@@ -43,7 +43,10 @@ using System.Windows.Forms; using System.ComponentModel; using System; using Sys
 			get { 
 				if (this.Text == null || this.Text == string.Empty)
 					return 0.0F;
-				return float.Parse(this.Text);
+				float value;
+				if (!float.TryParse(this.Text, out value))
+					return 0.0F;
+				return value;
 			} 
 		}
 	} 
