@@ -58,7 +58,7 @@ namespace P
           return int.Parse(o.ToString());
       }
       else
-        return (int)o;
+        return Convert.ToInt32(o);
     }
 
     /// <summary>
@@ -80,7 +80,7 @@ namespace P
         return (double)(decimal)o;
       }
       else
-        return (Double)o;
+        return Convert.ToDouble(o);
     }
 
     /// <summary>
@@ -98,7 +98,7 @@ namespace P
           return Decimal.Parse(o.ToString());
       }
       else
-        return (Decimal)o;
+        return Convert.ToDecimal(o);
     }
 
     /// <summary>
