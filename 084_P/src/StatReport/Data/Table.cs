@@ -826,10 +826,11 @@ namespace P.StatReport.Data
                                 for (int k = T[i, j].ColumnSpan + j - 1; k >= j; k--)
                                 {
                                     T.RemoveColumn(k);
-                                    AColumnIndex -= colRight - colLeft + 1;
                                     resC = T.GetColumnsCount();
                                     resW = T.GetAllChildColumnWidths();
                                 }
+                                AColumnIndex -= colRight - colLeft + 1;
+                                continue;
                             }
 
                         }
