@@ -688,17 +688,23 @@ namespace P.StatReport.Design
         }
 
         /// <summary>
-        /// The entered text goes through int.Parse, so input that is not an integer throws. The
-        /// same width is applied to every column.
+        /// The entered text must be an integer, otherwise a message is shown and nothing changes.
+        /// The same width is applied to every column.
         /// </summary>
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
             P.Windows.Forms.frmInputQuery query = new Windows.Forms.frmInputQuery();
             if (query.Execute("设置所有节点的宽度", "请输入宽度:", ""))
             {
+                int width;
+                if (!int.TryParse(query.Value, out width))
+                {
+                    MessageBox.Show("不正确的参数");
+                    return;
+                }
                 foreach (Data.Column column in repDemo.Title.Columns)
                 {
-                    column.Width = int.Parse(query.Value);
+                    column.Width = width;
                 }
 
                 OnChange();
