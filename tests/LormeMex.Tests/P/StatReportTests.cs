@@ -78,5 +78,18 @@ namespace LormeMex.Tests.PLibrary
             // 252 mm page less caption 15, label 5 and header 12, shared by the two rows.
             Assert.Contains("\n[BHDWG110mm,WK10mmZQ,K10mmYQ,WK10mmYQW]北京[]1[]2\n[BHG110mm]上海[]3[]4\n[BG)F2]", text);
         }
+
+        [Fact]
+        public void Founder_Export_of_an_empty_result_writes_the_header()
+        {
+            P.StatReport.Founder.Report report = new P.StatReport.Founder.Report();
+            AddTwoLevelHeader(report.Title);
+            report.Title.ReBuildColumn();
+            report.FixColumn = 1;
+            report.DataSource = new DataTable();
+            report.ReBuild();
+
+            Assert.Contains("[BG(][BHG,K]地区[BG)]", report.Export());
+        }
     }
 }

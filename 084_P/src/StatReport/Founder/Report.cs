@@ -295,7 +295,8 @@ namespace P.StatReport.Founder
     }
    
     /// <summary>
-    /// Finds the smallest page count at which every page's rows still get at least FMinRowHeight.
+    /// Finds the smallest page count at which every page's rows still get at least FMinRowHeight,
+    /// stopping once a page holds at most one row.
     /// For example, with 100 rows and 200 mm free below the header: 1 page gives 2 mm and 2 pages
     /// give 4 mm. At 3 pages, 33 rows rise to 34 because of the remainder, giving 5.88 mm, so the
     /// loop stops at 3.
@@ -311,9 +312,9 @@ namespace P.StatReport.Founder
         l_RowPerPageCount=DataSource.Rows.Count / l_PageCount;
         // Rounds rows per page up whenever the rows do not divide evenly, so the height check uses
         // the fullest page.
-        if (DataSource.Rows.Count % l_RowPerPageCount!=0)
+        if (DataSource.Rows.Count % l_PageCount!=0)
           l_RowPerPageCount++;
-        if ((FPageHeight -FTitleHeight-FTopLabelHeight-Title.Height)/l_RowPerPageCount>=FMinRowHeight)
+        if (l_RowPerPageCount<=1 || (FPageHeight -FTitleHeight-FTopLabelHeight-Title.Height)/l_RowPerPageCount>=FMinRowHeight)
         {
           break;
         }
@@ -326,9 +327,15 @@ namespace P.StatReport.Founder
       {
         tp_TotalWidth+=Title.Columns[tp_Loop].Width;
       }
-      // A facing-page pair is used only when the columns are wider than one page but fit in two.
-      // Anything narrower, or wider than two pages, goes to the column-band layout.
-      if (tp_TotalWidth>FPageWidth && tp_TotalWidth<=FPageWidth*2)
+      double tp_LeftWidth=0;
+      for (int tp_Loop=0;tp_Loop<Title.Columns.Count && tp_LeftWidth+Title.Columns[tp_Loop].Width<=FPageWidth;tp_Loop++)
+      {
+        tp_LeftWidth+=Title.Columns[tp_Loop].Width;
+      }
+      // A facing-page pair is used only when the columns are wider than one page but fit in two,
+      // with the columns past the split fitting on the right page. Anything else goes to the
+      // column-band layout.
+      if (tp_TotalWidth>FPageWidth && tp_TotalWidth<=FPageWidth*2 && tp_TotalWidth-tp_LeftWidth<=FPageWidth)
       {
         tp_result=Convert蝴蝶页(l_PageCount);
       }
