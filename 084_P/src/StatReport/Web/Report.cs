@@ -197,9 +197,9 @@ namespace P.StatReport.Web {
         /// instead of being thrown.
         /// </summary>
         private System.Web.UI.WebControls.Table CreateContent(System.Data.DataTable AData) {
-            string tUI = this.UniqueID + "_tabTop";
-            string lUI = this.UniqueID + "_tabLeft";
-            string cUI = this.UniqueID + "_divContent";
+            string tUI = this.ClientID + "_tabTop";
+            string lUI = this.ClientID + "_tabLeft";
+            string cUI = this.ClientID + "_divContent";
             System.Web.UI.WebControls.Table rtab = new System.Web.UI.WebControls.Table();
             rtab.CssClass = "sr_g";
             rtab.CellPadding = 0;
@@ -237,7 +237,7 @@ namespace P.StatReport.Web {
                         cell = new System.Web.UI.WebControls.TableCell();
                         cell.Width = new System.Web.UI.WebControls.Unit("100%");
                         ttab = titB.BuildTitle();
-                        ttab.ID = this.UniqueID + "_tabTop";
+                        ttab.ID = this.ID + "_tabTop";
                         ttab.Style["position"] = "absolute";
                         ttab.Attributes["frame"] = "below";
 
@@ -268,7 +268,7 @@ namespace P.StatReport.Web {
                         ctab.CssClass = "sr_t";
                         ctab.Style["position"] = "absolute";
                         tdiv = new System.Web.UI.WebControls.Panel();
-                        tdiv.ID = this.UniqueID + "_divContent";
+                        tdiv.ID = this.ID + "_divContent";
                         tdiv.Controls.Add(ctab);
                         tdiv.Width = new System.Web.UI.WebControls.Unit("100%");
                         tdiv.Height = new System.Web.UI.WebControls.Unit("100%");
@@ -395,7 +395,7 @@ namespace P.StatReport.Web {
                         cell = new System.Web.UI.WebControls.TableCell();
                         cell.Width = new System.Web.UI.WebControls.Unit("100%");
                         ttab = titB.BuildTitle();
-                        ttab.ID = this.UniqueID + "_tabTop";
+                        ttab.ID = this.ID + "_tabTop";
                         ttab.Style["position"] = "absolute";
                         ttab.Attributes["frame"] = "below";
                         tdiv.Controls.Add(ttab);
@@ -435,7 +435,7 @@ namespace P.StatReport.Web {
                         ctab.Style["position"] = "absolute";
 
                         tdiv = new System.Web.UI.WebControls.Panel();
-                        tdiv.ID = this.UniqueID + "_divContent";
+                        tdiv.ID = this.ID + "_divContent";
                         tdiv.Controls.Add(ctab);
                         tdiv.Width = new System.Web.UI.WebControls.Unit("100%");
                         tdiv.Height = new System.Web.UI.WebControls.Unit("100%");
@@ -446,7 +446,7 @@ namespace P.StatReport.Web {
                         // vertical scroll, so fixed columns stay aligned with the scrolled rows.
                         for (i = 0; i < FixColumn; i++) {
                             // The element names built here must match the IDs given to ttab, tdiv
-                            // and tabs[i] below, which use the same UniqueID prefixes.
+                            // and tabs[i] below, which use the same ID prefixes.
                             scriptFixed += string.Format("{0}.style.left = -{2}.scrollLeft;{1}.style.top = -{2}.scrollTop;\n",
                                 tUI, lUI + i.ToString(), cUI);
                         }
@@ -483,7 +483,7 @@ namespace P.StatReport.Web {
                             tabs[i].CssClass = "sr_dt";
                             tabs[i].Style["position"] = "absolute";
                             tabs[i].Width = new System.Web.UI.WebControls.Unit("100%");
-                            tabs[i].ID = this.UniqueID + "_tabLeft" + i.ToString();
+                            tabs[i].ID = this.ID + "_tabLeft" + i.ToString();
                             divs[i] = new System.Web.UI.WebControls.Panel();
                             divs[i].Controls.Add(tabs[i]);
                             divs[i].Width = new System.Web.UI.WebControls.Unit("100%");
