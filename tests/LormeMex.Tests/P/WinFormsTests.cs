@@ -33,5 +33,32 @@ namespace LormeMex.Tests.PLibrary
             Assert.Equal(new float[] { 25, 10, 10 }, new float[] { report.Title.Columns[0].Width, report.Title.Columns[1].Width, report.Title.Columns[2].Width });
             Assert.Equal(2, report.Title.Columns[2].ColumnIndex);
         }
+
+        // The editor shows a report's generated test data, whose columns are name0, name1, ...
+        [Fact]
+        public void Win_Report_binds_data_without_a_column_named_by_the_title()
+        {
+            P.StatReport.Win.Report report = new P.StatReport.Win.Report();
+            StatReportTests.AddTwoLevelHeader(report.Title);
+            report.ReBuild();
+            report.Title.Columns[0].FieldName = "地区";
+
+            report.DataSource = report.TestData;
+
+            Assert.Equal(100, report.DataSource.Rows.Count);
+        }
+
+        // ReportEditorDialog's OK copies the edited header back with CopyFrom.
+        [Fact]
+        public void Win_Report_CopyFrom_rebuilds_the_grid_for_the_new_title()
+        {
+            P.StatReport.Win.Report edited = new P.StatReport.Win.Report();
+            StatReportTests.AddTwoLevelHeader(edited.Title);
+            P.StatReport.Win.Report report = new P.StatReport.Win.Report();
+
+            report.CopyFrom(edited);
+
+            Assert.Equal(3, ((System.Windows.Forms.DataGridView)report.Controls.Find("dbgData", true)[0]).Columns.Count);
+        }
     }
 }

@@ -82,7 +82,7 @@ namespace P.StatReport.Win
                     }
                     // Integer and decimal source columns are always right aligned, whatever the
                     // title column says.
-                    if (DataSource != null && (DataSource.Columns[colData.DataPropertyName].DataType == typeof(int) || DataSource.Columns[colData.DataPropertyName].DataType == typeof(decimal)))
+                    if (DataSource != null && DataSource.Columns.Contains(colData.DataPropertyName) && (DataSource.Columns[colData.DataPropertyName].DataType == typeof(int) || DataSource.Columns[colData.DataPropertyName].DataType == typeof(decimal)))
                         colData.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 }
                 // Only the first FixColumn grid columns are frozen, matching the columns shown by
@@ -201,10 +201,10 @@ namespace P.StatReport.Win
         }
         public void CopyFrom(IReport AReport)
         {
-            // FixColumn is set before the title is copied, so the rebuild it triggers still uses
-            // the old title.
-            FixColumn = AReport.FixColumn;
+            // The title is copied before FixColumn is set, so the rebuild it triggers uses the
+            // new title.
             Title.CopyFrom(AReport.Title);
+            FixColumn = AReport.FixColumn;
         }
 
 
@@ -215,7 +215,7 @@ namespace P.StatReport.Win
             // columns one to one. This avoids indexing past the grid's columns.
             if (dbgData.Columns.Count == Title.Columns.Count)
             {
-                for (int i = 0; i < FixColumn; i++)
+                for (int i = 0; i < FixColumn && i < dbgData.Columns.Count; i++)
                 {
                     VLeft += dbgData.Columns[i].Width;
                     e.Graphics.DrawLine(new Pen(Color.Black),VLeft, 0,VLeft, dbgData.Height);
@@ -307,9 +307,8 @@ namespace P.StatReport.Win
 
         public void SetSerializerInterface(ReportSerializerInterface AObject)
         {
-            // FixColumn is applied first, so its rebuild runs on the title as it was before
-            // loading. Nothing rebuilds after the title is replaced.
-            FixColumn = AObject.FixColumn;
+            // FixColumn is applied last, so its rebuild runs on the title after it has been
+            // replaced.
             Title.RowHeightDetail = AObject.TitleRowHeightDetail;
             Title.Height = AObject.TitleHeight;
             Title.IncludeHeight = AObject.TitleIncludeHeight;
@@ -322,6 +321,7 @@ namespace P.StatReport.Win
             Title.IncludeNodes.CopyFrom(AObject.TitleIncludeNodes);
             Title.Columns.Clear();
             Title.Columns.CopyFrom(AObject.TitleColumns);
+            FixColumn = AObject.FixColumn;
         }
         public void SetXMLDefine(string value)
         {
