@@ -15,7 +15,7 @@ namespace P
 
         public static string ClearText(string AText)
         {
-            if (Regex.IsMatch(AText, @"[0-9][0-9]\."))
+            if (Regex.IsMatch(AText, @"^[0-9][0-9]\."))
                 return AText.Substring(3);
             else
                 return AText;
@@ -170,7 +170,7 @@ namespace P
                     result = result + DSignStr(str) + ",";
                 else
                     result = result + str + ",";
-            return result.Substring(0, result.Length - 1);
+            return result == string.Empty ? result : result.Substring(0, result.Length - 1);
         }
 
         public static List<string> DeCommaText(string AStr)
@@ -250,7 +250,7 @@ namespace P
             var result = false;
             foreach (var obj in AList)
                 if (AObject.GetType() == typeof(string) && obj.ToString() == AObject.ToString() ||
-                     obj == AObject)
+                     Equals(obj, AObject))
                 {
                     result = true;
                     break;
