@@ -83,6 +83,8 @@ namespace P.Windows.Forms
 		{
 			get
 			{
+				if (SelectedNode == null)
+					return null;
 				return SelectedNode.Tag as DataRow;
 			}
 		}
