@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.Windows.Forms;
 using P.StatReport.Data;
 using P.Windows.Forms;
 using Xunit;
@@ -59,6 +61,33 @@ namespace LormeMex.Tests.PLibrary
             report.CopyFrom(edited);
 
             Assert.Equal(3, ((System.Windows.Forms.DataGridView)report.Controls.Find("dbgData", true)[0]).Columns.Count);
+        }
+
+        // Deleting the last table, the child of a relation made with constraints, drops its own foreign
+        // key too and selects the data set, so 删除 is off.
+        [Fact]
+        public void DataSetEdit_deletes_the_child_table_of_a_relation()
+        {
+            DataSet dataSet = new DataSet("统计");
+            DataTable dept = dataSet.Tables.Add("单位");
+            dept.Columns.Add("代码");
+            DataTable staff = dataSet.Tables.Add("人员");
+            staff.Columns.Add("单位代码");
+            dataSet.Relations.Add("单位人员", dept.Columns[0], staff.Columns[0], true);
+            using (Form form = new Form())
+            {
+                DataSetEdit edit = new DataSetEdit();
+                edit.DataSet = dataSet;
+                form.Controls.Add(edit);
+                form.Show();
+                TreeView tree = (TreeView)edit.Controls.Find("trvCategory", true)[0];
+                Button delete = (Button)edit.Controls.Find("btnDel", true)[0];
+                tree.SelectedNode = tree.Nodes[0].Nodes[1];
+                delete.PerformClick();
+
+                Assert.Same(dept, Assert.Single(dataSet.Tables));
+                Assert.False(delete.Enabled);
+            }
         }
     }
 }

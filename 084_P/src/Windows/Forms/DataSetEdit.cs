@@ -590,9 +590,9 @@ namespace P.Windows.Forms
 
         private void btnDel_Click( object sender, EventArgs e )
         {
-            // The next sibling is captured before removal so selection can move to it; it is null
-            // when the deleted node was last.
-            TreeNode n = trvCategory.SelectedNode.NextNode;
+            // The next sibling is captured before removal so selection can move to it; the parent
+            // is used instead when the deleted node was last.
+            TreeNode n = trvCategory.SelectedNode.NextNode ?? trvCategory.SelectedNode.Parent;
 
             if( trvCategory.SelectedNode.Tag.GetType() == typeof( System.Data.DataTable ) )
             {
@@ -616,15 +616,15 @@ namespace P.Windows.Forms
                 }
                 a.Clear();
                 System.Data.Constraint c;
-                // Foreign keys in any table that point at the doomed table are removed too, or
-                // Tables.Remove would refuse the table.
+                // Foreign keys in any table that point at the doomed table, and the doomed table's
+                // own foreign keys, are removed too, or Tables.Remove would refuse the table.
                 foreach( System.Data.DataTable t in FDataSet.Tables )
                 {
                     foreach( object o in t.Constraints )
                     {
                         c = (System.Data.Constraint)o;
                         if( c.GetType() == typeof( System.Data.ForeignKeyConstraint )
-                            && ( c as System.Data.ForeignKeyConstraint ).RelatedTable == trvCategory.SelectedNode.Tag )
+                            && ( ( c as System.Data.ForeignKeyConstraint ).RelatedTable == trvCategory.SelectedNode.Tag || t == trvCategory.SelectedNode.Tag ) )
                         {
                             a.Add( c );
                         }
@@ -724,10 +724,19 @@ namespace P.Windows.Forms
                 frm.EditText = s;
                 if( frm.ShowDialog() == DialogResult.OK )
                 {
-                    // The text is read only after the relations, foreign keys and tables are
-                    // cleared, so a schema that fails to parse leaves the data set emptied; the
-                    // loop then reopens the editor with the rejected text rather than the
-                    // original.
+                    // The text is first parsed into a scratch data set, so a schema that fails to
+                    // parse leaves the data set untouched; the loop then reopens the editor with
+                    // the rejected text rather than the original.
+                    try
+                    {
+                        new System.Data.DataSet().ReadXmlSchema( new System.IO.StringReader( frm.EditText ) );
+                    }
+                    catch( Exception ex )
+                    {
+                        s = frm.EditText;
+                        MessageBox.Show( ex.Message );
+                        continue;
+                    }
                     System.IO.StringReader r = new System.IO.StringReader( frm.EditText );
                     // Relations go first because each one owns constraints in both tables;
                     // clearing tables while relations still link them would be refused.
@@ -802,7 +811,10 @@ namespace P.Windows.Forms
              || ( prgDataSet.SelectedObject.GetType() == typeof( System.Data.DataRelation ) && e.ChangedItem.Label == "RelationName" ) )
             {
                 // Any other property change only marks the panel as modified.
-                trvCategory.SelectedNode.Text = e.ChangedItem.Value.ToString();
+                if( trvCategory.SelectedNode != null )
+                    trvCategory.SelectedNode.Text = e.ChangedItem.Value.ToString();
+                else
+                    RefreshTree();
             }
             Modified = true;
         }
