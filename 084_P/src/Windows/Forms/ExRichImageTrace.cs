@@ -22,6 +22,11 @@ namespace P.Windows.Forms
         BeforeDelete();
       RichTextBox ARichTextBox = new RichTextBox();
       ARichTextBox.Paste();
+      for (int i = 0; i < FPosition.Count; i++)
+      {
+        if ((int)FPosition[i] >= FOwner.SelectionStart)
+          FPosition[i] = (int)FPosition[i] + ARichTextBox.TextLength;
+      }
       for (int i = 0; i < ARichTextBox.TextLength; i++)
       {
         ARichTextBox.Select(i, 1);
@@ -56,6 +61,8 @@ namespace P.Windows.Forms
         }
         else
         {
+          if ((int)FPosition[i] >= FOwner.SelectionStart + ACount)
+            FPosition[i] = (int)FPosition[i] - ACount;
           i++;
         }
       }
@@ -63,7 +70,7 @@ namespace P.Windows.Forms
 
     public void BeforeKeyPress()
     {
-      if (FOwner.SelectionLength > 1)
+      if (FOwner.SelectionLength > 0)
         BeforeDelete();
       for (int i = 0; i < FPosition.Count; i++)
       {
@@ -76,16 +83,21 @@ namespace P.Windows.Forms
 
     public void BeforeBack()
     {
-      if (FOwner.SelectionLength > 1)
+      if (FOwner.SelectionLength > 0)
         BeforeDelete();
       else
       {
-        for (int i = 0; i < FPosition.Count; i ++)
+        for (int i = 0; i < FPosition.Count; )
         {
           if ((int)FPosition[i] == (FOwner.SelectionStart - 1))
           {
             FPosition.RemoveAt(i);
-            break;
+          }
+          else
+          {
+            if (FOwner.SelectionStart > 0 && (int)FPosition[i] >= FOwner.SelectionStart)
+              FPosition[i] = (int)FPosition[i] - 1;
+            i++;
           }
         }
       }
