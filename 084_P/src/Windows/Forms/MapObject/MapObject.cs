@@ -106,7 +106,7 @@ namespace P.Windows.Forms.MapObject {
 
 			PointPaintEventArgs e2;
 			foreach (MapPoint point in this.Points) {
-				if (PointHasVisible(point.Loctaion)) {
+				if (this.ImageLayer != null && PointHasVisible(point.Loctaion)) {
 					e2 = new PointPaintEventArgs(ToClient(point.Loctaion), PointStyles[point.Type], pe.Graphics, path);
 					point.Draw(e2);
 				}
