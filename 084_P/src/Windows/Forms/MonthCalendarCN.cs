@@ -854,6 +854,8 @@ namespace P.Windows.Forms
 			{
 				// The whole control is rendered into this bitmap and OnPaint only copies it, so
 				// any change to dates, styles or size shows only after this method runs again.
+				if(FPaintImage!=null)
+					FPaintImage.Dispose();
 				FPaintImage=new Bitmap(Width,Height);
 				Graphics g=Graphics.FromImage(FPaintImage);
 				g.Clear(BackColor);
@@ -871,6 +873,7 @@ namespace P.Windows.Forms
 					OnItemPaint(new DateTime(SelectionStart.Year,SelectionStart.Month,i),new PaintEventArgs(g,R));
 				}
 				g.DrawRectangle(new Pen(BorderColor),0,0,Width-1,Height-1); 
+				g.Dispose();
 				Invalidate();
 			}
 		}
