@@ -6,6 +6,7 @@ namespace P.Windows.Forms {
 	public class PictureButton : Control {
 		private Image FNewBackImage;
 		private Image FImage;
+		private Image FBackFrame;
 		private System.ComponentModel.Container components = null;
 		private bool FIsMouseDown = false;
 		private bool FIsMouseEnter = false;
@@ -205,7 +206,7 @@ namespace P.Windows.Forms {
 						break;
 					case ContentAlignment.TopCenter:
 						rect.X = 0;
-						rect.Y = sp;
+						rect.Y = Image.Height + sp;
 						rect.Width = Width;
 						rect.Height = Height - Image.Height - sp;
 						break;
@@ -362,6 +363,7 @@ namespace P.Windows.Forms {
 		/// disabled or down.
 		/// </summary>
 		private void RefreshImage() {
+			Image oldFrame = FBackFrame;
 			if (FNewBackImage != null && Width > 0 && Height > 0) {
 				Image image;
 				ImageList list = new ImageList();
@@ -379,15 +381,22 @@ namespace P.Windows.Forms {
 				} else {
 					image = list.Images[Math.Min(NumGlyphs - 1, 0)];
 				}
+				list.Dispose();
 				// Stretch scales the chosen frame to the control size; without it the frame is
 				// drawn as-is at its natural size.
 				if (Stretch) {
 					this.BackgroundImage = new Bitmap(image, this.Width, this.Height);
+					image.Dispose();
 				} else {
 					this.BackgroundImage = image;
 				}
+				FBackFrame = this.BackgroundImage;
 			} else {
 				this.BackgroundImage = null;
+				FBackFrame = null;
+			}
+			if (oldFrame != null) {
+				oldFrame.Dispose();
 			}
 		}
 
