@@ -162,14 +162,14 @@ namespace P.Windows.Forms.TabControl
 						r.Width = ClientSize.Width;
 						if (r.HeightType == RowControl.HeightMeasurement.Auto)
 						{
-							r.Height =(int) (autoPercent/100*autoHeight) - ((rowCount-1) * Space);
+							r.Height =(int) (autoPercent/100*autoHeight) - Space;
 						}
 						else
 						{
 							if(r.HeightType == RowControl.HeightMeasurement.Pixel)
 								r.Height = r.HeightPixel;
 							else
-								r.Height = (int)(r.HeightPercent/100*magicRatio*autoHeight) - ((rowCount-1) * Space);
+								r.Height = (int)(r.HeightPercent/100*magicRatio*autoHeight) - Space;
 						}
 				
 						r.Location = new Point(0, top);
@@ -179,7 +179,7 @@ namespace P.Windows.Forms.TabControl
 						if(r.HeightType == RowControl.HeightMeasurement.Pixel)
 							top += r.Height;
 						else
-							top += r.Height + ((rowCount-1) * Space);
+							top += r.Height + Space;
 					}
 				}
 			}
