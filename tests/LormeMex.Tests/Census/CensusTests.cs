@@ -70,6 +70,18 @@ namespace LormeMex.Tests.Census
             }
         }
 
+        [Fact]
+        public void AUnitCodeWithASpaceIsRefused()
+        {
+            using (var u = new RecordViewUser())
+            {
+                var b = u.Browser;
+                b.Get(BillSite.MenuLinks(b)["单位清查表录入"]);
+                b.PostBack("btnOk", F("edt单位代码", "7203 0028", "edt单位名称", u.Name, "edt行政区划代码", "320102001001", "edt单位类型", "1"));
+                Assert.Equal("单位代码:7203 0028 不符合法人代码的校验规则\n", Messages(b));
+            }
+        }
+
         // 检查代码 finds the code in the previous census's 法人单位表; the page's hidden 特殊处理 button
         // then copies the register's address and activities into the form. The region callback names
         // each level; a 7th digit 1 or 2 makes a town (like '______[12]_____'), not a street.
@@ -139,6 +151,10 @@ namespace LormeMex.Tests.Census
                     b.PostBack("LinkButton1", F("dbgDetail$ctl02$edt序号", "1", "dbgDetail$ctl02$TextBox10", u.Name + "甲", "dbgDetail$ctl02$TextBox12", "320102002001",
                                                 "dbgDetail$ctl03$edt序号", "2", "dbgDetail$ctl03$TextBox10", u.Name + "乙", "dbgDetail$ctl03$TextBox15", "S"));
                     Assert.Equal("成功保存了2条产业信息", Messages(b));
+                    Assert.Equal(2, BillSite.Scalar("select count(*) from 单位清查表产业附表 where 主表流水号 = '" + Unit + "' and 单位名称 like '" + u.Name + "%'"));
+                    // A save that fails (two rows numbered 1) leaves the saved rows.
+                    b.PostBack("edt法人单位代码", F("edt数量", "2", "edt法人单位代码", "720100034"));
+                    Record.Exception(() => b.PostBack("LinkButton1", F("dbgDetail$ctl03$edt序号", "1")));
                     Assert.Equal(2, BillSite.Scalar("select count(*) from 单位清查表产业附表 where 主表流水号 = '" + Unit + "' and 单位名称 like '" + u.Name + "%'"));
                 }
                 finally

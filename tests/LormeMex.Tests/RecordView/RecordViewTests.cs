@@ -157,6 +157,21 @@ namespace LormeMex.Tests.RecordView
             }
         }
 
+        // 增加新条件 with the name of a condition the dialog has adds nothing, as 当前条件改名 does.
+        [Fact]
+        public void ANewConditionWithATakenNameAddsNothing()
+        {
+            using (var u = new RecordViewUser())
+            {
+                var b = u.Browser;
+                u.Dialog("QueryParam.aspx", 单位);
+                b.PostBack("btnAddNewTerm", new Dictionary<string, string> { { "edtTermName", "甲" } });
+                b.PostBack("btnAddNewTerm", new Dictionary<string, string> { { "edtTermName", "新条件" } });
+                Assert.Equal("甲", Browser.Fields(b.Html)["ddlTermList"]);
+                Assert.Single(Regex.Matches(b.Html, "<option[^>]*>新条件</option>").Cast<Match>());
+            }
+        }
+
         [Fact]
         public void ExpressColumnAddsAComputedColumn()
         {
@@ -171,6 +186,33 @@ namespace LormeMex.Tests.RecordView
                 u.Open(区划);
                 Assert.Contains("Sort$县代码", b.Html);
                 Assert.All(u.Rows(), r => Assert.Equal(r[1].Substring(0, 6), r[3]));
+            }
+        }
+
+        // A second window opened for another element (with a column of its own) in the same
+        // session leaves the first window's columns to the first element.
+        [Fact]
+        public void ExpressColumnSavesTheElementOfItsOwnWindow()
+        {
+            using (var u = new RecordViewUser())
+            {
+                var b = u.Browser;
+                var other = new Browser();
+                other.Cookies.Add(b.Cookies.GetCookies(new Uri(Browser.BaseUrl)));
+                string page = "/modules/teldarel_js/RecordView/ExpressColumn.aspx?temp=1&C=&E=" + Uri.EscapeDataString(单位);
+                other.Get(page);
+                other.PostBack("btnAdd");
+                other.PostBack("btnUpdate", new Dictionary<string, string> { { "edtName", "人数" }, { "edtExpress", "期末从业人员数" } });
+                other.PostBack("btnOk");
+                u.Dialog("ExpressColumn.aspx", 区划);
+                other.Get(page);
+                b.PostBack("btnAdd");
+                b.PostBack("btnUpdate", new Dictionary<string, string> { { "edtName", "县代码" }, { "edtExpress", "left(代码, 6)" } });
+                b.PostBack("btnOk");
+
+                u.Open(区划);
+                Assert.Contains("Sort$县代码", b.Html);
+                Assert.DoesNotContain("Sort$人数", b.Html);
             }
         }
 
@@ -256,6 +298,33 @@ namespace LormeMex.Tests.RecordView
                 {
                     DropUnits(u);
                 }
+            }
+        }
+
+        // 删除全部记录 on a table keyed by two numbers deletes the listed row alone, though the sums
+        // of other keys equal its own.
+        [Fact]
+        public void DeleteAllMatchesEachColumnOfATwoColumnKey()
+        {
+            Db.Commit("create table tst_两列键 (年份 int, 序号 int, primary key (年份, 序号))\n" +
+                      "insert into tst_两列键 values (2020, 1), (2019, 2), (2020, 2)\n" +
+                      "insert into n_element (Name, ModuleName, Category, DisplayLabel, Params) values ('tst_两列键', 'RecordView', '09.测试', 'tst_两列键', convert_to('<RecordView><SelectParam>" +
+                      "<SQL>select 年份, 序号 from tst_两列键</SQL><KeyFields>年份,序号</KeyFields><AllowPage>true</AllowPage><UpdateTableName>tst_两列键</UpdateTableName>" +
+                      "</SelectParam><参数><允许全部删除>true</允许全部删除></参数></RecordView>', 'UTF8'))");
+            try
+            {
+                using (var u = new RecordViewUser())
+                {
+                    u.Open("tst_两列键");
+                    u.Browser.PostBack("btnSearch", new Dictionary<string, string> { { "ddlColumnName", "序号" }, { "cmbOperator", "等于" }, { "edtFilter", "1" } });
+                    u.Click("menMain", "删除全部记录");
+                    Assert.Contains("成功删除记录", u.Browser.Text);
+                    Assert.Equal(new[] { "2019|2", "2020|2" }, Db.Query("select 年份, 序号 from tst_两列键 order by 年份").Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]));
+                }
+            }
+            finally
+            {
+                Db.Commit("delete from n_element where Name = 'tst_两列键'\ndrop table tst_两列键");
             }
         }
 

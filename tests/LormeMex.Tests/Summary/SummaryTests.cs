@@ -149,6 +149,22 @@ namespace LormeMex.Tests.Summary
             }
         }
 
+        // 确定 with an include line that names no node of the header shows the error and keeps the
+        // dialog open, handing nothing back.
+        [Fact]
+        public void AnUnknownIncludeNodeKeepsTheHeaderDialogOpen()
+        {
+            using (var u = new RecordViewUser())
+            {
+                var b = u.Browser;
+                b.Get("/Common/StatReportDefine.aspx?a=1");
+                b.PostBack("btnBuildTree", new Dictionary<string, string> { { "edtStruct", "甲\r\n 乙" } });
+                b.PostBack("btnOk", new Dictionary<string, string> { { "edtInclude", "T9" } });
+                Assert.Contains("包含头中节点名称: T9错误", b.Text);
+                Assert.DoesNotContain("returnValue = true", b.Html);
+            }
+        }
+
         [Fact]
         public void AUserConditionNarrowsTheSummary()
         {
@@ -186,6 +202,25 @@ namespace LormeMex.Tests.Summary
             }
         }
 
+        // A saved choice that names a detail line the indicator no longer has still opens, without it.
+        [Fact]
+        public void A主栏设置ChoiceNamingAMissingDetailLineStillOpens()
+        {
+            using (var u = new RecordViewUser())
+            {
+                var b = u.Browser;
+                OpenSummary(u, 分街道);
+                int lines = Regex.Matches(b.Get("主栏设置.aspx?temp=1&ElementName=" + Uri.EscapeDataString(分街道)), "chk启用\"").Count;
+                PostForm(b, b.Html, b.Url, "btnOk");
+                var client = Db.Client("", "");
+                client.SetGlobalValue("UserName", u.Name);
+                var config = (DataSet)client.GetCurrentUserConfig("汇总表.主栏设置." + 分街道);
+                config.Tables["主栏明细"].Rows[0]["明细编号"] = "不存在";
+                client.SetCurrentUserConfig("汇总表.主栏设置." + 分街道, config);
+                Assert.Equal(lines - 1, Regex.Matches(b.Get("主栏设置.aspx?temp=2&ElementName=" + Uri.EscapeDataString(分街道)), "chk启用\"").Count);
+            }
+        }
+
         // Results are kept per name: one is chosen, exported as an Excel table and as a 方正 typesetting
         // sample (GB2312), then cleared, then all are cleared.
         [Fact]
@@ -220,6 +255,19 @@ namespace LormeMex.Tests.Summary
                 b.PostBack("btnClearAll");
                 Assert.DoesNotContain("<option", b.Html);
                 Assert.All(ReportRows(b), r => Assert.Equal("", r.Trim()));
+            }
+        }
+
+        // 全部清空 keeps the results of an element whose name begins with this element's name.
+        [Fact]
+        public void ClearingAllResultsKeepsThoseOfALongerElementName()
+        {
+            using (var u = new RecordViewUser())
+            {
+                Db.Commit("insert into n_userconfig (UserName, ConfigName) values ('" + u.Name + "', 'TR." + 分街道 + "2.a')");
+                OpenSummary(u, 分街道);
+                u.Browser.PostBack("btnClearAll");
+                Assert.Equal(1, Convert.ToInt32(BillSite.Scalar("select count(*) from n_userconfig where UserName = '" + u.Name + "'")));
             }
         }
 
@@ -281,6 +329,21 @@ namespace LormeMex.Tests.Summary
                 Db.Commit("delete from 汇总指标明细 where 主表流水号 in (select 流水号 from 汇总指标 where 名称 = '" + name + "')\n" +
                           "delete from 汇总指标 where 名称 = '" + name + "'");
             }
+        }
+
+        // Pasting into the saved indicator it was copied from replaces its saved detail lines.
+        [Fact]
+        public void AnIndicatorPastedOntoItselfShowsItsDetailLines()
+        {
+            var b = new Browser();
+            b.Login("admin", "admin");
+            b.Get("/modules/teldarel_js/RecordView/RecordView.aspx?E=" + Uri.EscapeDataString("汇总指标维护"));
+            string edit = BillSite.RowLink(b, "单位情况", "修改");
+            b.Get(edit);
+            b.PostBack("btnCopy");
+            b.Get(edit);
+            b.PostBack("btnPaster");
+            Assert.Matches("001\\s+0\\s+单位数\\s+COUNT\\s+Select\\s+002\\s+0\\s+从业人员\\s+SUM\\s+Select\\s+003\\s", b.Text);
         }
 
         [Fact]
