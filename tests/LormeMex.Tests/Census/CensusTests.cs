@@ -278,7 +278,7 @@ namespace LormeMex.Tests.Census
                 c.Open(BillSite.MenuLinks(u.Browser)["部门个体户录入"]);
                 c.Driver.FindElement(OpenQA.Selenium.By.Id("登记机关代码")).SendKeys("g");
                 c.Driver.FindElement(OpenQA.Selenium.By.Id("upFile")).SendKeys(file);
-                c.Driver.FindElement(OpenQA.Selenium.By.Id("btnUpFile")).Click();
+                c.Submit(OpenQA.Selenium.By.Id("btnUpFile"));
                 c.Driver.FindElement(OpenQA.Selenium.By.Id("btnDetail")).Click();
                 new OpenQA.Selenium.Support.UI.WebDriverWait(c.Driver, TimeSpan.FromSeconds(10)).Until(d => d.WindowHandles.Count == 2);
                 c.Driver.SwitchTo().Window(c.Driver.WindowHandles[1]);

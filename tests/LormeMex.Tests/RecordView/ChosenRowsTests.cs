@@ -27,16 +27,16 @@ namespace LormeMex.Tests.RecordView
                     c.Driver.FindElement(By.XPath("//select[@id='ddlColumnName']/option[.='单位名称']")).Click();
                     c.Driver.FindElement(By.XPath("//select[@id='cmbOperator']/option[.='前缀']")).Click();
                     c.Driver.FindElement(By.Id("edtFilter")).SendKeys(u.Name);
-                    c.Driver.FindElement(By.LinkText("刷新")).Click();
+                    c.Submit(By.LinkText("刷新"));
                     c.Driver.FindElement(By.CssSelector("input[value='" + u.Name + "-1']")).Click();
                     c.Driver.FindElement(By.CssSelector("input[value='" + u.Name + "-3']")).Click();
-                    c.Driver.FindElement(By.LinkText("设为年报单位")).Click();
+                    c.Submit(By.LinkText("设为年报单位"));
                     Func<string[]> flags = () => Db.Query("select 年报单位 from 单位清查表 where 流水号 like '" + u.Name + "-%' order by 流水号").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
                     new WebDriverWait(c.Driver, TimeSpan.FromSeconds(10)).Until(d => flags().Contains("1"));
                     Assert.Equal(new[] { "1", "", "1" }, flags());
 
                     c.Driver.FindElement(By.XPath("//select[@id='ddl限定选中']/option[.='选中']")).Click();
-                    c.Driver.FindElement(By.LinkText("刷新")).Click();
+                    c.Submit(By.LinkText("刷新"));
                     Assert.Equal(new object[] { u.Name + "-1", u.Name + "-3" }, c.Run("return Array.prototype.map.call(document.querySelectorAll('#dbgData input[type=checkbox]'), function(x) { return x.value; })"));
                 }
                 finally

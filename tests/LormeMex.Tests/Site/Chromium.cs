@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Chrome;
+using OpenQA.Selenium.Support.UI;
 
 namespace LormeMex.Tests.Site
 {
@@ -31,7 +32,20 @@ namespace LormeMex.Tests.Site
             Open("/Default.aspx?ProjectName=teldarel");
             Driver.FindElement(By.Name("edtUserName")).SendKeys(AUser);
             Driver.FindElement(By.Name("edtPassword")).SendKeys(APassword);
-            Driver.FindElement(By.Id("btnOk")).Click();
+            Submit(By.Id("btnOk"));
+        }
+
+        // Clicks what posts the page back and waits until the page that answers has replaced this one,
+        // so that the next step does not act on the page being left.
+        public void Submit(By ABy)
+        {
+            IWebElement page = Driver.FindElement(By.TagName("html"));
+            Driver.FindElement(ABy).Click();
+            new WebDriverWait(Driver, TimeSpan.FromSeconds(30)).Until(d =>
+            {
+                try { return page.TagName == null; }
+                catch (StaleElementReferenceException) { return true; }
+            });
         }
 
         public void Open(string AUrl)
