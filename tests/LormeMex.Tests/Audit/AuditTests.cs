@@ -14,7 +14,7 @@ using Xunit;
 
 namespace LormeMex.Tests.Audit
 {
-    // The audits as a new user works them (issue 13), over the seeded conditions of 单位清查表
+    // The audits as a new user works them, over the seeded conditions of 单位清查表
     // (web/App_Data/seed/13_audit.sql) and the sample units of 07_recordview.sql.
     [Collection("Audit")]
     public class AuditTests

@@ -11,7 +11,7 @@ using Xunit;
 namespace LormeMex.Tests.RecordView
 {
     // 设置, the condition dialog of 记录列表 (QueryParam.aspx), in Chromium: its script asks a
-    // condition's name and moves the columns (issue 20). The dialog is opened in a window of its own
+    // condition's name and moves the columns. The dialog is opened in a window of its own
     // at the URL btnQueryParam's showModalDialog opens; on its true return the list posts 设置 back.
     [Collection("Site")]
     public class ConditionDialogTests

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace LormeMex.Tests.RecordView
 {
-    // The record list 记录列表 (module RecordView) and its dialogs, as a new user works them (issue 7),
+    // The record list 记录列表 (module RecordView) and its dialogs, as a new user works them,
     // over the seeded elements 单位清查数据查询 (单位清查表) and 行政区划代码维护 (行政区划代码表).
     [Collection("Site")]
     public partial class RecordViewTests

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace LormeMex.Tests.Site
 {
-    // The program's start as a user runs it (issue 6): the login, the frameset with its menu,
+    // The program's start as a user runs it: the login, the frameset with its menu,
     // category view and footer, the welcome page and the account pages.
     public class ShellTests
     {

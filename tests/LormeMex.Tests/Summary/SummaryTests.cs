@@ -12,7 +12,7 @@ using Xunit;
 
 namespace LormeMex.Tests.Summary
 {
-    // Summary tables (issue 14) as their users work them: 汇总表 with its results, condition dialog,
+    // Summary tables as their users work them: 汇总表 with its results, condition dialog,
     // 主栏设置 and exports over the seeded element 分街道单位情况; a summary defined in
     // 附加汇总表 → 汇总表_ParamSetting → StatReportDefine; the bills 汇总指标 and 汇总数据源. The seed's
     // units of 江宁区 (320115) are read by no other job.
