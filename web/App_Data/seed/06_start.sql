@@ -1,4 +1,4 @@
--- The program's start (issue 6): the login element, the welcome page, the account pages, a
+-- The program's start: the login element, the welcome page, the account pages, a
 -- record-count element for the welcome list, a second theme and a site file for 关于.
 -- XML in image columns (n_module.StructDataSet, n_element.Params) is UTF-8 text, as
 -- ClientBase reads it through a MemoryStream.

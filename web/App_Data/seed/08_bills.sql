@@ -1,4 +1,4 @@
--- Issue 8: bills (frmCommonBill), the change log (日志), background tasks (任务) and messages
+-- Bills (frmCommonBill), the change log (日志), background tasks (任务) and messages
 -- (短消息). Element parameters are the Params DataSet XML each page reads (a Bill module's
 -- table Param(Name, Value): BillOperateStyle, FillData ...); a module's StructDataSet is the XSD
 -- of its bill DataSet: the master table first, then its detail tables with their relations.

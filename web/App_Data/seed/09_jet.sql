@@ -1,4 +1,4 @@
--- Issue 9: the jobs of the Jet stand-in (Access and Excel files, stubs/JetStandIn).
+-- The jobs of the Jet stand-in (Access and Excel files, stubs/JetStandIn).
 -- 单位清查表打印 is a record list (记录列表, module RecordView of 06/07) over the sample units of
 -- 07_recordview with 打印预览, 打印格式设计 and 导出数据 (导出MDB文件) on; its Params' 打印格式 holds
 -- the print format that printdesign (071) takes in or clears. 部门单位表录入 opens the register form

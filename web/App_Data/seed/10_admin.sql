@@ -1,4 +1,4 @@
--- Issue 10: administration pages. 工作元素 (elements and their module parameter editors), 统计机构
+-- Administration pages. 工作元素 (elements and their module parameter editors), 统计机构
 -- (offices, n_dept), 统计人员 (users, n_user with their n_userrole rows), 版本历史 and 信息发布
 -- (plain bills), 清理规则 (stored cleanup SQL) and the labels of the census forms' extra fields
 -- (附加字段设置, 地县附加字段设置, kept in 系统选项). Each page is reached from the menu, directly

@@ -1,4 +1,4 @@
--- The data tools (issue 11): 查询分析器, 数据管理, 文本数据导入, 成批更新, 清空业务数据 and 数据交换,
+-- The data tools: 查询分析器, 数据管理, 文本数据导入, 成批更新, 清空业务数据 and 数据交换,
 -- for the administrators (role 系统管理). Each module's StructDataSet is the XSD of its element
 -- parameters, which the pages read as Params (tables and columns as the code names them); the
 -- elements work over the previous census's 法人单位表 / 产业活动单位表 and the business tables

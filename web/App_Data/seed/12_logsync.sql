@@ -1,4 +1,4 @@
--- Log import and synchronisation, and the web services (issue 12). 日志导入 replays an uploaded
+-- Log import and synchronisation, and the web services. 日志导入 replays an uploaded
 -- log file; 日志同步参数设置 edits the one 日志同步参数 row that 日志同步服务 reads to exchange logs
 -- with another site's webservice.asmx (ExchangeLog). The services (NovaWebService) live in project
 -- _common (modules/_common/<module>/<module>.asmx): 代理服务 runs the due 代理服务 rows' module

@@ -1,4 +1,4 @@
--- Issue 13: audits. Which tables can be audited (表审核设置, n_TableCheckSetting, with the browse
+-- Audits. Which tables can be audited (表审核设置, n_TableCheckSetting, with the browse
 -- element of each), the conditions (审核条件, n_check), the tasks (审核任务, n_BatchCheckTask with
 -- its detail rows), the batch audit per table (数据成批审核) and the audit-result processes
 -- (审核结果_功能 over 审核结果_主键列表, 审核结果_提取日志, 审核结果_审核日志).

@@ -1,4 +1,4 @@
--- Summary tables (issue 14): 汇总表 (040) runs a summary element's definition over a data source
+-- Summary tables: 汇总表 (040) runs a summary element's definition over a data source
 -- (汇总数据源, 039) with 主栏 and 宾栏 indicators (汇总指标, 038); 汇总表_ParamSetting (041) and
 -- Common/StatReportDefine.aspx (077) define it; 附加汇总表 (057) keeps user-defined summary elements
 -- under category (附加汇总表).

@@ -1,4 +1,4 @@
--- Issue 15: census entry. 单位清查表 (063's page dwqcb) with its 产业附表 dialog (009), 产业附表录入
+-- Census entry. 单位清查表 (063's page dwqcb) with its 产业附表 dialog (009), 产业附表录入
 -- (010), 个体户清查表 (066), 装订封面 (081, page zdfm) and the department registers 部门单位表 (054) and
 -- 部门个体户 (053). 设置年报标志 (051) and its process elements, the region list 行政区划代码维护 and the
 -- unit list 单位清查数据查询 are 07_recordview's; the module 部门单位表 and its new-record element

@@ -1,4 +1,4 @@
--- Issue 16: verification (核查). 生成核查数据 (045) merges the department registers (部门单位表 /
+-- Verification (核查). 生成核查数据 (045) merges the department registers (部门单位表 /
 -- 部门单位表明细 of 15_census and 09_jet, 部门个体户 / 部门个体户明细) of a county into 核查单位 and 核查个体户;
 -- 生成清查底册 (001) renumbers them; 整理地址信息 (026) collects their roads into 路名标准对照, where a
 -- road gets its standard name by hand (list 路名标准对照维护); 门牌地址代码 (055) holds the house-number
