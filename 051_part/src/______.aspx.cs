@@ -10,7 +10,7 @@ public partial class LormeMexWeb_www_modules_设置年报标志 :  LormeMex.WebB
     {
         if (!IsPostBack)
         {
-            LormeMex.Public.RecordBrowserCallParam bp = this.Session[TagParam[0].ToString().ToString()] as LormeMex.Public.RecordBrowserCallParam;
+            LormeMex.Public.RecordBrowserCallParam bp = this.Session[TagParam[0].ToString()] as LormeMex.Public.RecordBrowserCallParam;
             string Keys = bp.参数[0].选中主键值;
             string Sql = string.Empty;
             string strLogo = "'1'";
