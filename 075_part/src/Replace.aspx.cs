@@ -14,13 +14,13 @@ public partial class LormeMexWeb_www_modules__common_记录列表_Replace : Lorm
 {
     protected void Page_Load(object sender, EventArgs e)
     {
-        DataTable table1 = Client.GetTableColumns(DatabaseName, UpdateTableName);
+        DataTable tableColumns = Client.GetTableColumns(DatabaseName, UpdateTableName);
         DataSet structDataSet = Client.GetModuleStructDataSet(UpdateTableName);
         this.FColumnList = new DataSet();
-        DataTable table2 = new DataTable("指标列表");
-        table2.Columns.Add("名称", typeof(System.String));
-        FColumnList.Tables.Add(table2);
-        foreach (DataRow row in table1.Select("IsKey=false"))
+        DataTable indicatorList = new DataTable("指标列表");
+        indicatorList.Columns.Add("名称", typeof(System.String));
+        FColumnList.Tables.Add(indicatorList);
+        foreach (DataRow row in tableColumns.Select("IsKey=false"))
         {
             if (允许替换指标.Select("名称=" + row["ColumnName"].ToString().SignStr()).Length > 0)
             {
@@ -29,10 +29,10 @@ public partial class LormeMexWeb_www_modules__common_记录列表_Replace : Lorm
                     continue;
                 }
 
-                table2.Rows.Add(new object[] { row["ColumnName"] });
+                indicatorList.Rows.Add(new object[] { row["ColumnName"] });
             }
         }
-        foreach (DataRow row in table1.Select("IsKey=true"))
+        foreach (DataRow row in tableColumns.Select("IsKey=true"))
         {
             this.KeyFields.Add(row["ColumnName"].ToString());
         }
@@ -49,7 +49,7 @@ public partial class LormeMexWeb_www_modules__common_记录列表_Replace : Lorm
         if (!IsPostBack)
         {
             tdInfo.InnerText = "共有" + Client.GetSqlFun(DatabaseName, "select count(*) from (" + SelectKeysSQL + ") RecordCountByReplace").ToString() + "条记录将替换";
-            repList.DataSource = table2;
+            repList.DataSource = indicatorList;
             repList.DataBind();
 
         }
