@@ -54,15 +54,15 @@ namespace LormeMexWeb.www.modules
             }
             table.PrimaryKey = new DataColumn[] { table.Columns["流水号"] };
             table.TableName = "日志同步参数";
-            DataRow row2 = table.NewRow();
-            row2["流水号"] = Guid.NewGuid().ToString();
-            row2["本地取日志SQL"] = StringFunction.StringToBytes(this.edtLocalSQL.Text);
-            row2["远程取日志SQL"] = StringFunction.StringToBytes(this.edtRemoteSQL.Text);
-            row2["发送URL"] = this.edtURL.Text;
-            row2["项目名称"] = this.edtProjectName.Text;
-            row2["用户名"] = this.edtUserName.Text;
-            row2["密码"] = this.edtPassword.Text;
-            table.Rows.Add(row2);
+            DataRow newRow = table.NewRow();
+            newRow["流水号"] = Guid.NewGuid().ToString();
+            newRow["本地取日志SQL"] = StringFunction.StringToBytes(this.edtLocalSQL.Text);
+            newRow["远程取日志SQL"] = StringFunction.StringToBytes(this.edtRemoteSQL.Text);
+            newRow["发送URL"] = this.edtURL.Text;
+            newRow["项目名称"] = this.edtProjectName.Text;
+            newRow["用户名"] = this.edtUserName.Text;
+            newRow["密码"] = this.edtPassword.Text;
+            table.Rows.Add(newRow);
             LormeMexWeb.www.modules.日志同步参数设置.Client.UpdateDataTable(table);
             base.ModalOk();
         }
