@@ -98,8 +98,7 @@ namespace ASP {
             dt.Columns.Add("启用", typeof(bool));
             string strItemOrder = (e.Item.DataItem as System.Data.DataRowView)["序号"].ToString();
             // The detail lines of the group bound to this item, in 编号 order.
-            System.Data.DataTable dttmp = LormeMex.WebBase.LormeMexPageBase.Client.GetDataTable(("select 编号,级别,名称 from 汇总指标明细 where 主表流水号=" + P.StringFunction.SignStr(Params.Tables["主栏"].Rows.Find(strItemOrder)["汇总指标流水号"].ToString()) + " order by 编号"));
-            System.Data.DataTable dtAll = dttmp;
+            System.Data.DataTable dtAll = LormeMex.WebBase.LormeMexPageBase.Client.GetDataTable("select 编号,级别,名称 from 汇总指标明细 where 主表流水号=" + P.StringFunction.SignStr(Params.Tables["主栏"].Rows.Find(strItemOrder)["汇总指标流水号"].ToString()) + " order by 编号");
             // Rows.Find below needs 编号 as the primary key.
             dtAll.PrimaryKey = new System.Data.DataColumn[] {
                     dtAll.Columns["编号"]};
