@@ -39,9 +39,9 @@ namespace LormeMex.Public.AsyncTask
         {
             //这里需要完成单据将日志直接转化为单据，生成一个结果集合并返回
             string sql = "select name,StructDataSet from n_module";
-            DataTable dtbc = DbHelp.GetDataTable(sql);
+            DataTable dtb = DbHelp.GetDataTable(sql);
             // The key on name lets Rows.Find look up each entry's 单据 module.
-            DataTable dtb = dtbc; dtb.PrimaryKey = new DataColumn[] { dtbc.Columns[0] };
+            dtb.PrimaryKey = new DataColumn[] { dtb.Columns[0] };
             // "where 1=2" fetches only the column layout, giving empty tables to collect new rows.
             DataTable dtLog = LogHelp.GetDataTable("select * from n_log where 1=2");
             DataTable dte = DbHelp.GetDataTable("select * from 日志导入错误清单 where 1=2");
