@@ -160,8 +160,8 @@ public partial class LormeMexWeb_www_modules__common_任务_BatchCheckResultBrow
         fileName = Client.GetDataFileName(strTaskFlow + ".zip");
 
         Directory.CreateDirectory(Path.GetDirectoryName(fileName));
-        FileStream freader = new FileStream(fileName, FileMode.Create, FileAccess.Write);
-        ZipOutputStream ZipStream = new ZipOutputStream(freader);
+        FileStream fwriter = new FileStream(fileName, FileMode.Create, FileAccess.Write);
+        ZipOutputStream ZipStream = new ZipOutputStream(fwriter);
         // Text is written as gb2312 so the file opens correctly on Chinese-locale systems.
         StreamWriter sw = new StreamWriter(ZipStream, System.Text.Encoding.GetEncoding("gb2312"));
         ZipEntry z1entry = new ZipEntry("审核信息.txt");
@@ -233,7 +233,7 @@ public partial class LormeMexWeb_www_modules__common_任务_BatchCheckResultBrow
             sw.Close();
             db.DbConnection.Close();
             ZipStream.Finish();
-            freader.Close();
+            fwriter.Close();
         }
 
         return null;
