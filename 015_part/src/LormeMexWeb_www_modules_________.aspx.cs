@@ -283,9 +283,9 @@ public class LormeMexWeb_www_modules_单位核查情况录入 : ModuleBase, Syst
                 {   //将carto1-carto2 表达放到里面
                     // The line is split at its first hyphen, and everything after it is taken as
                     // the upper bound.
-                    string sLrgoID = s.Substring(0, s.IndexOf("-"));
-                    string sLrgoID2 = s.Substring(sLrgoID.Length + 1, s.Length - sLrgoID.Length - 1);
-                    dtUnitLine = LormeMexPageBase.Client.GetDataTable(@"select * from 核查单位 where left(行政区划代码,6) = left({$$部门代码},6) and 顺序码>=" + StringFunction.SignStr(sLrgoID) + " and 顺序码 <= " + StringFunction.SignStr(sLrgoID2) + " order by 顺序码");
+                    string sFirstID = s.Substring(0, s.IndexOf("-"));
+                    string sLastID = s.Substring(sFirstID.Length + 1, s.Length - sFirstID.Length - 1);
+                    dtUnitLine = LormeMexPageBase.Client.GetDataTable(@"select * from 核查单位 where left(行政区划代码,6) = left({$$部门代码},6) and 顺序码>=" + StringFunction.SignStr(sFirstID) + " and 顺序码 <= " + StringFunction.SignStr(sLastID) + " order by 顺序码");
                 }
 
                 if ( dtUnitLine != null)
