@@ -927,8 +927,7 @@ public class 单位清查表 : LormeMex.WebBase.BillBase
     /// </summary>
     protected override string OnClientCall(string eventArgument)
     {
-        string strSource = eventArgument;
-        string[] pArray = strSource.Split(':');
+        string[] pArray = eventArgument.Split(':');
         string strMsg = string.Empty;
 
         switch (pArray[0])
@@ -1026,8 +1025,7 @@ public class 单位清查表 : LormeMex.WebBase.BillBase
         if (sourceControl == (特殊处理))
         {
 
-            string strSource = eventArgument;
-            string[] pArray = strSource.Split(':');
+            string[] pArray = eventArgument.Split(':');
             switch (pArray[0])
             {
                 case "从法人中调取":
