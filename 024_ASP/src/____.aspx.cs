@@ -140,7 +140,7 @@ namespace ASP
                     dbHelp.UpdateTableStruct(dtTableStruct);
                     while ((sLine = sR.ReadLine()) != null)
                     {
-                        string[] strValues = SplitCsvLine(sLine);
+                        string[] strValues = CSVFunction.SplitLine(sLine);
                         DataRow dr = dtTableStruct.NewRow();
                         for (int i = 0; i < strValues.Length; i++)
                         {
@@ -334,25 +334,6 @@ namespace ASP
             Form1.Controls.Add(new LiteralControl("</td>\r\n              <td>\r\n                删除选定表中的所有记录</td>\r\n            </tr>\r\n          </table>\r\n        </td>\r\n      </tr>\r\n    </table>\r\n    "));
             Form1.Controls.Add(Button1);
             Form1.Controls.Add(new LiteralControl("\r\n  "));
-        }
-
-        private static string[] SplitCsvLine(string line)
-        {
-            List<string> parts = new List<string>();
-            bool inQuotes = false;
-            int start = 0;
-            for (int i = 0; i < line.Length; i++)
-            {
-                if (line[i] == '"')
-                    inQuotes = !inQuotes;
-                else if (line[i] == ',' && !inQuotes)
-                {
-                    parts.Add(line.Substring(start, i - start));
-                    start = i + 1;
-                }
-            }
-            parts.Add(line.Substring(start));
-            return parts.ToArray();
         }
 
         private static BoundColumn CreateBoundColumn(string dataField, string headerText, bool readOnly, bool itemNoWrap)

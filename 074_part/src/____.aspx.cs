@@ -1265,12 +1265,9 @@ public class LormeMexWeb_www_modules__common_记录列表_记录列表 : LormeMe
       ShowInfoMessage("没有定义关键字段，不能执行此操作");
       return;
     }
-    string lKeyFieldNames = string.Empty;
     DataTable lKeyFieldTable =
       LormeMexPageBase.Client.GetTableColumns(Params.Tables["SelectParam"].Rows[0]["UpdateTableName"].ToString());
-    foreach (DataRow lRow in lKeyFieldTable.Select("IsKey=true"))
-      lKeyFieldNames = lKeyFieldNames + lRow["ColumnName"] + ",";
-    lKeyFieldNames = lKeyFieldNames.Substring(0, lKeyFieldNames.Length - 1);
+    DataRow[] lKeyColumns = lKeyFieldTable.Select("IsKey=true");
 
     PageDataInfo PageInfo = new PageDataInfo();
     PageInfo.AllowPage = false;
@@ -1287,7 +1284,7 @@ public class LormeMexWeb_www_modules__common_记录列表_记录列表 : LormeMe
     string lKeyTerms = string.Empty;
     for (int i = 0; i < PageInfo.KeyFields.Length; i++)
       lKeyTerms = lKeyTerms + " and " + Params.Tables["SelectParam"].Rows[0]["UpdateTableName"].ToString() + "." +
-        lKeyFieldNames.Split(',')[i] + " = DeleteKey." + PageInfo.KeyFields[i];
+        lKeyColumns[i]["ColumnName"] + " = DeleteKey." + PageInfo.KeyFields[i];
 
     string SQL =
       "delete from " + Params.Tables["SelectParam"].Rows[0]["UpdateTableName"].ToString() + 

@@ -18,7 +18,7 @@ namespace P.Data
       return s.Replace("\"", "\"\"").Insert(0, "\"").Append("\"").ToString();
     }
 
-    private static string[] SplitLine(string ALine)
+    public static string[] SplitLine(string ALine)
     {
       List<string> AList = new List<string>();
       bool AInQuote = false;
