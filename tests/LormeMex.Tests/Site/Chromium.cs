@@ -45,6 +45,8 @@ namespace LormeMex.Tests.Site
             {
                 try { return page.TagName == null; }
                 catch (StaleElementReferenceException) { return true; }
+                // Chromium may answer this instead while the new document takes the old one's place.
+                catch (WebDriverException e) when (e.Message.Contains("does not belong to the document")) { return true; }
             });
         }
 
