@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using LormeMex.Tests.Bills;
 using LormeMex.Tests.Database;
 using Xunit;
 
@@ -63,14 +64,13 @@ namespace LormeMex.Tests.DataTools
         [Fact]
         public void AnExportWithoutAStructureExportsTheChosenTableBySql()
         {
-            string name = "导出" + System.Guid.NewGuid().ToString("N").Substring(0, 8);
+            string name = "导出" + System.Guid.NewGuid().ToString("N").Substring(0, 8), user = BillSite.NewUser();
             try
             {
                 Db.Commit("insert into n_element (Name, ModuleName, Category, DisplayLabel, Params) values ('" + name + "', '数据交换', '03.系统管理\\数据工具', '" + name + "', " +
                           "convert_to('<数据交换><Option><ExchangeType>ExportDisk</ExchangeType></Option><ExportTableList><TableName>法人单位表</TableName><ExportType>AllData</ExportType>" +
-                          "<ExportDataSQL>select * from 法人单位表 where " + County.Replace("'", "''") + "</ExportDataSQL></ExportTableList></数据交换>', 'UTF8'))\n" +
-                          "insert into n_roleelement (RoleName, ElementName) values ('系统管理', '" + name + "')");
-                var b = Tools.Open(name);
+                          "<ExportDataSQL>select * from 法人单位表 where " + County.Replace("'", "''") + "</ExportDataSQL></ExportTableList></数据交换>', 'UTF8'))");
+                var b = Tools.OpenAs(user, name);
                 var before = Tools.Tasks(name);
                 b.PostBack("btnOk");
                 DataSet data = P.OftenFunction.DeCompressDataSet(new MemoryStream(Tools.TaskResult(name, before)));
@@ -79,8 +79,7 @@ namespace LormeMex.Tests.DataTools
             finally
             {
                 Tools.DropTasks(name);
-                Db.Commit("delete from n_roleelement where ElementName = '" + name + "'\n" +
-                          "delete from n_element where Name = '" + name + "'");
+                Tools.DropOwnElement(user, name);
             }
         }
     }

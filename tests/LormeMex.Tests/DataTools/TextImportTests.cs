@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Text.RegularExpressions;
+using LormeMex.Tests.Bills;
 using LormeMex.Tests.Database;
 using LormeMex.Tests.Site;
 using Xunit;
@@ -78,23 +79,21 @@ namespace LormeMex.Tests.DataTools
         [Fact]
         public void AnOverwriteImportMatchesEveryKeyColumnApart()
         {
-            string name = "导入路名" + System.Guid.NewGuid().ToString("N").Substring(0, 8);
+            string name = "导入路名" + System.Guid.NewGuid().ToString("N").Substring(0, 8), user = BillSite.NewUser();
             try
             {
                 Db.Commit("insert into n_element (Name, ModuleName, Category, DisplayLabel, Params) values ('" + name + "', '文本数据导入', '03.系统管理\\数据工具', '" + name + "', " +
                           "convert_to('<文本数据导入><参数><表名>路名标准对照</表名></参数><指标设置><名称>作用区域</名称></指标设置><指标设置><名称>路名</名称></指标设置><指标设置><名称>标准路名</名称></指标设置></文本数据导入>', 'UTF8'))\n" +
-                          "insert into n_roleelement (RoleName, ElementName) values ('系统管理', '" + name + "')\n" +
                           "insert into 路名标准对照 (作用区域, 路名, 标准路名) values ('32990100', '1路', '一路')");
-                var b = Tools.Open(name);
+                var b = Tools.OpenAs(user, name);
                 b.Upload("up文件", "路名.csv", Tools.Gb2312.GetBytes("3299010,01路,零一路\r\n"), "btnImport", new Dictionary<string, string> { { "chk覆盖导入", "on" } });
                 Assert.Contains("成功完成导入操作,共有1条记录被导入", b.Text);
                 Assert.Equal(2, Tools.Count("路名标准对照", "作用区域 in ('32990100', '3299010')"));
             }
             finally
             {
-                Db.Commit("delete from 路名标准对照 where 作用区域 in ('32990100', '3299010')\n" +
-                          "delete from n_roleelement where ElementName = '" + name + "'\n" +
-                          "delete from n_element where Name = '" + name + "'");
+                Db.Commit("delete from 路名标准对照 where 作用区域 in ('32990100', '3299010')");
+                Tools.DropOwnElement(user, name);
             }
         }
     }

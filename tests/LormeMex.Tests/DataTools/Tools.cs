@@ -7,6 +7,7 @@ using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
+using LormeMex.Tests.Bills;
 using LormeMex.Tests.Database;
 using LormeMex.Tests.Site;
 using Xunit;
@@ -26,6 +27,28 @@ namespace LormeMex.Tests.DataTools
             var b = new Browser();
             b.Login("admin", "admin");
             return Open(b, AText);
+        }
+
+        // Logs in AUser, given a role of its own that holds the element AElement, and opens it. A
+        // temporary element so shows in no other test's menu, which fails to load when an element
+        // it lists is deleted meanwhile.
+        public static Browser OpenAs(string AUser, string AElement)
+        {
+            Db.Commit("insert into n_role (Name) values ('" + AElement + "角色')\n" +
+                      "insert into n_roleelement (RoleName, ElementName) values ('" + AElement + "角色', '" + AElement + "')\n" +
+                      "insert into n_userrole (UserName, RoleName) values ('" + AUser + "', '" + AElement + "角色')");
+            var b = new Browser();
+            b.Login(AUser, "pw");
+            return Open(b, AElement);
+        }
+
+        // Drops the user, the role and the element of OpenAs.
+        public static void DropOwnElement(string AUser, string AElement)
+        {
+            BillSite.DropUser(AUser);
+            Db.Commit("delete from n_roleelement where RoleName = '" + AElement + "角色'\n" +
+                      "delete from n_role where Name = '" + AElement + "角色'\n" +
+                      "delete from n_element where Name = '" + AElement + "'");
         }
 
         // Opens the element the menu names AText in the browser's session.
