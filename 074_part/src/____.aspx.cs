@@ -1219,12 +1219,14 @@ public class LormeMexWeb_www_modules__common_记录列表_记录列表 : LormeMe
       ShowInfoMessage("没有定义关键字段，不能执行此操作");
       return;
     }
+    // The key fields are named Key0, Key1, ... in their order, so that Replace.aspx matches each
+    // key column of the table apart.
     string lKeyFieldNames = string.Empty;
-    foreach (string s in PageInfo.KeyFields)
-      lKeyFieldNames = lKeyFieldNames + s + "+";
+    for (int i = 0; i < PageInfo.KeyFields.Length; i++)
+      lKeyFieldNames = lKeyFieldNames + PageInfo.KeyFields[i] + " as Key" + i + ",";
     lKeyFieldNames = lKeyFieldNames.Substring(0, lKeyFieldNames.Length - 1);
     string SelectKeysSQL =
-      "select " + lKeyFieldNames + " as KeyValues from(" +
+      "select " + lKeyFieldNames + " from(" +
       LormeMexPageBase.Client.GetPageSql(OftenFunction.SafeToString(Params.Tables["SelectParam"].Rows[0]["DatabaseName"]), PageInfo) +
       ") ReplaceKey";
 

@@ -107,13 +107,15 @@ public partial class LormeMexWeb_www_modules__common_记录列表_Replace : Lorm
 
     protected void btnOk_Click(object sender, EventArgs e)
     {
+        // Each key column is matched with the chosen rows' key in the same place (Key0, Key1, ...),
+        // so a composite key changes exactly the chosen rows.
         string KeyFieldsStr = string.Empty;
         string UpdateFiledStr = string.Empty;
-        foreach (string KeyField in KeyFields)
+        for (int i = 0; i < KeyFields.Count; i++)
         {
-            KeyFieldsStr += KeyField + "+";
+            KeyFieldsStr += " and " + UpdateTableName + "." + KeyFields[i] + " = ReplaceKeys.Key" + i;
         }
-        KeyFieldsStr = KeyFieldsStr.Substring(0, KeyFieldsStr.Length - 1);
+        KeyFieldsStr = KeyFieldsStr.Substring(5);
         TextBox edtValue;
         CheckBox chkNull;
         CheckBox chkExpress;
@@ -146,7 +148,7 @@ public partial class LormeMexWeb_www_modules__common_记录列表_Replace : Lorm
         if(UpdateFiledStr !=string.Empty)
         {
             UpdateFiledStr=UpdateFiledStr.Substring(0,UpdateFiledStr.Length-1);
-            Client.ExecuteSql(DatabaseName, "update " + UpdateTableName + " set " + UpdateFiledStr + " where " + KeyFieldsStr + " in (" + SelectKeysSQL + ")");
+            Client.ExecuteSql(DatabaseName, "update " + UpdateTableName + " set " + UpdateFiledStr + " where exists (select * from (" + SelectKeysSQL + ") ReplaceKeys where " + KeyFieldsStr + ")");
         }
         RegisterClientScriptBlock("replace_02", "<script>window.close();window.returnValue=true;</script>");
     }

@@ -301,22 +301,31 @@ namespace LormeMex.Tests.RecordView
             }
         }
 
-        // 删除全部记录 on a table keyed by two numbers deletes the listed row alone, though the sums
-        // of other keys equal its own.
+        // 成批替换 and 删除全部记录 on a table keyed by two numbers change the listed row alone, though the
+        // sums of other keys equal its own.
         [Fact]
-        public void DeleteAllMatchesEachColumnOfATwoColumnKey()
+        public void ReplaceAndDeleteAllMatchEachColumnOfATwoColumnKey()
         {
-            Db.Commit("create table tst_两列键 (年份 int, 序号 int, primary key (年份, 序号))\n" +
-                      "insert into tst_两列键 values (2020, 1), (2019, 2), (2020, 2)\n" +
+            Db.Commit("create table tst_两列键 (年份 int, 序号 int, 名称 varchar(10), primary key (年份, 序号))\n" +
+                      "insert into tst_两列键 values (2020, 1, 'a'), (2019, 2, 'b'), (2020, 2, 'c')\n" +
                       "insert into n_element (Name, ModuleName, Category, DisplayLabel, Params) values ('tst_两列键', 'RecordView', '09.测试', 'tst_两列键', convert_to('<RecordView><SelectParam>" +
                       "<SQL>select 年份, 序号 from tst_两列键</SQL><KeyFields>年份,序号</KeyFields><AllowPage>true</AllowPage><UpdateTableName>tst_两列键</UpdateTableName>" +
-                      "</SelectParam><参数><允许全部删除>true</允许全部删除></参数></RecordView>', 'UTF8'))");
+                      "</SelectParam><参数><允许替换>true</允许替换><允许全部删除>true</允许全部删除></参数><允许替换指标><名称>名称</名称></允许替换指标></RecordView>', 'UTF8'))");
             try
             {
                 using (var u = new RecordViewUser())
                 {
+                    var 序号1 = new Dictionary<string, string> { { "ddlColumnName", "序号" }, { "cmbOperator", "等于" }, { "edtFilter", "1" } };
                     u.Open("tst_两列键");
-                    u.Browser.PostBack("btnSearch", new Dictionary<string, string> { { "ddlColumnName", "序号" }, { "cmbOperator", "等于" }, { "edtFilter", "1" } });
+                    u.Browser.PostBack("btnSearch", 序号1);
+                    u.Click("menMain", "成批替换");
+                    u.Browser.Get("/modules/teldarel_js/RecordView/Replace.aspx?temp=1");
+                    Assert.Contains("共有1条记录将替换", u.Browser.Text);
+                    u.Browser.PostBack("btnOk", new Dictionary<string, string> { { "repList$ctl00$edtValue", "x" } });
+                    Assert.Equal(new[] { "2019|2|b", "2020|1|x", "2020|2|c" }, Db.Query("select 年份, 序号, 名称 from tst_两列键 order by 年份, 序号").Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1] + "|" + r[2]));
+
+                    u.Open("tst_两列键");
+                    u.Browser.PostBack("btnSearch", 序号1);
                     u.Click("menMain", "删除全部记录");
                     Assert.Contains("成功删除记录", u.Browser.Text);
                     Assert.Equal(new[] { "2019|2", "2020|2" }, Db.Query("select 年份, 序号 from tst_两列键 order by 年份").Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]));
