@@ -59,10 +59,10 @@ public class LormeMexWeb_www_modules__common_数据管理_数据管理_ParamSett
       string errortables = string.Empty;
       // The table is cleared and rewritten only after every name passes validation, because the
       // session holds the same DataSet object.
-      string text = edtTables.Text.Replace("\r\n", "\n");
+      string[] names = edtTables.Text.Replace("\r\n", "\n").Split('\n');
       // Blank lines, including a trailing newline, become empty names; they match no table and are
       // reported as errors.
-      foreach (string s in text.Split('\n'))
+      foreach (string s in names)
         {
         if (alltables.IndexOf(s) < 0)
           errortables = errortables + s + "<br>";
@@ -73,7 +73,7 @@ public class LormeMexWeb_www_modules__common_数据管理_数据管理_ParamSett
         return;
         }
       d.Tables["能管理的表"].Clear();
-      foreach (string s in text.Split('\n'))
+      foreach (string s in names)
         d.Tables["能管理的表"].Rows.Add(s);
       Session["Element_Define.ParamDataSet"] = d;
       ModalOk();
