@@ -16,15 +16,15 @@ public partial class LormeMexWeb_www_modules_日志导入 : ModuleBase
 {
     private sealed class LogDataBinder : SerializationBinder
     {
+        // The types a serialized DataSet holds, in its Xml or Binary remoting format.
+        private static readonly Type[] LogDataTypes = { typeof(DataSet), typeof(SerializationFormat), typeof(SchemaSerializationMode),
+            typeof(PropertyCollection), typeof(Version), typeof(Guid), typeof(System.Collections.ArrayList),
+            typeof(System.Collections.BitArray), typeof(System.Collections.Hashtable) };
+
         public override Type BindToType(string assemblyName, string typeName)
         {
             Type type = Type.GetType(typeName + ", " + assemblyName);
-            if (type != null
-                && (type.Assembly == typeof(DataSet).Assembly
-                    || (type.Assembly == typeof(object).Assembly
-                        && (type.Namespace == "System" || type.Namespace == "System.Collections")
-                        && !typeof(Delegate).IsAssignableFrom(type)
-                        && type.FullName != "System.DelegateSerializationHolder")))
+            if (type != null && Array.IndexOf(LogDataTypes, type) >= 0)
             {
                 return type;
             }
