@@ -18,7 +18,7 @@ public class 代理服务 : NovaWebService
     {
         base.Do();
         this.Client.CurrentProjectName = "_common";
-        this.Client.Login("<user>", "<password>");
+        this.Client.Login(System.Web.Configuration.WebConfigurationManager.AppSettings["代理服务.UserName"], System.Web.Configuration.WebConfigurationManager.AppSettings["代理服务.Password"]);
         DataTable 状态;
         状态 = new DataTable();
         状态.TableName = "状态";

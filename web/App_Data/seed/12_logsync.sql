@@ -36,7 +36,7 @@ insert into 日志同步参数 (流水号, 本地取日志SQL, 远程取日志SQ
    'http://localhost:8080/webservice.asmx', 'teldarel2', 'admin', 'admin');
 
 ------------------------------------------------------------------------------------------------
--- Project _common (same database): 代理服务 logs in with the account its code names, and runs
+-- Project _common (same database): 代理服务 logs in with the account web.config names, and runs
 -- 测试的服务 once a minute.
 ------------------------------------------------------------------------------------------------
 insert into n_user (Name, Password, DeptCode, Category, Enable) values
