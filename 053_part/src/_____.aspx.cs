@@ -94,7 +94,7 @@ using System.Collections.Generic;
 				cb.QuotePrefix="[";
 				cb.QuoteSuffix="]";
 				// 填充数据
-                foreach (DataRow dr in Data.Tables["部门个体户明细"].Rows)
+                foreach (DataRow dr in Data.Tables["部门个体户明细"].Select())
 				{
 					DataRow newRow=ds.Tables[0].NewRow();
                     // Only these six columns are exported; 行政区划代码 is not written to the sheet.

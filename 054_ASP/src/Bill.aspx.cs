@@ -165,7 +165,7 @@ public class LormeMexWeb_www_modules_部门单位表 : LormeMex.WebBase.BillBase
             cb.QuotePrefix = "[";
             cb.QuoteSuffix = "]";
 
-            foreach (DataRow dr in Data.Tables["部门单位表明细"].Rows)
+            foreach (DataRow dr in Data.Tables["部门单位表明细"].Select())
             {
                 DataRow R = DS.Tables[0].NewRow();
                 R["部门登记证号"] = dr["部门登记证号"];

@@ -64,7 +64,8 @@ namespace LormeMex.Tests.Jet
             }
         }
 
-        // A saved register opened from its list (修改) takes a corrected file in place of its rows.
+        // A saved register opened from its list (修改) takes a corrected file in place of its rows,
+        // and exports them before it is saved.
         [Fact]
         public void ACorrectedFileReplacesTheRowsOfASavedRegister()
         {
@@ -80,7 +81,13 @@ namespace LormeMex.Tests.Jet
                     b.PostBack("LinkButton4", registrar);
                     u.Open("部门单位数据维护");
                     b.PostBack("btnSearch", new Dictionary<string, string> { { "ddlColumnName", "填表人" }, { "cmbOperator", "等于" }, { "edtFilter", u.Name } });
-                    b.Get(BillSite.RowLink(b, u.Name, "修改"));
+                    string edit = BillSite.RowLink(b, u.Name, "修改");
+                    b.Get(edit);
+                    b.Upload("upFile", "register.csv", csv("乙"), "btnUpFile", registrar);
+                    // Exported before the save, the rows the file replaced are left out.
+                    b.PostBack("btnExportExcel");
+                    Assert.Equal("application/octet-stream", b.ContentType);
+                    b.Get(edit);
                     b.Upload("upFile", "register.csv", csv("乙"), "btnUpFile", registrar);
                     b.PostBack("LinkButton4", registrar);
                     Assert.Equal(u.Name + "乙", BillSite.Scalar("select string_agg(单位名称, ',') from 部门单位表明细 where 单位名称 like '" + u.Name + "%'"));
