@@ -195,8 +195,10 @@ namespace P.Data
       }
       else if (AColumn.DataType == typeof(bool))
         Result = QuotedObject(AColumn.ColumnName) + " bit";
-      else if (AColumn.DataType == typeof(int) || AColumn.DataType == typeof(long))
+      else if (AColumn.DataType == typeof(int))
         Result = QuotedObject(AColumn.ColumnName) + " int";
+      else if (AColumn.DataType == typeof(long))
+        Result = QuotedObject(AColumn.ColumnName) + " bigint";
       else if (AColumn.DataType == typeof(DateTime))
         Result = QuotedObject(AColumn.ColumnName) + " datetime";
       else if (AColumn.DataType == typeof(decimal))

@@ -165,6 +165,35 @@ namespace LormeMex.Tests.Database
             }
         }
 
+        // The staging table takes a 64-bit column as bigint, so a value past int's range imports.
+        [Fact]
+        public void ImportDataKeepsAValuePastIntsRange()
+        {
+            DbHelp help = Db.Open("", "");
+            try
+            {
+                help.ExecuteSql("create table tst_产值 (流水号 varchar(36) primary key, 产值 bigint)");
+                DataSet data = new DataSet();
+                DataTable unit = data.Tables.Add("产值");
+                unit.Columns.Add("流水号", typeof(string)).MaxLength = 36;
+                unit.Columns.Add("产值", typeof(long));
+                unit.PrimaryKey = new DataColumn[] { unit.Columns["流水号"] };
+                unit.Rows.Add("k1", 5000000000L);
+                data.AcceptChanges();
+                DataSet option = help.GetImportOptionStruct();
+                option.Tables["ImportTableList"].Rows.Add("产值", "tst_产值", "", "", "RefreshData", false);
+                DataSet conflict = new DataSet();
+
+                help.ImportData(data, option, ref conflict);
+
+                Assert.Equal(5000000000L, help.GetSqlFun("select 产值 from tst_产值"));
+            }
+            finally
+            {
+                Db.Close(help);
+            }
+        }
+
         // RefreshData on a two-column key replaces only the row with the same key, not one whose
         // key columns add up to the same sum.
         [Fact]
