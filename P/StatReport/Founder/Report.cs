@@ -363,11 +363,12 @@ namespace P.StatReport.Founder
       double l_CouldPrintWidth=FPageWidth-l_FixColumnWidth;
 
       //计算续页，先列后行的顺序
+      // When every column is fixed, one band holding no column prints the fixed columns alone.
       int x=0;//绝对的列序号
-      for (int tp_ColumnLoop=FixColumn;tp_ColumnLoop<Title.Columns.Count;)
+      for (int tp_ColumnLoop=FixColumn;tp_ColumnLoop<Title.Columns.Count || x==0;)
       {
         double tp_CurrentWidth=0;
-        int tp_CurrentEndColumnIndex=tp_ColumnLoop;
+        int tp_CurrentEndColumnIndex=System.Math.Min(tp_ColumnLoop,Title.Columns.Count-1);
         // Columns are added while the running width fits. If the first column alone is too wide,
         // the end index stays at the start, so the band still holds that one column.
         for (int k=tp_ColumnLoop;k<Title.Columns.Count;k++)
@@ -420,10 +421,10 @@ namespace P.StatReport.Founder
       
 
       // The outer header table has two borderless cells, each sized to its child table, so only
-      // the child tables draw lines.
+      // the child tables draw lines; a band of no column leaves the fixed columns' cell alone.
       Table tp_TitleTable= new Table();
       tp_TitleTable.RowCount=1;
-      tp_TitleTable.ColumnCount=2;
+      tp_TitleTable.ColumnCount=iEndColumnIndex<iStartColumnIndex ? 1 : 2;
       tp_TitleTable.Cells[0].ChildTable = Title.RenderContents(0,FixColumn-1);
       tp_TitleTable.Cells[0].BorderBottom=false;
       tp_TitleTable.Cells[0].BorderLeft=false;
@@ -432,13 +433,16 @@ namespace P.StatReport.Founder
       tp_TitleTable.Cells[0].Width = tp_TitleTable.Cells[0].ChildTable.Width;
       tp_TitleTable.Cells[0].Height =tp_TitleTable.Cells[0].ChildTable.Height;
 
-      tp_TitleTable.Cells[1].ChildTable = Title.RenderContents(iStartColumnIndex,iEndColumnIndex);
-      tp_TitleTable.Cells[1].Width = tp_TitleTable.Cells[1].ChildTable.Width;
-      tp_TitleTable.Cells[1].Height =tp_TitleTable.Cells[1].ChildTable.Height;
-      tp_TitleTable.Cells[1].BorderBottom=false;
-      tp_TitleTable.Cells[1].BorderLeft=false;
-      tp_TitleTable.Cells[1].BorderRight=false;
-      tp_TitleTable.Cells[1].BorderTop=false;
+      if (tp_TitleTable.ColumnCount==2)
+      {
+        tp_TitleTable.Cells[1].ChildTable = Title.RenderContents(iStartColumnIndex,iEndColumnIndex);
+        tp_TitleTable.Cells[1].Width = tp_TitleTable.Cells[1].ChildTable.Width;
+        tp_TitleTable.Cells[1].Height =tp_TitleTable.Cells[1].ChildTable.Height;
+        tp_TitleTable.Cells[1].BorderBottom=false;
+        tp_TitleTable.Cells[1].BorderLeft=false;
+        tp_TitleTable.Cells[1].BorderRight=false;
+        tp_TitleTable.Cells[1].BorderTop=false;
+      }
       
       tp_TitleTable.RootAdjust();
 

@@ -79,6 +79,28 @@ namespace LormeMex.Tests.PLibrary
             Assert.Contains("\n[BHDWG110mm,WK10mmZQ,K10mmYQ,WK10mmYQW]北京[]1[]2\n[BHG110mm]上海[]3[]4\n[BG)F2]", text);
         }
 
+        // Every column fixed: the page holds the fixed columns alone.
+        [Fact]
+        public void Founder_Export_with_every_column_fixed_writes_the_rows()
+        {
+            P.StatReport.Founder.Report report = new P.StatReport.Founder.Report();
+            AddTwoLevelHeader(report.Title);
+            report.Title.ReBuildColumn();
+            report.FixColumn = 3;
+            DataTable data = new DataTable();
+            data.Columns.Add("地区", typeof(string));
+            data.Columns.Add("工业", typeof(int));
+            data.Columns.Add("农业", typeof(int));
+            data.Rows.Add("北京", 1, 2);
+            report.DataSource = data;
+            report.ReBuild();
+
+            string text = report.Export();
+
+            Assert.Contains("]农业[BG)W]", text);
+            Assert.Contains("]北京[]1[]2\n[BG)F2]", text);
+        }
+
         [Fact]
         public void Founder_Export_of_an_empty_result_writes_the_header()
         {
