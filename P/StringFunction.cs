@@ -151,14 +151,12 @@ namespace P
 
         public static string Md5Encode(string str)
         {
-            var ba = new byte[str.Length];
-            for (var i = 0; i < str.Length; i++)
-                ba[i] = (byte)str[i];
+            var ba = Encoding.UTF8.GetBytes(str);
             var gmd5 = new MD5CryptoServiceProvider();
             ba = gmd5.ComputeHash(ba);
             var result = string.Empty;
             foreach (var b in ba)
-                result = result + b.ToString("X");
+                result = result + b.ToString("X2");
             return result;
         }
 
