@@ -47,10 +47,6 @@ using LormeMex.WebBase ;
           return ;
         }
       }
-      else
-      { Request.Form.Remove( "__EVENTARGUMENT" ) ;
-        Request.Form.Remove( "__EVENTTARGET" ) ;
-      }
 
       this.RefreshPageData() ;
       
@@ -107,9 +103,6 @@ using LormeMex.WebBase ;
       }
       catch( Exception Er )
       { this.AddErrorMesssage( Er.Message ) ;
-
-        //[根据数据库控件加工显示数据]
-        this.RefreshPageData();
         return ;
       }
 
@@ -159,7 +152,7 @@ using LormeMex.WebBase ;
       //[保存当前类型树中的名称]
       string ALastSelectedNodeValue = "" ;
       if( this.trvCategory.SelectedNode != null )
-      { ALastSelectedNodeValue = this.trvCategory.SelectedNode.Value ;
+      { ALastSelectedNodeValue = this.trvCategory.SelectedNode.ValuePath ;
       }
 
       string AFilterCondition = "" ;
@@ -178,8 +171,6 @@ using LormeMex.WebBase ;
         this.dbgData.DataBind();
     
         this.AddErrorMesssage( Er.Message ) ;
-        //[根据数据库控件加工显示数据]
-        this.RefreshPageData();
         return ;
       }
     
@@ -359,8 +350,8 @@ using LormeMex.WebBase ;
         }
 
         DataRowView AView = (DataRowView)e.Row.DataItem;
-        e.Row.Cells[0].Text = AView.Row.ItemArray[AView.Row.ItemArray.Length - 2].ToString() ;
-        e.Row.Cells[1].Text = AView.Row.ItemArray[AView.Row.ItemArray.Length - 1].ToString() + "<input id=\"hid" + AView.Row.ItemArray[AView.Row.ItemArray.Length - 2].ToString() + "\" type=\"hidden\" value=\"" + AView.Row.ItemArray[AView.Row.ItemArray.Length-1].ToString() + "\" />" ;
+        e.Row.Cells[0].Text = System.Web.HttpUtility.HtmlEncode( AView.Row.ItemArray[AView.Row.ItemArray.Length - 2].ToString() ) ;
+        e.Row.Cells[1].Text = System.Web.HttpUtility.HtmlEncode( AView.Row.ItemArray[AView.Row.ItemArray.Length - 1].ToString() ) + "<input id=\"hid" + System.Web.HttpUtility.HtmlAttributeEncode( AView.Row.ItemArray[AView.Row.ItemArray.Length - 2].ToString() ) + "\" type=\"hidden\" value=\"" + System.Web.HttpUtility.HtmlAttributeEncode( AView.Row.ItemArray[AView.Row.ItemArray.Length-1].ToString() ) + "\" />" ;
       }
     }
     #endregion
