@@ -48,62 +48,63 @@ public partial class LormeMexWeb_www_modules_附加字段设置 : System.Web.UI.
                     {
                         // Only the text between the first and second '|' is taken as the label.
                         string[] R3 = R2[i - 1].Split('|');
+                        // A list row holds its labels joined by "^&^" in box order, as saving
+                        // writes them; each box gets its own label.
+                        string[] R4 = R3[1].Split(new string[] { "^&^" }, StringSplitOptions.None);
                         
+                        // Row 9075 holds the twelve option labels, row 9074 the first one.
                         if (R3[0] == "9075")
                           {
-                            // Whenever row 9075 is present, the save button is disabled.
-                            btnOk.Enabled = false;//按钮不可以使用
+                            edt_x1.Text = R4[0];
+                            edt_x2.Text = R4[1];
+                            edt_x3.Text = R4[2];
+                            edt_x4.Text = R4[3];
+                            edt_x5.Text = R4[4];
+                            edt_x6.Text = R4[5];
+                            edt_x7.Text = R4[6];
+                            edt_x8.Text = R4[7];
+                            edt_x9.Text = R4[8];
+                            edt_x10.Text = R4[9];
+                            edt_x11.Text = R4[10];
+                            edt_x12.Text = R4[11];
                           }
-                        // One stored label is copied into all twelve option boxes.
                         if (R3[0] == "9074")
                           {
                             edt_x1.Text = R3[1];
-                            edt_x2.Text = R3[1];
-                            edt_x3.Text = R3[1];
-                            edt_x4.Text = R3[1];
-                            edt_x5.Text = R3[1];
-                            edt_x6.Text = R3[1];
-                            edt_x7.Text = R3[1];
-                            edt_x8.Text = R3[1];
-                            edt_x9.Text = R3[1];
-                            edt_x10.Text = R3[1];
-                            edt_x11.Text = R3[1];
-                            edt_x12.Text = R3[1];
                           }
-                        // One stored label is copied into all six marker boxes.
                         if (R3[0] == "9081")
                           {
-                            edt_b1.Text = R3[1];
-                            edt_b2.Text = R3[1];
-                            edt_b3.Text = R3[1];
-                            edt_b4.Text = R3[1];
-                            edt_b5.Text = R3[1];
-                            edt_b6.Text = R3[1];
+                            edt_b1.Text = R4[0];
+                            edt_b2.Text = R4[1];
+                            edt_b3.Text = R4[2];
+                            edt_b4.Text = R4[3];
+                            edt_b5.Text = R4[4];
+                            edt_b6.Text = R4[5];
               
                           }
                         if (R3[0] == "9082")
                           {
-                            edt_gtf_x1.Text = R3[1];
-                            edt_gtf_x2.Text = R3[1];
-                            edt_gtf_x3.Text = R3[1];
-                            edt_gtf_x4.Text = R3[1];
-                            edt_gtf_x5.Text = R3[1];
-                            edt_gtf_x6.Text = R3[1];
-                            edt_gtf_x7.Text = R3[1];
-                            edt_gtf_x8.Text = R3[1];
-                            edt_gtf_x9.Text = R3[1];
-                            edt_gtf_x10.Text = R3[1];
-                            edt_gtf_x11.Text = R3[1];
-                            edt_gtf_x12.Text = R3[1];
+                            edt_gtf_x1.Text = R4[0];
+                            edt_gtf_x2.Text = R4[1];
+                            edt_gtf_x3.Text = R4[2];
+                            edt_gtf_x4.Text = R4[3];
+                            edt_gtf_x5.Text = R4[4];
+                            edt_gtf_x6.Text = R4[5];
+                            edt_gtf_x7.Text = R4[6];
+                            edt_gtf_x8.Text = R4[7];
+                            edt_gtf_x9.Text = R4[8];
+                            edt_gtf_x10.Text = R4[9];
+                            edt_gtf_x11.Text = R4[10];
+                            edt_gtf_x12.Text = R4[11];
                           }
                         if (R3[0] == "10731")
                           {
-                            edt_gtf_b1.Text = R3[1];
-                            edt_gtf_b2.Text = R3[1];
-                            edt_gtf_b3.Text = R3[1];
-                            edt_gtf_b4.Text = R3[1];
-                            edt_gtf_b5.Text = R3[1];
-                            edt_gtf_b6.Text = R3[1];
+                            edt_gtf_b1.Text = R4[0];
+                            edt_gtf_b2.Text = R4[1];
+                            edt_gtf_b3.Text = R4[2];
+                            edt_gtf_b4.Text = R4[3];
+                            edt_gtf_b5.Text = R4[4];
+                            edt_gtf_b6.Text = R4[5];
                           }
                     }
                 }
