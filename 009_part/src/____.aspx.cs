@@ -6,6 +6,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Data.OracleClient;
 
-public partial class LormeMexWeb_www_modules_teldarel_单位清查表_产业附表 : LormeMex.Component.NovaPageWebBase
+public partial class LormeMexWeb_www_modules_teldarel_单位清查表_产业附表
 {
 }

@@ -10,7 +10,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Xml.Linq;
 
-public class LormeMexWeb_www_modules_teldarel_单位清查表_产业附表 : LormeMex.WebBase.LormeMexPageBase,System.Web.SessionState.IRequiresSessionState
+public partial class LormeMexWeb_www_modules_teldarel_单位清查表_产业附表 : LormeMex.WebBase.LormeMexPageBase,System.Web.SessionState.IRequiresSessionState
 {
     protected HtmlTableCell tdTitle;
     protected GridView dbgDetail;
