@@ -52,22 +52,30 @@ namespace LormeMex.Tests.PLibrary
             Assert.Equal("产值", right[0, 0].ChildTable[0, 0].Text);
         }
 
-        [Fact]
-        public void Founder_Export_writes_header_and_rows()
+        // A Founder report over the two-level header with AFixColumn fixed columns, its data rows
+        // under 地区 | 工业 | 农业.
+        static P.StatReport.Founder.Report FounderReport(int AFixColumn, params object[][] ARows)
         {
             P.StatReport.Founder.Report report = new P.StatReport.Founder.Report();
             AddTwoLevelHeader(report.Title);
             report.Title.ReBuildColumn();
-            report.FixColumn = 1;
-            report.Name = "产值表";
+            report.FixColumn = AFixColumn;
             DataTable data = new DataTable();
             data.Columns.Add("地区", typeof(string));
             data.Columns.Add("工业", typeof(int));
             data.Columns.Add("农业", typeof(int));
-            data.Rows.Add("北京", 1, 2);
-            data.Rows.Add("上海", 3, 4);
+            foreach (object[] row in ARows)
+                data.Rows.Add(row);
             report.DataSource = data;
             report.ReBuild();
+            return report;
+        }
+
+        [Fact]
+        public void Founder_Export_writes_header_and_rows()
+        {
+            P.StatReport.Founder.Report report = FounderReport(1, new object[] { "北京", 1, 2 }, new object[] { "上海", 3, 4 });
+            report.Name = "产值表";
 
             string text = report.Export();
 
@@ -83,19 +91,7 @@ namespace LormeMex.Tests.PLibrary
         [Fact]
         public void Founder_Export_with_every_column_fixed_writes_the_rows()
         {
-            P.StatReport.Founder.Report report = new P.StatReport.Founder.Report();
-            AddTwoLevelHeader(report.Title);
-            report.Title.ReBuildColumn();
-            report.FixColumn = 3;
-            DataTable data = new DataTable();
-            data.Columns.Add("地区", typeof(string));
-            data.Columns.Add("工业", typeof(int));
-            data.Columns.Add("农业", typeof(int));
-            data.Rows.Add("北京", 1, 2);
-            report.DataSource = data;
-            report.ReBuild();
-
-            string text = report.Export();
+            string text = FounderReport(3, new object[] { "北京", 1, 2 }).Export();
 
             Assert.Contains("]农业[BG)W]", text);
             Assert.Contains("]北京[]1[]2\n[BG)F2]", text);
